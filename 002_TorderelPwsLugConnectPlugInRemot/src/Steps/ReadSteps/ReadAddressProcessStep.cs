@@ -1,0 +1,28 @@
+/*
+ * Declares a remote read of addresses per employee: the requested DataPathList, Client and
+ * Employee are mandatory, every Address content is passed to the input and Address is the declared
+ * output.
+ */
+using System;
+using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution;
+using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution.Attributes;
+using Torderel.Framework.WorkItemModel;
+using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business;
+
+namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps.ReadSteps
+{
+    [WorkItem("Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps.ReadSteps.ReadAddress")]
+    [CLSCompliant(false)]
+    [MandatoryInput(typeof(DataPathList), InputMode.RequestedContents)]
+    [MandatoryInput(typeof(Client), InputMode.RequestedContents)]
+    [MandatoryInput(typeof(Employee), InputMode.RequestedContents)]
+    [MandatoryInput(typeof(Address), InputMode.AllToInput)]
+    [Output(typeof(Address))]
+    public class ReadAddressProcessStep : PwsRemoteProcessStep
+    {
+        /// <summary>
+        /// Shared generic-read subject; the attributes above carry what is specific to addresses.
+        /// </summary>
+        public override string BusinessSubjectTypeRef => "Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects.GenericRead";
+    }
+}

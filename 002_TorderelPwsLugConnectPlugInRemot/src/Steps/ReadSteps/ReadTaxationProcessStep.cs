@@ -1,0 +1,29 @@
+using System;
+using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution.Attributes;
+using Torderel.Framework.WorkItemModel;
+using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business;
+
+namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps.ReadSteps
+{
+    /// <summary>
+    /// Liest die Besteuerung pro angeforderten Mandanten und Abrechnungspaket aus dem Remote Datenzugriff-Namespace
+    /// </summary>
+    [CLSCompliant(false)]
+    [MandatoryInput(typeof(DataPathList), InputMode.Mandatory)]
+    [MandatoryInput(typeof(Client), InputMode.Mandatory)]
+    [MandatoryInput(typeof(Employee), InputMode.Mandatory)]
+    [MandatoryInput(typeof(Taxation), InputMode.Readonly)]
+    [Output(typeof(Taxation))]
+    [WorkItem("Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps.ReadSteps.ReadTaxation")]
+    public class ReadTaxationProcessStep : PwsRemoteProcessStep
+    {
+        #region IRemoteProcessStep Members
+
+        /// <summary>
+        /// <inheritdoc />
+        /// </summary>
+        public override string BusinessSubjectTypeRef => "Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects.GenericRead";
+
+        #endregion
+    }
+}

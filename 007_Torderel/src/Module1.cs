@@ -1,0 +1,226 @@
+/*
+ * Keeps growable lists of exit callbacks in unmanaged memory. One list is tracked by dnv, dnz and
+ * dnw, the other by the per-application-domain fields, and both keep their begin and end pointers
+ * only in EncodePointer form. The init methods allocate a 32-slot block while holding the at-exit
+ * lock. _atexit_helper decodes both ends, appends a function pointer, grows the block when it is
+ * full and re-encodes the ends. A separate helper turns method tokens of this module into callable
+ * function pointers.
+ */
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Encoded pointer one slot past the last stored callback; it equals the begin pointer while
+	/// the list is empty.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+	/// <summary>
+	/// Capacity of the list counted in 4-byte slots, not in bytes.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static uint __exit_list_size_app_domain;
+
+	/// <summary>
+	/// Encoded start of the block; decode it before any use and re-encode it after every
+	/// reallocation, since the block can move.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* DecodePointer(void* _Ptr);
+
+	[DllImport("KERNEL32.dll", EntryPoint = "EncodePointer")]
+	[SecurityCritical]
+	[SuppressUnmanagedCodeSecurity]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	public unsafe static extern void* EncodePointer(void* _Ptr);
+
+	/// <summary>
+	/// Runs eqr() and returns the result of eqq(); callers allocate only when this returns true.
+	/// </summary>
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool TryEnterAtExitLock()
+	{
+		eqr();
+		return eqq();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void ExitAtExitLock()
+	{
+		eqs();
+	}
+
+	/// <summary>
+	/// Returns 0 after appending func, or -1 when func is null, when eqv() does not return true, or
+	/// when no memory could be obtained.
+	/// </summary>
+	[SecurityCritical]
+	internal unsafe static int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
+	{
+		bool flag = true;
+		delegate*<void>* next;
+		delegate*<void>* first;
+		delegate*<void> result = null;
+		if (func == null)
+		{
+			return -1;
+		}
+		if (eqv() == flag)
+		{
+			try
+			{
+				try
+				{
+					first = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
+					next = (delegate*<void>*)DecodePointer(*__ponexitend_e);
+					// Bytes in use; shifting right by 2 turns them into a slot count, so growth
+					// starts once the used slots reach the capacity.
+					int num = (int)((byte*)next - (byte*)first);
+					if (*__pexit_list_size - 1 < (uint)num >> 2)
+					{
+						try
+						{
+							// Growth adds the current byte size, capped at 2048 bytes: 32 slots
+							// (128 bytes) become 256 bytes and 64 slots, and 1024 slots (4096
+							// bytes) become 6144 bytes and 1536 slots.
+							uint num2 = *__pexit_list_size * 4;
+							uint num3;
+							if (num2 >= 2048)
+							{
+								num3 = 2048u;
+							}
+							else
+							{
+								num3 = num2;
+							}
+							IntPtr value = new IntPtr((int)(num2 + num3));
+							IntPtr value2 = new IntPtr((void*)first);
+							value = Marshal.ReAllocHGlobal(value2, value);
+							// The end pointer is rebuilt from the saved byte offset because
+							// ReAllocHGlobal may return a different address.
+							next = (delegate*<void>*)((byte*)value.ToPointer() + num);
+							first = (delegate*<void>*)(void*)value;
+							uint num4 = *__pexit_list_size;
+							uint num5;
+							if (512 < num4)
+							{
+								num5 = 512u;
+							}
+							else
+							{
+								num5 = num4;
+							}
+							*__pexit_list_size = num4 + num5;
+						}
+						catch (OutOfMemoryException)
+						{
+							// Runs only when the larger reallocation throws and retries with a
+							// small extension of the current block.
+							IntPtr value = new IntPtr((int)(*__pexit_list_size * 4 + 8));
+							IntPtr value2 = new IntPtr((void*)first);
+							value = Marshal.ReAllocHGlobal(value2, value);
+							next = (delegate*<void>*)((byte*)value.ToPointer() + ((byte*)next - (byte*)first));
+							first = (delegate*<void>*)(void*)value;
+							*__pexit_list_size = *__pexit_list_size + 4;
+						}
+					}
+					*next = func;
+					// Advances by one 4-byte slot, the same slot size used for the capacity
+					// arithmetic.
+					next = (delegate*<void>*)((byte*)next + 4);
+					result = func;
+					*__ponexitbegin_e = (delegate*<void>*)EncodePointer((void*)first);
+					*__ponexitend_e = (delegate*<void>*)EncodePointer((void*)next);
+				}
+				catch (OutOfMemoryException)
+				{
+				}
+			}
+			finally
+			{
+				// eqw() runs whenever eqv() returned true, even when the append threw, so the two
+				// calls stay paired.
+				eqw();
+			}
+			// result stays null when an OutOfMemoryException was swallowed, and that case falls
+			// through to -1.
+			if (result != null)
+			{
+				return 0;
+			}
+		}
+		return -1;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static int _initatexit_m()
+	{
+		bool flag = true;
+		int result = 0;
+		// Returns 1 only when the lock was entered; otherwise nothing is allocated and the result
+		// is 0.
+		if (TryEnterAtExitLock() == flag)
+		{
+			// 128 bytes hold 32 slots of 4 bytes, matching the 32 stored in dnw; begin and end
+			// start equal, so the list begins empty.
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			dnv = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			dnz = dnv;
+			dnw = 32u;
+			result = 1;
+		}
+		return result;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static int _initatexit_app_domain()
+	{
+		bool flag = true;
+		if (TryEnterAtExitLock() == flag)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(128);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitend_app_domain = __onexitbegin_app_domain;
+			__exit_list_size_app_domain = 32u;
+		}
+		// Unlike _initatexit_m, this reports 1 even when the lock was not entered and nothing was
+		// allocated.
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle GetModuleHandle()
+	{
+		return typeof(Host.ThisModule).Module.ModuleHandle;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+	{
+		ModuleHandle moduleHandle = Module1.GetModuleHandle();
+		// The pointer value itself serves as the metadata token and is resolved against the module
+		// containing Host.ThisModule.
+		RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
+		IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
+		return (delegate*<void*>)(void*)functionPointer;
+	}
+}

@@ -1,0 +1,57 @@
+/*
+ * Holds a native pointer for a history record and releases it through gll, both from Dispose() and
+ * from the finalizer path, where base.Finalize follows in finally.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+using Torderel.Pws.Lug.Wrap.OM;
+
+namespace Torderel.Pws.Lug.Wrap
+{
+	public partial class HistBeitragsgruppenschlWrapper
+		: WrapperBase, IDisposable
+	{
+		private bool disposed;
+		private unsafe Hist_Beitragsgruppenschl* nativeInstance;
+
+		private void Destroy() { gll(); }
+
+
+
+		protected unsafe HistBeitragsgruppenschlWrapper()
+		{
+			nativeInstance = (Hist_Beitragsgruppenschl*)null;
+			this.@disposed = false;
+
+		}
+
+		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				gll();
+			}
+			else
+			{
+				try
+				{
+					gll();
+				}
+				finally
+				{
+					base.Finalize();
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			// Dispose(true) has already called gll, so suppression keeps the finalizer from
+			// calling it again.
+			global::System.GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,173 @@
+/*
+ * Wraps one native history record in two layers. HistStklWrapper holds the native pointer and
+ * calls gkr on every release path. Hist_StKl_KFB holds a managed Historische_Felder object and
+ * returns it directly or through implicit conversions up the chain OMHistCollectionElement,
+ * OMAggregate, OMOwner, OMAddressable, OMObject. Each conversion adds one more .Base hop. The
+ * validity date is read from the held object on each access.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+using Torderel.Pws.Lug.Wrap.OM;
+
+namespace Torderel.Pws.Lug.Wrap
+{
+	public partial class HistStklWrapper
+		: WrapperBase, IDisposable
+	{
+		private bool disposed;
+		private unsafe Hist_StKl_KFB* nativeInstance;
+
+		private void Destroy() { gkr(); }
+
+
+
+		/// <summary>
+		/// The constructor is protected, so instances come only from derived classes such as
+		/// Hist_StKl_KFB. It starts the wrapper with a null native pointer and not disposed.
+		/// </summary>
+		protected unsafe HistStklWrapper()
+		{
+			nativeInstance = (Hist_StKl_KFB*)null;
+			this.@disposed = false;
+
+		}
+
+		/// <summary>
+		/// With disposing true the call comes from Dispose(), so only gkr runs. With false it is
+		/// the finalizer path, and the finally block makes base.Finalize run even when gkr throws.
+		/// </summary>
+		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				gkr();
+			}
+			else
+			{
+				try
+				{
+					gkr();
+				}
+				finally
+				{
+					base.Finalize();
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			// Dispose(true) has already called gkr, so the finalizer is suppressed to stop the
+			// finalizer path from calling it a second time.
+			global::System.GC.SuppressFinalize(this);
+		}
+	}
+}
+
+namespace Torderel.Pws.Lug.Wrap.DT
+{
+	public class Hist_StKl_KFB
+		: HistStklWrapper
+	{
+		private Historische_Felder @base;
+
+		protected Hist_StKl_KFB() : base() { }
+
+		/// <summary>
+		/// A null wrapper converts to null instead of throwing. A non-null wrapper returns the held
+		/// history object itself.
+		/// </summary>
+		public static implicit operator Historische_Felder(Torderel.Pws.Lug.Wrap.DT.Hist_StKl_KFB inst)
+		{
+			if (object.ReferenceEquals(null, inst))
+			{
+				return null;
+			}
+			return inst.@base;
+		}
+
+		public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMHistCollectionElement(Torderel.Pws.Lug.Wrap.DT.Hist_StKl_KFB inst)
+		{
+			if (object.ReferenceEquals(null, inst))
+			{
+				return null;
+			}
+			return inst.@base.Base;
+		}
+
+		public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMAggregate(Torderel.Pws.Lug.Wrap.DT.Hist_StKl_KFB inst)
+		{
+			if (object.ReferenceEquals(null, inst))
+			{
+				return null;
+			}
+			return inst.@base.Base.Base;
+		}
+
+		public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMOwner(Torderel.Pws.Lug.Wrap.DT.Hist_StKl_KFB inst)
+		{
+			if (object.ReferenceEquals(null, inst))
+			{
+				return null;
+			}
+			return inst.@base.Base.Base.Base;
+		}
+
+		public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMAddressable(Torderel.Pws.Lug.Wrap.DT.Hist_StKl_KFB inst)
+		{
+			if (object.ReferenceEquals(null, inst))
+			{
+				return null;
+			}
+			return inst.@base.Base.Base.Base.Base;
+		}
+
+		public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMObject(Torderel.Pws.Lug.Wrap.DT.Hist_StKl_KFB inst)
+		{
+			if (object.ReferenceEquals(null, inst))
+			{
+				return null;
+			}
+			// This conversion reads .Base five times past @base, so every object along the chain
+			// must be set. Only a null wrapper gives null.
+			return inst.@base.Base.Base.Base.Base.Base;
+		}
+        
+		public  Historische_Felder Base
+	        {
+	                get
+	                {
+	                        return this.@base;
+	                }
+	        }
+
+		protected  override void DisposeBaseTypes()
+		{
+			System.IDisposable disposableBase = this.@base;
+			if (disposableBase != null)
+			{
+				disposableBase.Dispose();
+			}
+		}
+		
+		
+
+		/// <summary>
+		/// Each read forwards to the held history object, so the date always follows that object
+		/// and nothing is cached here.
+		/// </summary>
+		public  Abrechnungsdatum Gueltig_ab
+                {
+                        get
+                        {                               
+                        
+                                return this.@base.Gueltig_ab;                                                                      
+                        
+                        }
+                }
+	
+	}
+}

@@ -1,0 +1,47 @@
+/*
+ * Ties a managed object to a native Kostentraeger record pointer that starts as null, and runs
+ * HULSa_Cnet_ClibCleanup through HULDesktop_Cnet on disposal.
+ */
+using System;
+using System.Runtime;
+using System.Security.Permissions;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+
+
+
+namespace Torderel.Pws.Lug.Wrap
+{
+	public unsafe partial class KostentraegerHandle : WrapperBase, IDisposable
+	{
+		private bool disposed;
+		private Kostentraeger* nativeInstance;
+
+		protected KostentraegerHandle() : base()
+		{
+            nativeInstance = null;
+			disposed = false;
+		}
+
+		private void HULDesktop_Cnet()
+		{
+			HULSa_Cnet_ClibCleanup();
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose(bool disposing)
+		{
+			// Explicit disposal and the non-disposing path do exactly the same work, and the early
+			// return only skips a duplicate call.
+			if (disposing) { HULDesktop_Cnet(); return; }
+			
+			HULDesktop_Cnet();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,47 @@
+/*
+ * Holds a pointer to a native LohnartNameHistorie record, which starts as null, and runs
+ * HULSa_Cnet_ClibCleanup through HULDesktop_Cnet whenever the object is disposed.
+ */
+using System;
+using System.Runtime;
+using System.Security.Permissions;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+
+
+
+namespace Torderel.Pws.Lug.Wrap
+{
+	public unsafe partial class LohnartNameHistorieHandle : WrapperBase, IDisposable
+	{
+		private bool disposed;
+		private LohnartNameHistorie* nativeInstance;
+
+		protected LohnartNameHistorieHandle() : base()
+		{
+            nativeInstance = null;
+			disposed = false;
+		}
+
+		private void HULDesktop_Cnet()
+		{
+			HULSa_Cnet_ClibCleanup();
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose(bool disposing)
+		{
+			// The disposing flag changes nothing here, because both paths end in the same cleanup
+			// call.
+			if (disposing) { HULDesktop_Cnet(); return; }
+			
+			HULDesktop_Cnet();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,47 @@
+/*
+ * Ties a managed object to a native MDTStatus record pointer that starts as null, and runs
+ * HULSa_Cnet_ClibCleanup through HULDesktop_Cnet on disposal.
+ */
+using System;
+using System.Runtime;
+using System.Security.Permissions;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+
+
+
+namespace Torderel.Pws.Lug.Wrap
+{
+	public unsafe partial class MDTStatusHandle : WrapperBase, IDisposable
+	{
+		private bool disposed;
+		private MDTStatus* nativeInstance;
+
+		protected MDTStatusHandle() : base()
+		{
+            nativeInstance = null;
+			disposed = false;
+		}
+
+		private void HULDesktop_Cnet()
+		{
+			HULSa_Cnet_ClibCleanup();
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose(bool disposing)
+		{
+			// Whether the call comes from Dispose() or elsewhere, the same cleanup runs, since
+			// both branches call HULDesktop_Cnet.
+			if (disposing) { HULDesktop_Cnet(); return; }
+			
+			HULDesktop_Cnet();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

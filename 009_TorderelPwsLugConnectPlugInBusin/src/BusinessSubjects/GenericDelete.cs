@@ -1,0 +1,28 @@
+using System;
+using Torderel.Connect.Contracts.ServiceBus.Crosscut;
+using Torderel.Framework.MicroKernel.Crosscut.Attributes;
+using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution.Attributes;
+using Torderel.Framework.ServiceModel;
+using Torderel.Pws.Lug.GenericDataExchange.Contracts;
+
+namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
+{
+    /// <summary>
+    /// The Delete.
+    /// </summary>
+    [CLSCompliant(false)]
+    [BusinessSubject("Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects.GenericDelete")]
+    public sealed class GenericDelete : TorderelConnectBusinessSubject
+    {
+        /// <summary>
+        /// Gets or sets the LugEnvironment.
+        /// </summary>
+        [ServiceDependency]
+        public ILugEnvironment LugEnvironment { get; set; }
+
+        /// <inheritdoc />
+        public override void Rollback()
+        {
+        }
+    }
+}

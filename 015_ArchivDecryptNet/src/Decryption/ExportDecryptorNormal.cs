@@ -1,0 +1,31 @@
+/*
+ * Decrypts a file as one block: all its bytes go with the password to
+ * IAesEncryptionCppLike.Decrypt, and the result is returned unchanged.
+ */
+namespace ArchivDecryptNet.Decryption
+{
+    using System.IO;
+
+    using ArchivDecryptNet.Interface;
+    using ArchivInterface.Encryption;
+
+    internal class ExportDecryptorNormal : IExportDecryptor
+    {
+        private readonly IAesEncryptionCppLike _aesEncryptionApi;
+
+        public ExportDecryptorNormal(IAesEncryptionCppLike aesEncryptionApi)
+        {
+            _aesEncryptionApi = aesEncryptionApi;
+        }
+
+        public string DecryptCsvFile(string path, string pwd)
+        {
+            // The whole file is held in memory, so memory use grows with file size.
+            var byteBuffer = File.ReadAllBytes(path);
+
+            var decryptedString = _aesEncryptionApi.Decrypt(byteBuffer, pwd, null);
+
+            return decryptedString;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+/*
+ * Reply contract that adds one Successful flag. A reply that omits it deserializes as false.
+ */
+namespace Torderel.Pws.LugPro.Vorgangsparameter
+{ 
+    using System.Runtime.Serialization;
+    using System.ServiceModel;
+    
+
+    [DataContract()]
+    public  class VgExportZahlungsverkehrParamOut : VgParameterBasisOut
+    {
+        #region
+        [DataMember()]
+        public bool Successful {get; set; }
+        #endregion
+    }  
+}

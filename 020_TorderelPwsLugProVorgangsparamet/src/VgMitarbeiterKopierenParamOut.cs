@@ -1,0 +1,18 @@
+/*
+ * Reply that adds one Successful flag. A reply that omits it deserializes as false.
+ */
+namespace Torderel.Pws.LugPro.Vorgangsparameter
+{ 
+    using System.Runtime.Serialization;
+    using System.ServiceModel;
+    
+
+    [DataContract()]
+    public  class VgMitarbeiterKopierenParamOut : VgParameterBasisOut
+    {
+        #region
+        [DataMember()]
+        public bool Successful {get; set; }
+        #endregion
+} 
+}
