@@ -183,8 +183,10 @@ namespace Torderel.Pws.Lug.Cnet
                     task = dequeueNextTask();
                 }
                 // Reset only after the queue was found empty, so a later NotifyWorker can restart
-                // this worker with Run.
+                // this worker with Run. A task queued between the empty dequeue and the reset found
+                // this worker still busy, so the queue is handed on once more after the reset.
                 Interlocked.Exchange(ref _workCount, 0L);
+                scheduler.NotifyWorker();
             }
         }
 

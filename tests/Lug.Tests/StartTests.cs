@@ -86,6 +86,17 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void StaTaskSchedulerLosesNoTaskQueuedOneAfterAnother()
+        {
+            var factory = new TaskFactory(new StaTaskScheduler(1));
+
+            for (var i = 0; i < 20000; i++)
+            {
+                Assert.True(factory.StartNew(() => i).Wait(TimeSpan.FromSeconds(10)), "task " + i + " never ran");
+            }
+        }
+
+        [Fact]
         public void XmlReaderBuilderRefusesDocumentTypeDefinitions()
         {
             using (var reader = XmlReaderBuilder.CreateXmlReader(new StringReader("<!DOCTYPE a [<!ENTITY e 'x'>]><a>&e;</a>")))
