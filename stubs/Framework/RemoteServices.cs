@@ -47,8 +47,6 @@ namespace Torderel.Framework.RemoteServices.Messaging
 {
     public interface ITopicMessage
     {
-        string Topic { get; }
-
         string StringContent { get; }
     }
 
@@ -79,7 +77,7 @@ namespace Torderel.Framework.RemoteServices.Messaging
 
             foreach (var subscription in matching)
             {
-                subscription.Value.OnNext(new TopicMessage(topic, content));
+                subscription.Value.OnNext(new TopicMessage(content));
             }
         }
 
@@ -129,13 +127,10 @@ namespace Torderel.Framework.RemoteServices.Messaging
 
         private sealed class TopicMessage : ITopicMessage
         {
-            public TopicMessage(string topic, string content)
+            public TopicMessage(string content)
             {
-                this.Topic = topic;
                 this.StringContent = content;
             }
-
-            public string Topic { get; }
 
             public string StringContent { get; }
         }
