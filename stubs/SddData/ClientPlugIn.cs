@@ -4,6 +4,7 @@
  */
 using Torderel.Framework.PlugInModel;
 using Torderel.Framework.WorkItemModel;
+using Torderel.Sdd.Data.ClientInterfaces;
 
 namespace Torderel.Sdd.Data
 {
@@ -18,6 +19,8 @@ namespace Torderel.Sdd.Data
 
         public void Connect()
         {
+            this.workItem.Services.Add<IRequestHelper>(new RequestHelper());
+            this.workItem.Services.Add<IRequestHandler>(new RequestHandler());
         }
 
         public void Disconnect()
