@@ -25,6 +25,8 @@ namespace Torderel.Framework.ConfigurationModel
 
         /// <summary>Reads a registered section through its storage provider and section handler; null when it is not registered.</summary>
         object GetSection(string name);
+
+        void AddConfigurationContext(ConfigurationContext context);
     }
 
     /// <summary>Reads the stored XML of a section.</summary>
@@ -53,6 +55,7 @@ namespace Torderel.Framework.ConfigurationModel
         private readonly Dictionary<string, string> handlers = new Dictionary<string, string>();
         private readonly Dictionary<string, string> providers = new Dictionary<string, string>();
         private readonly Dictionary<string, string[]> sections = new Dictionary<string, string[]>();
+        private readonly Dictionary<string, ConfigurationContext> contexts = new Dictionary<string, ConfigurationContext>();
 
         public void AddSectionHandler(string scope, string name, string type, params KeyValuePair<string, object>[] parameters)
         {
@@ -84,6 +87,11 @@ namespace Torderel.Framework.ConfigurationModel
             var provider = (IStorageProvider)Activator.CreateInstance(TypeResolver.Resolve(this.providers[section[2]]));
             var handler = (ISectionHandler)Activator.CreateInstance(TypeResolver.Resolve(this.handlers[section[1]]));
             return handler.Create(provider.Read(name, section[0]));
+        }
+
+        public void AddConfigurationContext(ConfigurationContext context)
+        {
+            this.contexts[context.Name] = context;
         }
     }
 

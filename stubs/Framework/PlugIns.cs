@@ -34,6 +34,9 @@ namespace Torderel.Framework.PlugInModel
 
         /// <summary>The names of all plug-ins in the plug-in setup section.</summary>
         IEnumerable<string> GetRegisteredPlugIns();
+
+        /// <summary>Loads the plug-ins of a package of the context's profile; their assemblies lie beside its file.</summary>
+        void LoadPlugInPackage(ConfigurationContext context, string packageName);
     }
 
     public class PlugInManager : IPlugInManager
@@ -97,6 +100,20 @@ namespace Torderel.Framework.PlugInModel
         public IEnumerable<string> GetRegisteredPlugIns()
         {
             return this.Registrations().Select(r => (string)r.Attribute("name")).ToList();
+        }
+
+        public void LoadPlugInPackage(ConfigurationContext context, string packageName)
+        {
+            var package = context.Profile.Document.Root.Elements("PlugInPackage").FirstOrDefault(p => (string)p.Attribute("name") == packageName)
+                          ?? throw new InvalidOperationException("PlugIn package " + packageName + " is not in " + context.FileName + ".");
+            lock (this.loaded)
+            {
+                foreach (var registration in package.Elements("PlugIn").Where(r => !this.loaded.ContainsKey((string)r.Attribute("name"))))
+                {
+                    var assembly = Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(context.FileName)), (string)registration.Attribute("assembly")));
+                    this.loaded.Add((string)registration.Attribute("name"), (IPlugIn)this.workItem.BuildUp(assembly.GetType((string)registration.Attribute("type"), true)));
+                }
+            }
         }
 
         private IEnumerable<XElement> Registrations()
