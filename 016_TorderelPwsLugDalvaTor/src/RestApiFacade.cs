@@ -240,7 +240,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private void CheckStateType()
         {
-            if (_stateType == StateType.None)
+            if (_stateType == StateType.none)
             {
                 _returnCode = ReturnCode.MissingParameter;
                 throw new ArgumentException("StateType is not set");

@@ -24,6 +24,8 @@ namespace Torderel.Pws.Basis.IamHelper
 
     public interface IPermissionService
     {
+        bool IsIamActive();
+
         bool IsComponentAllowed(Component component);
 
         IPermissionContainer FindPermissionContainer(Component component);
@@ -36,6 +38,12 @@ namespace Torderel.Pws.Basis.IamHelper
 
     public class PermissionService : IPermissionService, IPermissionContainer
     {
+        /// <summary>Permissions are checked when the configuration database holds a Permissions element.</summary>
+        public bool IsIamActive()
+        {
+            return XDocument.Load(ConfigDBManager.FilePath).Root.Element("Permissions") != null;
+        }
+
         public bool IsComponentAllowed(Component component)
         {
             return Permissions(component).Any();
