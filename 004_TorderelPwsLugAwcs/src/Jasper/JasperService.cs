@@ -24,7 +24,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using Torderel.Pws.Lug.Awcs.PlugIn;
 
 #pragma warning disable CS1591
 
@@ -271,8 +270,7 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
             // Logs the stream length, or "<N/A>" when no stream came back.
             _props.Log.InfoFormat(CultureInfo.InvariantCulture,
                 FormattableString.Invariant(
-                    $"PDF Bericht erstellt - Stream Länge: " +
-                    $"{result?.Length.ToString(CultureInfo.InvariantCulture) ?? "<N/A>"}"));
+                    $"PDF Bericht erstellt - Stream Länge: {result?.Length.ToString(CultureInfo.InvariantCulture) ?? "<N/A>"}"));
 
             return result;
         }
