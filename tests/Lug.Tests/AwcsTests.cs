@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -32,6 +33,23 @@ namespace Lug.Tests
             Assert.Contains("no report", output);
             Assert.Contains("FEHLER beim Erstellen der Auswertung aufgetreten:", output);
             Assert.Contains("error: Torderel.Pws.Lug.Awcs.Basic.AwcsException: Es wurden keine json Daten bereitgestellt.", output);
+        }
+
+        [Fact]
+        public void ReportDoesNotOverwriteAnExistingFileOfTheSameName()
+        {
+            var folder = Programs.NewFolder();
+            var json = Path.Combine(folder, "data.json");
+            File.WriteAllText(json, "[1]");
+            var now = DateTime.UtcNow;
+            for (var second = 0; second < 60; second++)
+            {
+                File.WriteAllText(Path.Combine(folder, $"Bericht_1_2_Dezember_2023_{now.AddSeconds(second):yyyyMMddHHmmss}.pdf"), string.Empty);
+            }
+
+            var (_, output) = Programs.Run("LugW32.exe", $"report save Bericht {json} {folder} 1 2 12.2023");
+
+            Assert.Matches(@"Bericht_1_2_Dezember_2023_\d{14}\(1\)\.pdf: \d+ bytes", output);
         }
 
         [Fact]
