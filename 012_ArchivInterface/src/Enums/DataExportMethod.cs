@@ -23,6 +23,26 @@ namespace ArchivInterface.Enums
         /// The user selected to export selections.
         /// </summary>
         [Description("Selektionen")]
-        Selections
+        Selections,
+
+        /// <summary>
+        /// The DLS modules, as the export API names them.
+        /// </summary>
+        DlsExport = Dls,
+
+        /// <summary>
+        /// The optional (GDPdU) modules, as the export API names them.
+        /// </summary>
+        GdpduExport = Gdpdu,
+
+        /// <summary>
+        /// Every table of the raw data (export of a whole disc).
+        /// </summary>
+        Standard = 3,
+
+        /// <summary>
+        /// Only the JSON tables of the raw data.
+        /// </summary>
+        OnlyJson = 4
     }
 }

@@ -18,6 +18,11 @@ namespace ArchivInterface.Enums
         /// <summary>
         /// Indicates that there was a problem.
         /// </summary>
-        Error
+        Error,
+
+        /// <summary>
+        /// Indicates that the export is successful, as the export API names it.
+        /// </summary>
+        OK = Ok
     }
 }

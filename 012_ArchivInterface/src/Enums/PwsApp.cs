@@ -18,6 +18,21 @@ namespace ArchivInterface.Enums
         /// <summary>
         /// The external program could not be determined.
         /// </summary>
-        Undefined
+        Undefined,
+
+        /// <summary>
+        /// Lohn und Gehalt ("lg" on the disc), as the export API names it.
+        /// </summary>
+        Lohn = LuG,
+
+        /// <summary>
+        /// The payroll organizer ("lo" on the disc).
+        /// </summary>
+        LohnOrganizer = 3,
+
+        /// <summary>
+        /// Any other program named on the disc.
+        /// </summary>
+        NotSupported = Undefined
     }
 }

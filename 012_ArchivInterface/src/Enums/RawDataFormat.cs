@@ -8,6 +8,8 @@ namespace ArchivInterface.Enums
         NoData = -1,
         Template = 0,
         GdpduAndDls = 1,
-        DlsOnly = 2
+        DlsOnly = 2,
+        Managed = 3,
+        Unknown = 4
     }
 }

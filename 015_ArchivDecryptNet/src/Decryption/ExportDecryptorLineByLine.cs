@@ -38,7 +38,6 @@ namespace ArchivDecryptNet.Decryption
                     const int readNextLengthBytesCount = 4;
                     var readNextLength = new byte[readNextLengthBytesCount];
                     var readBytes = fileStream.Read(readNextLength, 0, readNextLengthBytesCount);
-                    fileStream.Position += readBytes;
                     leftFileLength -= readNextLengthBytesCount;
                     // The UInt32 is cast to int. Example: the bytes 20 00 00 00 give a 32-byte
                     // record.
@@ -47,7 +46,6 @@ namespace ArchivDecryptNet.Decryption
 
                     // Read actual cypher string
                     readBytes = fileStream.Read(byteBuffer, 0, currentLength);
-                    fileStream.Position += readBytes;
                     leftFileLength -= currentLength;
 
                     var decryptedString = _aesEncryptionApi.Decrypt(byteBuffer, pwd, null);
