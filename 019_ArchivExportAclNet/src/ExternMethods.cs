@@ -382,6 +382,12 @@ namespace ArchivExportAclNet
                 // ignored
             }
 
+            // The freed handles must not be reused: the next call loads the library again.
+            foreach (var dllName in _dllAddresses.Keys.ToList())
+            {
+                _dllAddresses[dllName] = IntPtr.Zero;
+            }
+
             if (loadedModuleNames.Length != 0)
             {
                 // Example: starting at 10, a process whose modules never unload runs the first
