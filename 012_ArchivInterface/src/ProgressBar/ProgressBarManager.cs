@@ -4,6 +4,7 @@
  * The cancel button only sets CancellationPending; the method decides what to do with it.
  */
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -56,7 +57,7 @@ namespace ArchivInterface.ProgressBar
 
             if (error != null)
             {
-                throw new InvalidOperationException(error.Message, error);
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
         }
 
