@@ -14,6 +14,7 @@ namespace LugW32
         [Command("archiv-password", "<disc folder> <password> - checks the disc password, prints the ordering terms")]
         private static void ArchivPassword(string[] args)
         {
+            // The native check reads the password bytes up to a terminating zero.
             var ordBegriffe = string.Empty;
             var result = new ArchivExportAclApi().CheckPassword(Encoding.Default.GetBytes(args[1] + "\0"), args[0], ref ordBegriffe);
             Console.WriteLine("password check: " + result + (result == 1 ? ", ordering terms: " + ordBegriffe : string.Empty));
