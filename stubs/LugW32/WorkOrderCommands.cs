@@ -60,6 +60,8 @@ namespace LugW32
         [Command("wo-result", "- prints the result of the last work order")]
         private static void WorkOrderResult(string[] args)
         {
+            // The client polls the progress until the work order has ended, then reads the result.
+            WaitWhile(() => WorkOrderService.GetWorkOrderInformation().State == WorkOrderState.EXEC_STARTED);
             var result = WorkOrderService.GetWorkOrderResult();
             Console.WriteLine(result == null ? "no result" : "result " + result.Id + ": successful " + result.Successful + ", parameter " + result.Parameter + ", error " + result.ErrorText);
         }
@@ -74,7 +76,9 @@ namespace LugW32
         [Command("wo-callback", "[answer] - prints the callback the work order waits for and answers it")]
         private static void WorkOrderCallback(string[] args)
         {
-            var command = WorkOrderService.GetCallbackCommand();
+            GenericCommand command = null;
+            WaitWhile(() => (command = WorkOrderService.GetCallbackCommand()) == null
+                             && WorkOrderService.GetWorkOrderInformation().State == WorkOrderState.EXEC_STARTED);
             if (command == null)
             {
                 Console.WriteLine("no callback");
@@ -83,6 +87,15 @@ namespace LugW32
 
             Console.WriteLine("callback " + NilsWorkOrderIds.GetNilsWorkOrderName(command.Id) + ": " + command.Parameter);
             WorkOrderService.SetCallbackResult(new GenericResult { Id = command.Id, Successful = true, Parameter = args.FirstOrDefault() });
+        }
+
+        /// <summary>Polls as the client does while a work order runs, 10 seconds at most.</summary>
+        private static void WaitWhile(Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && condition(); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
         }
 
         [Command("wo-close", "- closes the work-order service's data path")]

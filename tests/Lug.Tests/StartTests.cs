@@ -117,6 +117,22 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void NativeLugExceptionKeepsItsFieldsThroughSerialization()
+        {
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var stream = new MemoryStream();
+            var date = new DateTime(2026, 12, 1, 8, 30, 0);
+            formatter.Serialize(stream, new NativeLugException("ma.cpp", "CMa", "Save", "locked", 17, 4711, 12, "Datensatz gesperrt", date));
+            stream.Position = 0;
+
+            var copy = (NativeLugException)formatter.Deserialize(stream);
+
+            Assert.Equal(new object[] { "ma.cpp", "CMa", "Save", "locked", 17L, 4711L, 12L, "Datensatz gesperrt", date },
+                         new object[] { copy.SourceFile, copy.SourceClass, copy.Method, copy.Reason, copy.ErrorNo, copy.ErrorTextNo, copy.CaptionNo, copy.ErrorText, copy.ErrorDate });
+            Assert.Equal("Datensatz gesperrt", copy.Message);
+        }
+
+        [Fact]
         public void AppInfoIsTracedAsThreeEvents()
         {
             var writer = new StringWriter();
