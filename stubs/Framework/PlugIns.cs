@@ -63,9 +63,7 @@ namespace Torderel.Framework.PlugInModel
 
                 var registration = this.Registrations().FirstOrDefault(r => (string)r.Attribute("name") == name)
                                    ?? throw new InvalidOperationException("PlugIn " + name + " is not registered.");
-                var assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string)registration.Attribute("assembly")));
-                var type = assembly.GetType((string)registration.Attribute("type"), true);
-                this.loaded.Add(name, (IPlugIn)this.workItem.BuildUp(type));
+                this.Load(registration, AppDomain.CurrentDomain.BaseDirectory);
             }
         }
 
@@ -110,10 +108,17 @@ namespace Torderel.Framework.PlugInModel
             {
                 foreach (var registration in package.Elements("PlugIn").Where(r => !this.loaded.ContainsKey((string)r.Attribute("name"))))
                 {
-                    var assembly = Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(context.FileName)), (string)registration.Attribute("assembly")));
-                    this.loaded.Add((string)registration.Attribute("name"), (IPlugIn)this.workItem.BuildUp(assembly.GetType((string)registration.Attribute("type"), true)));
+                    this.Load(registration, Path.GetDirectoryName(Path.GetFullPath(context.FileName)));
                 }
             }
+        }
+
+        /// <summary>Loads the registration's assembly from the folder and builds its plug-in class.</summary>
+        private void Load(XElement registration, string folder)
+        {
+            var assembly = Assembly.LoadFrom(Path.Combine(folder, (string)registration.Attribute("assembly")));
+            var type = assembly.GetType((string)registration.Attribute("type"), true);
+            this.loaded.Add((string)registration.Attribute("name"), (IPlugIn)this.workItem.BuildUp(type));
         }
 
         private IEnumerable<XElement> Registrations()
