@@ -35,6 +35,8 @@ namespace ArchivExportAclNet
             // All modules are exported with Standard before OnlyJson starts, so each managed obg
             // is exported once per method.
             DataExportMethod[] exportMethods = {DataExportMethod.Standard, DataExportMethod.OnlyJson};
+            // Every run after the first adds its tables to the folder's index.
+            var append = false;
 
             foreach (var method in exportMethods)
             {
@@ -48,6 +50,8 @@ namespace ArchivExportAclNet
 
                         var exportKeySet = RawExportUtils.CreateManagedExportKeySet(client, obgName,
                             moduleKey, lacdPath, pathForExportFiles, label, "", method);
+                        ((DataExportKeySet) exportKeySet).AppendExport |= append;
+                        append = true;
 
                         var apiCommunicator = InstanceCreator.GetInstanceOf<ICommunicator>(exportKeySet);
 

@@ -83,6 +83,8 @@ namespace Lug.Tests
             }
 
             Assert.False(File.Exists(Path.Combine(export, ArchivDisc.FileName("Lohnarten", "500", "2022"))));
+            Assert.Equal(Directory.GetFiles(export).Select(Path.GetFileName).Where(name => name != "index.xml" && !name.EndsWith(".dtd")).OrderBy(name => name, StringComparer.Ordinal),
+                XDocument.Load(Path.Combine(export, "index.xml")).Descendants("URL").Select(url => url.Value).OrderBy(name => name, StringComparer.Ordinal));
         }
 
         [Fact]

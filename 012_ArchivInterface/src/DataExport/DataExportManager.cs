@@ -6,7 +6,8 @@
  * offset and laenge give the table's slice of the raw data (ICommunicator.GetData). Which tables go
  * out depends on the export method: DLS modules flagged for LuG in the DLS module list (by the part of
  * modul before the dot), the selected optional (GDPdU) submodules, only the JSON tables, or all.
- * Written are the data files, index.xml (GDPdU DataSet whose URL elements name them) and the DTD.
+ * Written are the data files, index.xml (GDPdU DataSet whose URL elements name them) and the DTD;
+ * with AppendExport the tables join the index already in the folder (in the Media of the same label).
  * With a password, every name ends in '_' instead of its last character: a .csv file becomes records
  * of [UInt32 length][cipher] per line, any other file (and every LuG* file) is encrypted whole, and
  * index.xml becomes index.xm_. Encryption goes through ICommunicator.EncryptIndexXml, whose bytes
@@ -72,6 +73,24 @@ namespace ArchivInterface.DataExport
                             new XElement("Location", keySet.Label),
                             new XElement("Comment", $"{keySet.Client} {keySet.FromPeriod}-{keySet.ToPeriod} {communicator.GetAppVersion()}")),
                         media));
+                var indexPath = Path.Combine(keySet.SelectedPath, keySet.Encryption ? "index.xm_" : "index.xml");
+                if (keySet.AppendExport && File.Exists(indexPath))
+                {
+                    // An appending run adds its tables to the index there; a table it wrote again replaces its entry.
+                    var urls = media.Elements("Table").Select(table => (string)table.Element("URL")).ToList();
+                    index = XDocument.Parse(keySet.Encryption ? communicator.Decrypt(File.ReadAllBytes(indexPath)) : File.ReadAllText(indexPath, Encoding.Default));
+                    index.Descendants("Table").Where(table => urls.Contains((string)table.Element("URL"))).Remove();
+                    var sameMedia = index.Root.Elements("Media").FirstOrDefault(element => (string)element.Element("Name") == keySet.Label);
+                    if (sameMedia != null)
+                    {
+                        sameMedia.Add(media.Elements("Table"));
+                    }
+                    else
+                    {
+                        index.Root.Add(media);
+                    }
+                }
+
                 WriteDataFile(communicator, keySet, "index.xml", index.ToString());
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExportConfig", DtdFileName),
                     Path.Combine(keySet.SelectedPath, DtdFileName), true);
