@@ -3,9 +3,9 @@
  * ReturnCode. ExecuteRequest parses every -key:value token into fields and checks the user's IAM
  * permission for the consultant and client. It then validates the fields that the chosen request
  * type needs and calls the matching service method. Any exception stops the chain and is logged,
- * and the _returnCode the steps set along the way is returned. The fields belong to the instance
- * and are never reset, so a value parsed for one request stays set for later requests on the same
- * facade unless overwritten.
+ * and the _returnCode the steps set along the way is returned, ProcessFailed where that was still
+ * Success. The fields belong to the instance and are never reset, so a value parsed for one request
+ * stays set for later requests on the same facade unless overwritten.
  */
 using System;
 using System.Collections.Generic;
@@ -77,6 +77,11 @@ namespace Torderel.Pws.Lug.DalvaTor
                 catch (Exception e)
                 {
                     Tracer.ErrorException("Torderel.Pws.Lug.DalvaTor.Error", e);
+                    // A failure after the checks (the service refused the request) is no success.
+                    if (_returnCode == ReturnCode.Success)
+                    {
+                        _returnCode = ReturnCode.ProcessFailed;
+                    }
                 }
 
                 return _returnCode;

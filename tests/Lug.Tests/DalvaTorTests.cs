@@ -117,6 +117,17 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void RequestsTheServiceRefusesFail()
+        {
+            using (var service = StartService())
+            {
+                Assert.Equal(ReturnCode.ProcessFailed, Execute("-request:DownloadFile -consultant:4711 -client:12 -fileId:4 -path:" + Path.Combine(service.Folder, "4.xml")));
+                Assert.Equal(ReturnCode.ProcessFailed, Execute("-request:DeleteFile -consultant:4711 -client:12 -fileId:4"));
+                Assert.Equal(ReturnCode.ProcessFailed, Execute("-request:UploadInfo -consultant:4711 -client:13 -jobId:J17 -state:imported"));
+            }
+        }
+
+        [Fact]
         public void ClientWithoutPermissionIsRefused()
         {
             var root = DflApplication.GlobalRootWorkItem;
