@@ -28,7 +28,7 @@ namespace LugW32
             Console.WriteLine("work-order service, process " + WorkOrderService.GetProcessId() + ": opened " + opened + " " + errorText);
         }
 
-        [Command("wo-start", "<work order name or id> [sync|async] [parameter] - starts a work order")]
+        [Command("wo-start", "<work order name or id> [sync|async] [parameter] [callback answer] - starts a work order")]
         private static void WorkOrderStart(string[] args)
         {
             var command = new GenericCommand
@@ -39,7 +39,15 @@ namespace LugW32
             WorkOrderService.PrepareStartWorkOrder();
             if (args.Length > 1 && args[1].Equals("sync", StringComparison.OrdinalIgnoreCase))
             {
+                // The sync start returns when the work order has ended: the client answers its callback from a second thread.
+                var answering = new System.Threading.Thread(() =>
+                {
+                    WaitWhile(() => WorkOrderService.GetWorkOrderInformation().State == WorkOrderState.PREPARE_START);
+                    WorkOrderCallback(args.Skip(3).ToArray());
+                });
+                answering.Start();
                 WorkOrderService.StartWorkOrderExecSync(command);
+                answering.Join();
             }
             else
             {
@@ -60,8 +68,9 @@ namespace LugW32
         [Command("wo-result", "- prints the result of the last work order")]
         private static void WorkOrderResult(string[] args)
         {
-            // The client polls the progress until the work order has ended, then reads the result.
-            WaitWhile(() => WorkOrderService.GetWorkOrderInformation().State == WorkOrderState.EXEC_STARTED);
+            // The client polls the progress until the work order has ended (an abort request too), then reads the result.
+            WaitWhile(() => new[] { WorkOrderState.EXEC_STARTED, WorkOrderState.ABORT_REQUEST }.Contains(WorkOrderService.GetWorkOrderInformation().State)
+                             && WorkOrderService.GetWorkOrderResult() == null);
             var result = WorkOrderService.GetWorkOrderResult();
             Console.WriteLine(result == null ? "no result" : "result " + result.Id + ": successful " + result.Successful + ", parameter " + result.Parameter + ", error " + result.ErrorText);
         }

@@ -30,9 +30,15 @@ namespace Lug.Tests
                 process.StandardInput.Write(input ?? string.Empty);
                 process.StandardInput.Close();
                 var error = process.StandardError.ReadToEndAsync();
-                var output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return (process.ExitCode, output + error.Result);
+                var output = process.StandardOutput.ReadToEndAsync();
+                if (!process.WaitForExit(60000))
+                {
+                    // A program that hangs fails its test, not the whole run.
+                    process.Kill();
+                    process.WaitForExit();
+                }
+
+                return (process.ExitCode, output.Result + error.Result);
             }
         }
 

@@ -151,6 +151,17 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void HostSyncStartAnswersTheCallbackAndReturns()
+        {
+            var (exitCode, output) = Programs.Run("LugW32.exe", string.Empty, "wo-open " + this.folder + "\nwo-start VgTest sync Frage Antwort\nwo-result\nwo-close\n");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Contains("callback CallbackTest: Frage", output);
+            Assert.Contains("result 10: successful True, parameter Antwort,", output);
+            Assert.False(File.Exists(this.LockFile));
+        }
+
+        [Fact]
         public void PrepareStartResetsStateAndProgressOfTheLastRun()
         {
             this.Open();
