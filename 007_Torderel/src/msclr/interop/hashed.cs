@@ -226,7 +226,7 @@ namespace Torderel.Pws.Lug.Wrap {
         public TypeDictionary() {
         }
     }
-    public abstract class WrapperBase {
+    public abstract partial class WrapperBase {
         /// <summary>
         /// Shared by all threads and wrapper types; the methods below read and change it only while
         /// holding typeDictionaryMutex.
@@ -413,7 +413,7 @@ namespace Torderel.Pws.Lug.Wrap {
         /// The native object this wrapper stands for; null until SetWrappedNativeInstance assigns
         /// it.
         /// </summary>
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.TL.TLOutputFormat* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe TLOutputFormatWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -443,9 +443,13 @@ namespace Torderel.Pws.Lug.Wrap.TL {
         public enum EDevice {
             ePrinter = 0,
             eScreen = 1,
+            eLCL = eScreen,
+            CS_LEVEL = 2,
         }
         public enum EOutputFormatType {
             eDefault = 0,
+            OFT_NATURAL = eDefault,
+            WRAP_FORMAT_STANDARD = eDefault,
             eDate = 1,
             eTime = 2,
             eNumeric = 3,
@@ -454,6 +458,7 @@ namespace Torderel.Pws.Lug.Wrap.TL {
         }
         public enum EVersal {
             eMixed = 0,
+            WRAP_VERSAL_AUTO = eMixed,
             eLower = 1,
             eUpper = 2,
             eFullAscii = 3,
@@ -500,7 +505,7 @@ namespace Torderel.Pws.Lug.Wrap.MELI {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class MELIMessageWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.MELI.MELIMessage* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe MELIMessageWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -541,9 +546,13 @@ namespace Torderel.Pws.Lug.Wrap.MELI {
         public enum EMsgType {
             eStatus = 64,
             eNote = 268435520,
+            MsgTypeInformation = eNote,
             eRecoveryNote = 536870960,
             eWarning = 805306416,
+            MsgTypeWarning = eWarning,
+            melimsgtype_Meldung = eWarning,
             eError = 1073741872,
+            melimsgtype_FehlerNormal = eError,
             eMsgType_MB_Mask = 268435455,
         }
     }
@@ -551,7 +560,7 @@ namespace Torderel.Pws.Lug.Wrap.MELI {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class MELIMessageListWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.MELI.MELIMessageList* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe MELIMessageListWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -595,7 +604,7 @@ namespace Torderel.Pws.Lug.Wrap.MELI {
             return GetMultiMessageText(out ret, lineSeparator, width, helpId, EMsgParameter.eAction);
         }
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        public bool GetText(int index, out string text) {
+        public bool GetText(int index, ref string text) {
             ushort width = (ushort)MELIDefines.cDefaultMessageLineLength;
             // The GetText overloads default to eBlankLines | eAction, which is 1 | 2 = 3, whereas
             // GetMultiMessageText defaults to eAction alone.
@@ -615,6 +624,7 @@ namespace Torderel.Pws.Lug.Wrap.MELI {
         /// </summary>
         public enum EMsgListAction : ushort {
             eNoAction = 0,
+            emlSilentIgnore = eNoAction,
             eFill = 1,
             eShow = 2,
             eDelete = 4,
@@ -653,7 +663,7 @@ namespace Torderel.Pws.Lug.Wrap.OM {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class OMKeyIdWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.OM.OMKeyId* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe OMKeyIdWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -724,7 +734,7 @@ namespace Torderel.Pws.Lug.Wrap.OM {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class OMAttriplexWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.OM.OMAttriplex* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe OMAttriplexWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -749,7 +759,7 @@ namespace Torderel.Pws.Lug.Wrap.OM {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class OMCheckIntensityWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.OM.OMCheckIntensity* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe OMCheckIntensityWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -784,7 +794,7 @@ namespace Torderel.Pws.Lug.Wrap.OM {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class OMUniqueIdWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.OM.OMUniqueId* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe OMUniqueIdWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -816,7 +826,7 @@ namespace Torderel.Pws.Lug.Wrap.OM {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class OMObjectWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.OM.OMObject* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe OMObjectWrapper() {
             nativeInstance = null;
             disposed = false;
@@ -841,7 +851,7 @@ namespace Torderel.Pws.Lug.Wrap.OM {
 namespace Torderel.Pws.Lug.Wrap {
     public partial class OMAddressableWrapper : WrapperBase, System.IDisposable {
         private bool disposed;
-        private unsafe Wrap.Torderel.Pws.Lug.Wrap.OM.OMAddressable* nativeInstance;
+        private unsafe void* nativeInstance;
         protected unsafe OMAddressableWrapper() {
             nativeInstance = null;
             disposed = false;

@@ -28,8 +28,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Disposing runs glb only. The finalizer path runs glb, then base.Finalize in finally so
-		/// it is not skipped if glb throws.
+		/// Both the explicit and the finalizer path call glb; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -46,7 +46,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

@@ -28,8 +28,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// The explicit path calls gld alone. The finalizer path calls gld and then base.Finalize,
-		/// which sits in finally so it still runs on failure.
+		/// Both the explicit and the finalizer path call gld; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -46,7 +46,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

@@ -28,8 +28,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// With disposing true only glf runs. On the finalizer path base.Finalize follows glf in
-		/// finally, so it runs even if glf throws.
+		/// Both the explicit and the finalizer path call glf; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -46,7 +46,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

@@ -28,8 +28,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Disposing runs glh alone. The finalizer path runs glh, then base.Finalize inside finally
-		/// so a throw from glh cannot skip it.
+		/// Both the explicit and the finalizer path call glh; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -46,7 +46,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::BankIdentifierCode*.</remarks>
-    private unsafe global::Lug.BankIdentifierCode* nativeInstance = (global::Lug.BankIdentifierCode*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private forwarder, so code in the partial class frees the instance in one way.

@@ -29,8 +29,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// The explicit path calls glj only. The finalizer path calls glj and then base.Finalize in
-		/// finally, so base cleanup still runs if glj throws.
+		/// Both the explicit and the finalizer path call glj; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -47,7 +47,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::ElsterII_Kennzeichen_Arbeitgeber*.</remarks>
-    private unsafe global::Lug.ElsterII_Kennzeichen_Arbeitgeber* nativeInstance = (global::Lug.ElsterII_Kennzeichen_Arbeitgeber*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private wrapper around FreeNativeInstance for members of this partial class.

@@ -16,7 +16,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Freibetrag*.</remarks>
-    private unsafe global::Lug.Freibetrag* nativeInstance = (global::Lug.Freibetrag*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private forwarder to FreeNativeInstance.

@@ -1,6 +1,6 @@
 /*
  * Holds a native pointer for a history record and releases it through gll, both from Dispose() and
- * from the finalizer path, where base.Finalize follows in finally.
+ * from the finalizer path.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -41,7 +41,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

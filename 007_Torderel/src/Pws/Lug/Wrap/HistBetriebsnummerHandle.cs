@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Hist_Betriebsnummer*.</remarks>
-    private unsafe global::Lug.Hist_Betriebsnummer* nativeInstance = (global::Lug.Hist_Betriebsnummer*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private shortcut to FreeNativeInstance for code in this partial class.

@@ -24,7 +24,7 @@ namespace  Torderel.Pws.Lug.Wrap
         /// <summary>
         /// Die Referenz auf die native CLIP-Instanz.
         /// </summary>
-        private unsafe Hist_Persistentes_Aggregat* nativeInstance;
+        private unsafe void* nativeInstance;
   
         /// <summary>
         /// The same ghp() call is made here and in both Dispose branches, so changing the release

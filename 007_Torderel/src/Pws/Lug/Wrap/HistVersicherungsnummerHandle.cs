@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Hist_Versicherungsnummer*.</remarks>
-    private unsafe global::Lug.Hist_Versicherungsnummer* nativeInstance = (global::Lug.Hist_Versicherungsnummer*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Gives members of this partial class a single private entry point to FreeNativeInstance.

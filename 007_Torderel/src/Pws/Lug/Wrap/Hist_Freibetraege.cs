@@ -34,8 +34,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// When disposing is true, gkx runs alone. When it is false (finalizer path), gkx runs and
-		/// base.Finalize follows in finally, so a throw from gkx still lets the base finalizer run.
+		/// Both the explicit and the finalizer path call gkx; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -52,7 +52,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

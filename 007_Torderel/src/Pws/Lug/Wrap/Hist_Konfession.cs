@@ -34,8 +34,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// The explicit path (disposing true) only calls gkv. The finalizer path also calls
-		/// base.Finalize inside finally, so base cleanup still happens if gkv fails.
+		/// Both the explicit and the finalizer path call gkv; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -52,7 +52,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

@@ -34,8 +34,8 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// With disposing true the call comes from Dispose(), so only gkr runs. With false it is
-		/// the finalizer path, and the finally block makes base.Finalize run even when gkr throws.
+		/// Both the explicit and the finalizer path call gkr; the base class has no finalizer of its
+		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -52,7 +52,6 @@ namespace Torderel.Pws.Lug.Wrap
 				}
 				finally
 				{
-					base.Finalize();
 				}
 			}
 		}

@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Hoechster_Ausbildungsabschluss*.</remarks>
-    private unsafe global::Lug.Hoechster_Ausbildungsabschluss* nativeInstance = (global::Lug.Hoechster_Ausbildungsabschluss*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private forwarder for code in this partial class.

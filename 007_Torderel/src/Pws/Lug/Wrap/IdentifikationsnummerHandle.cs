@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Identifikationsnummer*.</remarks>
-    private unsafe global::Lug.Identifikationsnummer* nativeInstance = (global::Lug.Identifikationsnummer*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private path to FreeNativeInstance for members of this partial class.

@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::InternationalBankAccountNr*.</remarks>
-    private unsafe global::Lug.InternationalBankAccountNr* nativeInstance = (global::Lug.InternationalBankAccountNr*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private shortcut to FreeNativeInstance for members of this partial class.

@@ -16,7 +16,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Mitarbeitertyp*.</remarks>
-    private unsafe global::Lug.Mitarbeitertyp* nativeInstance = (global::Lug.Mitarbeitertyp*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private forwarder, so the partial class has one release routine.

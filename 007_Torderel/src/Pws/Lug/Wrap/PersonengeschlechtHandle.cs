@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Personengeschlecht*.</remarks>
-    private unsafe global::Lug.Personengeschlecht* nativeInstance = (global::Lug.Personengeschlecht*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private forwarder, so this class and its partial parts share one release routine.

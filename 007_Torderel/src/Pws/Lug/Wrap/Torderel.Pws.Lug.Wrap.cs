@@ -217,7 +217,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             set 
             {
                 object.ReferenceEquals(value, null);
-                Module1.SetHandleAggHandle((global::CDLCIEL_HandleAggHandle*)this.GetTypedWrappedNativeInstance(), value.GetTypedWrappedNativeInstance());
+                Module1.SetHandleAggHandle((Torderel.Pws.Lug.Wrap.CDLCIEL_HandleAggHandle*)this.GetTypedWrappedNativeInstance(), value.GetTypedWrappedNativeInstance());
                 return;
             }
         }
@@ -230,7 +230,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 8));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 8));
                 if (text == null)
                 {
                     return null;
@@ -248,12 +248,12 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return *((byte*)((int)this.GetTypedWrappedNativeInstance() + 12)) != 0;
+                return *((byte*)((byte*)this.GetTypedWrappedNativeInstance() + 12)) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                *((bool*)((int)this.GetTypedWrappedNativeInstance() + 12)) = value;
+                *((bool*)((byte*)this.GetTypedWrappedNativeInstance() + 12)) = value;
                 return;
             }
         }
@@ -266,7 +266,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 16));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 16));
                 if (text == null)
                 {
                     return null;
@@ -282,7 +282,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 20));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 20));
                 if (text == null)
                 {
                     return null;
@@ -365,12 +365,12 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return *((byte*)((int)this.GetTypedWrappedNativeInstance() + 4)) != 0;
+                return *((byte*)((byte*)this.GetTypedWrappedNativeInstance() + 4)) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                *((bool*)((int)this.GetTypedWrappedNativeInstance() + 4)) = value;
+                *((bool*)((byte*)this.GetTypedWrappedNativeInstance() + 4)) = value;
                 return;
             }
         }
@@ -383,7 +383,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = (sbyte*)(*((int*)((int)this.GetTypedWrappedNativeInstance() + 8)));
+                sbyte* text = (sbyte*)(*((int*)((byte*)this.GetTypedWrappedNativeInstance() + 8)));
                 if (text == null)
                 {
                     return null;
@@ -396,10 +396,10 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             set
             {
                 sbyte* text;
-                if (*((int*)((int)this.GetTypedWrappedNativeInstance() + 8)) != 0)
+                if (*((int*)((byte*)this.GetTypedWrappedNativeInstance() + 8)) != 0)
                 {
-                    this.FreeRegisteredPChar((IntPtr)(*((int*)((int)this.GetTypedWrappedNativeInstance() + 8))));
-                    *((int*)((int)this.GetTypedWrappedNativeInstance() + 8)) = 0;
+                    this.FreeRegisteredPChar(global::LugEngine.NativeHeap.HandleToPointer(*((int*)((byte*)this.GetTypedWrappedNativeInstance() + 8))));
+                    *((int*)((byte*)this.GetTypedWrappedNativeInstance() + 8)) = 0;
                 }
                 // A null value stores a null pointer instead of allocating, and the getter reports
                 // that back as null.
@@ -413,7 +413,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
                     // can release it through FreeRegisteredPChar.
                     text = (sbyte*)this.AllocateAndRegisterPChar(value).ToPointer();
                 }
-                *((int*)((int)this.GetTypedWrappedNativeInstance() + 8)) = (int)text;
+                *((int*)((byte*)this.GetTypedWrappedNativeInstance() + 8)) = global::LugEngine.NativeHeap.ToHandle((IntPtr)text);
             }
         }
 
@@ -665,7 +665,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 4));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 4));
                 if (text == null)
                 {
                     return null;
@@ -678,7 +678,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 8));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 8));
                 if (text == null)
                 {
                     return null;
@@ -694,11 +694,11 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                return *((int*)((int)this.GetTypedWrappedNativeInstance() + 12));
+                return *((int*)((byte*)this.GetTypedWrappedNativeInstance() + 12));
             }
             set
             {
-                *((int*)((int)this.GetTypedWrappedNativeInstance() + 12)) = value;
+                *((int*)((byte*)this.GetTypedWrappedNativeInstance() + 12)) = value;
                 return;
             }
         }
@@ -710,11 +710,11 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                return *((int*)((int)this.GetTypedWrappedNativeInstance() + 16));
+                return *((int*)((byte*)this.GetTypedWrappedNativeInstance() + 16));
             }
             set
             {
-                *((int*)((int)this.GetTypedWrappedNativeInstance() + 16)) = value;
+                *((int*)((byte*)this.GetTypedWrappedNativeInstance() + 16)) = value;
                 return;
             }
         }
@@ -773,12 +773,12 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return *((byte*)((int)this.GetTypedWrappedNativeInstance() + 4)) != 0;
+                return *((byte*)((byte*)this.GetTypedWrappedNativeInstance() + 4)) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                *((bool*)((int)this.GetTypedWrappedNativeInstance() + 4)) = value;
+                *((bool*)((byte*)this.GetTypedWrappedNativeInstance() + 4)) = value;
                 return;
             }
         }
@@ -791,7 +791,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 8));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 8));
                 if (text == null)
                 {
                     return null;
@@ -804,7 +804,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 12));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 12));
                 if (text == null)
                 {
                     return null;
@@ -817,7 +817,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 16));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 16));
                 if (text == null)
                 {
                     return null;
@@ -903,7 +903,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 20));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 20));
                 if (text == null)
                 {
                     return null;
@@ -920,12 +920,12 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return *((byte*)((int)this.GetTypedWrappedNativeInstance() + 24)) != 0;
+                return *((byte*)((byte*)this.GetTypedWrappedNativeInstance() + 24)) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                *((bool*)((int)this.GetTypedWrappedNativeInstance() + 24)) = value;
+                *((bool*)((byte*)this.GetTypedWrappedNativeInstance() + 24)) = value;
                 return;
             }
         }
@@ -938,11 +938,11 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                return *((ushort*)((int)this.GetTypedWrappedNativeInstance() + 26));
+                return *((ushort*)((byte*)this.GetTypedWrappedNativeInstance() + 26));
             }
             set
             {
-                *((ushort*)((int)this.GetTypedWrappedNativeInstance() + 26)) = value;
+                *((ushort*)((byte*)this.GetTypedWrappedNativeInstance() + 26)) = value;
                 return;
             }
         }
@@ -952,12 +952,12 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return *((byte*)((int)this.@base.GetTypedWrappedNativeInstance() + 4)) != 0;
+                return *((byte*)((byte*)this.@base.GetTypedWrappedNativeInstance() + 4)) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                *((bool*)((int)this.@base.GetTypedWrappedNativeInstance() + 4)) = value;
+                *((bool*)((byte*)this.@base.GetTypedWrappedNativeInstance() + 4)) = value;
                 return;
             }
         }
@@ -1040,12 +1040,12 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return *((byte*)((int)this.GetTypedWrappedNativeInstance() + 4)) != 0;
+                return *((byte*)((byte*)this.GetTypedWrappedNativeInstance() + 4)) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                *((bool*)((int)this.GetTypedWrappedNativeInstance() + 4)) = value;
+                *((bool*)((byte*)this.GetTypedWrappedNativeInstance() + 4)) = value;
                 return;
             }
         }
@@ -1054,7 +1054,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 8));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 8));
                 if (text == null)
                 {
                     return null;
@@ -1067,7 +1067,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 12));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 12));
                 if (text == null)
                 {
                     return null;
@@ -1083,7 +1083,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         {
             get
             {
-                sbyte* text = Module1.GetCharPointer((NativeRecord*)((int)this.GetTypedWrappedNativeInstance() + 16));
+                sbyte* text = Module1.GetCharPointer((NativeRecord*)((byte*)this.GetTypedWrappedNativeInstance() + 16));
                 if (text == null)
                 {
                     return null;

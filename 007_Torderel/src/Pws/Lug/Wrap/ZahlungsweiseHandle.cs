@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     /// <summary>A pointer to the native instance.</summary>
     /// <remarks>Based on unmanaged C++ type Lug::Zahlungsweise*.</remarks>
-    private unsafe global::Lug.Zahlungsweise* nativeInstance = (global::Lug.Zahlungsweise*)(null);
+    private unsafe void* nativeInstance = null;
     
     /// <summary>
     /// Private forwarder, so the partial class has a single release routine.

@@ -51,7 +51,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		{
 			// Unlike the SByte overload, this passes the wrapper's own native instance and the
 			// flag to Module1.exm and does not go through @base.
-			unsafe { Torderel.Pws.Lug.Wrap.Module1.exm(this.GetTypedWrappedNativeInstance(), input); }
+			unsafe { Module1.exm(this.GetTypedWrappedNativeInstance(), input); }
 			return this;
 		}
 		public System.SByte Value()

@@ -25,12 +25,12 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		/// <summary>
 		/// Holds base instance of &quot;Historische_Felder&quot;.
 		/// </summary>
-		private Wrap.Historische_Felder @base;
+		private Historische_Felder @base;
 
 		/// <summary>
 		/// Gets the base instance of &quot;Historische_Felder&quot;.
 		/// </summary>
-		public Wrap.Historische_Felder Base
+		public Historische_Felder Base
 		{
 			get { return @base; }
 		}
@@ -39,7 +39,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		/// Casts to base instance of &quot;Historische_Felder&quot;.
 		/// </summary>
 		/// <param name="inst">instance to cast</param>
-		public static implicit operator Wrap.Historische_Felder(Hist_Taetigkeitsmerkmal_2010 inst)
+		public static implicit operator Historische_Felder(Hist_Taetigkeitsmerkmal_2010 inst)
 		{
 			// The direct base is returned as is; every other cast below starts from it.
 			return object.ReferenceEquals(inst, null) == true ? null : inst.@base;

@@ -19,7 +19,8 @@ namespace Torderel.Pws.Lug.Wrap.MOFL{
   /// directly.
   /// </summary>
   public enum ESpecialConnection : int{
-   eNone=0,eNation=1,eKostenStellenVerteilung=2,eFilter=3,eMdtFilter=4,eAusgeuebteTaetigkeit=5
+   eNone=0,eNation=1,eKostenStellenVerteilung=2,eFilter=3,eMdtFilter=4,eAusgeuebteTaetigkeit=5,
+   None=eNone,ReplaceTwoBackSelectionCurrent=6,ReplaceTwoBackSelectionBase=7,ReplaceActualVariant=8,VarianteOrRedundant=9,DataStandAndReplacement=10
   }
   protected StimMetaConnectionAttribute():base(){
   }
@@ -46,19 +47,18 @@ namespace Torderel.Pws.Lug.Wrap.MOFL{
   }
   public string ParentClass{
    get{
-    // Reads the pointer stored at byte offset 88 of the native object. A null pointer gives null.
-    // Otherwise new string(sbyte*) copies bytes up to the terminating zero, decoding them with the
-    // system default code page, so later changes to native memory do not show in the returned
-    // string.
-    sbyte* text=*(sbyte**)((byte*)GetTypedWrappedNativeInstance()+88);
-    return text!=null?new string(text):null;
+    // Reads the 4-byte pointer slot at byte offset 88 of the native object. A null pointer gives null.
+    // Otherwise Module1.PtrToString copies the text it stands for, so later changes to native memory
+    // do not show in the returned string.
+    sbyte* text=(sbyte*)*(int*)((byte*)GetTypedWrappedNativeInstance()+88);
+    return text!=null?Module1.PtrToString(text):null;
    }
   }
   public string SetAttriplex{
    get{
     // Same pointer-to-string read as ParentClass, from byte offset 92.
-    sbyte* text=*(sbyte**)((byte*)GetTypedWrappedNativeInstance()+92);
-    return text!=null?new string(text):null;
+    sbyte* text=(sbyte*)*(int*)((byte*)GetTypedWrappedNativeInstance()+92);
+    return text!=null?Module1.PtrToString(text):null;
    }
   }
   public StimMetaConnectionAttribute.ESpecialConnection SpecialConnection{
@@ -82,23 +82,23 @@ namespace Torderel.Pws.Lug.Wrap.MOFL{
    get{
     // Same pointer-to-string read as in StimMetaConnectionAttribute, here from byte offset 12 of
     // the native persistent aggregate.
-    sbyte* text=*(sbyte**)((byte*)GetTypedWrappedNativeInstance()+12);
-    return text!=null?new string(text):null;
+    sbyte* text=(sbyte*)*(int*)((byte*)GetTypedWrappedNativeInstance()+12);
+    return text!=null?Module1.PtrToString(text):null;
    }
   }
   public string SelectFilter{
    get{
     // Reads the string pointer at offset 16, with null for a null pointer.
-    sbyte* text=*(sbyte**)((byte*)GetTypedWrappedNativeInstance()+16);
-    return text!=null?new string(text):null;
+    sbyte* text=(sbyte*)*(int*)((byte*)GetTypedWrappedNativeInstance()+16);
+    return text!=null?Module1.PtrToString(text):null;
    }
   }
   public string Name{
    get{
     // The string pointer sits at offset 0, so the native pointer is dereferenced directly without
     // adding an offset.
-    sbyte* text=*(sbyte**)GetTypedWrappedNativeInstance();
-    return text!=null?new string(text):null;
+    sbyte* text=(sbyte*)*(int*)GetTypedWrappedNativeInstance();
+    return text!=null?Module1.PtrToString(text):null;
    }
   }
   public int ClassId{
@@ -116,8 +116,8 @@ namespace Torderel.Pws.Lug.Wrap.MOFL{
    get{
     // Reads the string pointer at byte offset 4 of the native key segment, with null for a null
     // pointer.
-    sbyte* text=*(sbyte**)((byte*)GetTypedWrappedNativeInstance()+4);
-    return text!=null?new string(text):null;
+    sbyte* text=(sbyte*)*(int*)((byte*)GetTypedWrappedNativeInstance()+4);
+    return text!=null?Module1.PtrToString(text):null;
    }
   }
   public int FieldId{

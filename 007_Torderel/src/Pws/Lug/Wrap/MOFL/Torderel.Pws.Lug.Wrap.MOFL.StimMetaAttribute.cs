@@ -39,10 +39,10 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 					// The slot at offset 32 holds a char pointer, read as a signed byte pointer;
 					// the next slot, at 36, starts four bytes later, so pointers in this layout
 					// take four bytes.
-					System.SByte* pSByte = *(System.SByte**)((System.Byte*)GetTypedWrappedNativeInstance() + 32);
-					// A null pointer gives null; otherwise Marshal.PtrToStringAnsi copies the
-					// zero-terminated ANSI text into a new managed string.
-					return (pSByte != null) ? Marshal.PtrToStringAnsi(new IntPtr(pSByte)) : null;
+					System.SByte* pSByte = (System.SByte*)*(int*)((System.Byte*)GetTypedWrappedNativeInstance() + 32);
+					// A null pointer gives null; otherwise Module1.PtrToString copies the text it
+					// stands for into a new managed string.
+					return (pSByte != null) ? Module1.PtrToString(pSByte) : null;
 				}
 			}
 		}
@@ -56,8 +56,8 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 			{
 				unsafe
 				{
-					System.SByte* pSByte = *(System.SByte**)((System.Byte*)GetTypedWrappedNativeInstance() + 36);
-					return (pSByte != null) ? Marshal.PtrToStringAnsi(new IntPtr(pSByte)) : null;
+					System.SByte* pSByte = (System.SByte*)*(int*)((System.Byte*)GetTypedWrappedNativeInstance() + 36);
+					return (pSByte != null) ? Module1.PtrToString(pSByte) : null;
 				}
 			}
 		}
@@ -73,8 +73,8 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 				{
 					// Same pattern as above, with the string pointer at offset 16 and the long
 					// name's pointer right after it at 20.
-					System.SByte* pSByte = *(System.SByte**)((System.Byte*)GetTypedWrappedNativeInstance() + 16);
-					return (pSByte != null) ? Marshal.PtrToStringAnsi(new IntPtr(pSByte)) : null;
+					System.SByte* pSByte = (System.SByte*)*(int*)((System.Byte*)GetTypedWrappedNativeInstance() + 16);
+					return (pSByte != null) ? Module1.PtrToString(pSByte) : null;
 				}
 			}
 		}
@@ -88,8 +88,8 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 			{
 				unsafe
 				{
-					System.SByte* pSByte = *(System.SByte**)((System.Byte*)GetTypedWrappedNativeInstance() + 20);
-					return (pSByte != null) ? Marshal.PtrToStringAnsi(new IntPtr(pSByte)) : null;
+					System.SByte* pSByte = (System.SByte*)*(int*)((System.Byte*)GetTypedWrappedNativeInstance() + 20);
+					return (pSByte != null) ? Module1.PtrToString(pSByte) : null;
 				}
 			}
 		}
@@ -191,7 +191,13 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 			/// <summary>
 			/// EAttributeTypeHistarray
 			/// </summary>
-			eHistarray = 2
+			eHistarray = 2,
+			EAT_STANDARD = eNormal,
+			EAttTp_Simple = eNormal,
+			EAT_CONNECTION = eConnection,
+			EAttTp_Connection = eConnection,
+			EAT_ARRAY = eHistarray,
+			eHist = eHistarray,
 		}
 
 		#endregion

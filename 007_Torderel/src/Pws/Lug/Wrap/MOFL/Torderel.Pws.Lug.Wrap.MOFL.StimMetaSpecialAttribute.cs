@@ -36,8 +36,8 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 				{
 					// Offset 0: the first slot of the native record holds the string pointer; null
 					// gives null, otherwise the ANSI text is copied into a managed string.
-					System.SByte* pSByte = *(System.SByte**)((System.Byte*)GetTypedWrappedNativeInstance());
-					return (pSByte != null) ? Marshal.PtrToStringAnsi(new IntPtr(pSByte)) : null;
+					System.SByte* pSByte = (System.SByte*)*(int*)((System.Byte*)GetTypedWrappedNativeInstance());
+					return (pSByte != null) ? Module1.PtrToString(pSByte) : null;
 				}
 			}
 		}
@@ -51,9 +51,9 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 			{
 				unsafe
 				{
-					System.SByte* pSByte = *(System.SByte**)((System.Byte*)GetTypedWrappedNativeInstance() + 16);
+					System.SByte* pSByte = (System.SByte*)*(int*)((System.Byte*)GetTypedWrappedNativeInstance() + 16);
 					// Same null handling; the two source slots at 16 and 20 lie four bytes apart.
-					return (pSByte != null) ? Marshal.PtrToStringAnsi(new IntPtr(pSByte)) : null;
+					return (pSByte != null) ? Module1.PtrToString(pSByte) : null;
 				}
 			}
 		}
@@ -67,8 +67,8 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 			{
 				unsafe
 				{
-					System.SByte* pSByte = *(System.SByte**)((System.Byte*)GetTypedWrappedNativeInstance() + 20);
-					return (pSByte != null) ? Marshal.PtrToStringAnsi(new IntPtr(pSByte)) : null;
+					System.SByte* pSByte = (System.SByte*)*(int*)((System.Byte*)GetTypedWrappedNativeInstance() + 20);
+					return (pSByte != null) ? Module1.PtrToString(pSByte) : null;
 				}
 			}
 		}

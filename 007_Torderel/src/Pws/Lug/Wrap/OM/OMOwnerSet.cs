@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
     /// but it is here to provide a common ancestor better than OMGenecis
     /// </HTML>
     /// </summary>
-    public class OMOwnerSet : OwnerSetWrapper
+    public class OMOwnerSet : Torderel.Pws.Lug.Wrap.OwnerSetWrapper
     {
         /// <summary>
         /// Direct supertype; all three casts start from it.

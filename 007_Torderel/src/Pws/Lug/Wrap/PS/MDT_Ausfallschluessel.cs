@@ -31,7 +31,7 @@ namespace Torderel.Pws.Lug.Wrap.PS {
           {
 
             get {
-                sbyte* converted = *(sbyte**) GetTypedWrappedNativeInstance();
+                sbyte* converted = (sbyte*)*(int*) GetTypedWrappedNativeInstance();
                 return (converted == null) ? null : Module1.ToManagedString(converted);
             }
           } 

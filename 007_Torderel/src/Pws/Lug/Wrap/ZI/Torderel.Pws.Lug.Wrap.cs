@@ -381,7 +381,7 @@ namespace Torderel.Pws.Lug.Wrap {
         /// <summary>
         /// Native output parameter pointer, null after construction and released on Dispose.
         /// </summary>
-        private unsafe VgParameterBasisOut* nativeInstance;
+        private unsafe void* nativeInstance;
         private void DestroyWrapper() {
             ReleaseNativeInstance();
         }
@@ -425,7 +425,7 @@ namespace Torderel.Pws.Lug.Wrap {
         /// Native WorkOrderParameterBasisIn pointer. This wrapper is also used as the base level of
         /// VgParameterBasisIn.
         /// </summary>
-        private unsafe WorkOrderParameterBasisIn* nativeInstance;
+        private unsafe void* nativeInstance;
         private void DestroyWrapper() {
             ReleaseNativeInstance();
         }
@@ -462,7 +462,7 @@ namespace Torderel.Pws.Lug.Wrap {
     
     public partial class ParameterBasisInBase : WrapperBase, IDisposable {
         private bool disposed;
-        private unsafe VgParameterBasisIn* nativeInstance;
+        private unsafe void* nativeInstance;
         private void DestroyWrapper() {
             ReleaseNativeInstance();
         }
@@ -779,7 +779,7 @@ namespace Torderel.Pws.Lug.Wrap.PS {
     /// <summary>
     /// Has no members and a protected constructor, so it can only be created through a subclass.
     /// </summary>
-    public class PSDefines {
+    public partial class PSDefines {
         protected PSDefines() {
         }
     }
