@@ -46,6 +46,8 @@ namespace Torderel
 							e_LAAssistent = 14,
 							e_Connect = 15,
 							e_LOVI = 16,
+        LUG = One,
+        LohnDecoupledAPI = e_Connect,
 						}
 
 						public static EValues EValueUndefined

@@ -21,12 +21,12 @@ namespace LugEngine
 
         public IEnumerable<MetaAttribute> AllAttributes => this.Persaggs.SelectMany(p => p.Attributes).SelectMany(a => a.WithSubAttributes());
 
-        /// <summary>The metadata of every class of the schema.</summary>
+        /// <summary>The metadata of every persistent class of the schema (one with a class id).</summary>
         public static MetaGroup Create(string[] types)
         {
             var group = new MetaGroup(types);
             NativeHeap.Alloc(group);
-            foreach (var cls in Schema.Current.Classes)
+            foreach (var cls in Schema.Current.Classes.Where(c => c.Id != 0))
             {
                 var persagg = new MetaPersagg(group, cls);
                 NativeHeap.Alloc(persagg, 32);

@@ -88,6 +88,10 @@ namespace LugEngine
     {
         public string Name { get; set; }
 
+        /// <summary>The abbreviation of the application: the component its permissions are given for.</summary>
+        public string Application { get; set; }
+
+        /// <summary>The variant group, as TLProgVariantenInfo names it.</summary>
         public string Variant { get; set; }
 
         public string Version { get; set; }

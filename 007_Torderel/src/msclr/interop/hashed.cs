@@ -468,7 +468,7 @@ namespace Torderel.Pws.Lug.Wrap.TL {
     /// Holds only enums and a protected constructor; it does not derive from WrapperBase, so no
     /// lifetime manager ever collects it.
     /// </summary>
-    public class TLProgVariantenInfo {
+    public partial class TLProgVariantenInfo {
         protected TLProgVariantenInfo() {
         }
         public enum EnumBepreisung {
@@ -484,6 +484,9 @@ namespace Torderel.Pws.Lug.Wrap.TL {
             eGruppeComfort = 1,
             eGruppeNichtCompact = 2,
             eGruppeCompact = 3,
+            ProgvGrpVollformular = 4,
+            ProgvGrpStammdaten = 5,
+            ProgvGrpMiniformular = 6,
         }
         public enum EnumWelt {
             eWin32 = 0,
@@ -684,7 +687,7 @@ namespace Torderel.Pws.Lug.Wrap.OM {
         protected OMKeyId() {
         }
     }
-    public class OMMeta {
+    public partial class OMMeta {
         public OMMeta() {
         }
         /// <summary>
@@ -788,6 +791,11 @@ namespace Torderel.Pws.Lug.Wrap.OM {
             eMedium = 2,
             eHigh = 4,
             eMask = 8,
+            OM_SAA_QUICKCHECK = eLow,
+            eCIntensTruncSloppy = eLow,
+            WITH_OBJ_CLASS_SDK_CHECKS = eMedium,
+            IntensityNodeCompletenessRelationCheck = eHigh,
+            ALL = eLow | eMedium | eHigh | eMask,
         }
     }
 }

@@ -121,6 +121,9 @@ namespace Torderel.Pws.Lug.Wrap.DT
 			e_0 = 0,
 			e_1 = 1,
 			e_2 = 2,
+			BGS_BA_AG_0 = e_0,
+			BGS_BA_AG_1 = e_1,
+			BGS_BA_AG_2 = e_2,
 		}
 
 		public static BGS_BA.EValues EValueUndefined

@@ -125,6 +125,14 @@ namespace Torderel.Pws.Lug.Wrap.DT
 			e_5 = 5,
 			e_6 = 6,
 			e_9 = 9,
+			BGS_KV_AG_0 = e_0,
+			BGS_KV_AG_1 = e_1,
+			BGS_KV_AG_2 = e_2,
+			BGS_KV_AG_3 = e_3,
+			BGS_KV_AG_4 = e_4,
+			BGS_KV_AG_5 = e_5,
+			BGS_KV_AG_6 = e_6,
+			BGS_KV_AG_9 = e_9,
 		}
 
 		public static BGS_KV.EValues EValueUndefined

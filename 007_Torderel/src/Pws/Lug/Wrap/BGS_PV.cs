@@ -122,6 +122,9 @@ namespace Torderel.Pws.Lug.Wrap.DT
 			e_0 = 0,
 			e_1 = 1,
 			e_2 = 2,
+			BGS_PV_AG_0 = e_0,
+			BGS_PV_AG_1 = e_1,
+			BGS_PV_AG_2 = e_2,
 		}
 
 		public static BGS_PV.EValues EValueUndefined

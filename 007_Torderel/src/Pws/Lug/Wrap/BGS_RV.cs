@@ -126,6 +126,13 @@ namespace Torderel.Pws.Lug.Wrap.DT
 			e_4 = 4,
 			e_5 = 5,
 			e_6 = 6,
+			BGS_RV_AG_0 = e_0,
+			BGS_RV_AG_1 = e_1,
+			BGS_RV_AG_2 = e_2,
+			BGS_RV_AG_3 = e_3,
+			BGS_RV_AG_4 = e_4,
+			BGS_RV_AG_5 = e_5,
+			BGS_RV_AG_6 = e_6,
 		}
 
 		public static BGS_RV.EValues EValueUndefined

@@ -420,3 +420,117 @@ namespace Torderel.Pws.Lug.Wrap
 
 }
 
+namespace Torderel.Pws.Lug.Wrap.OM
+{
+    public partial class DTChar
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.DTChar), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.DTChar Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.DTChar>(obj, true); }
+    }
+
+    public partial class DTDate
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.DTDate), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.DTDate Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.DTDate>(obj, true); }
+    }
+
+    public partial class DTLong
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.DTLong), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.DTLong Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.DTLong>(obj, true); }
+    }
+
+    public partial class DTShort
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.DTShort), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.DTShort Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.DTShort>(obj, true); }
+    }
+
+    public partial class DTString
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.DTString), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.DTString Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.DTString>(obj, true); }
+    }
+
+    public partial class OMDataType
+    {
+        public static Torderel.Pws.Lug.Wrap.OM.OMDataType Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.OMDataType>(obj, true); }
+    }
+
+}
+
+namespace Torderel.Pws.Lug.Wrap
+{
+    public partial class DTDecimalWrapper
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.DTDecimal), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.DTDecimal Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.DTDecimal>(obj, true); }
+    }
+
+    public partial class EnumerationWrapper
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.OMEnumeration), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.OMEnumeration Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.OMEnumeration>(obj, true); }
+    }
+
+    public partial class ObjectIdWrapper
+    {
+        public static Torderel.Pws.Lug.Wrap.OM.OMObjectId CreateInstance()
+            { return WrapperBase.CreateWrapper<Torderel.Pws.Lug.Wrap.OM.OMObjectId>(); }
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.OM.OMObjectId), obj); }
+        public static Torderel.Pws.Lug.Wrap.OM.OMObjectId Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.OM.OMObjectId>(obj, true); }
+    }
+
+    public partial class SvNummerWrapperBase
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.DT.SV_Nummer), obj); }
+        public static Torderel.Pws.Lug.Wrap.DT.SV_Nummer Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.DT.SV_Nummer>(obj, true); }
+    }
+
+    public partial class SchalterNativeWrapper
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.DT.Schalter), obj); }
+        public static Torderel.Pws.Lug.Wrap.DT.Schalter Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.DT.Schalter>(obj, true); }
+    }
+
+    public partial class WahrheitWrapperBase
+    {
+        public static bool IsOfType(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.IsWrappeeOfType(typeof(Torderel.Pws.Lug.Wrap.DT.Wahrheit), obj); }
+        public static Torderel.Pws.Lug.Wrap.DT.Wahrheit Upcast(Torderel.Pws.Lug.Wrap.OM.OMObject obj)
+            { return WrapperBase.CastWrapper<Torderel.Pws.Lug.Wrap.DT.Wahrheit>(obj, true); }
+    }
+
+}
+
+namespace Torderel.Pws.Lug.Wrap
+{
+    public partial class PersonengeschlechtHandle
+    {
+        public static Torderel.Pws.Lug.Wrap.DT.Personengeschlecht CreateInstance()
+            { return WrapperBase.CreateWrapper<Torderel.Pws.Lug.Wrap.DT.Personengeschlecht>(); }
+    }
+
+}
+

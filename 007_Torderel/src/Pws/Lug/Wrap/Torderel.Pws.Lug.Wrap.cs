@@ -426,7 +426,8 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             eDefault = 0,
             eDefaultTextPreferred = 1,
             eShort = 2,
-            eLong = 3
+            eLong = 3,
+            eUserReadable = eDefaultTextPreferred
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
     public abstract partial class WrapperBase
     {
         /// <summary>
-        /// Bytes of a new native record: more than the greatest offset that a wrapper reads.
+        /// Bytes of a new native record block: more than the greatest offset that a wrapper reads.
         /// </summary>
         private const int RecordSize = 128;
 
@@ -195,13 +195,30 @@ namespace Torderel.Pws.Lug.Wrap
             return new Block(chain);
         }
 
+        /// <summary>
+        /// The value of an enumeration as its EValues; EValueUndefined (32767) while it is undefined.
+        /// </summary>
+        internal TEnum EnumValue<TEnum>() where TEnum : struct
+        {
+            Value value = Native<Value>();
+            return (TEnum)System.Enum.ToObject(typeof(TEnum), value.IsDefined() ? value.GetNumber() : 32767);
+        }
+
+        /// <summary>
+        /// Sets an enumeration to the code of one of its EValues.
+        /// </summary>
+        internal void AssignEnumValue(int code)
+        {
+            Native<Value>().SetNumber(code);
+        }
+
         private static TWrapper Wrap<TWrapper>(EngineObject native, bool manage) where TWrapper : WrapperBase
         {
             if (native == null)
             {
                 return null;
             }
-            IntPtr nativeInst = native.Address != IntPtr.Zero ? native.Address : NativeHeap.Alloc(native, RecordSize);
+            IntPtr nativeInst = native.Address != IntPtr.Zero ? native.Address : NativeHeap.Alloc(native, native is Block ? RecordSize : 8);
             return WrapperOf<TWrapper>(nativeInst, manage);
         }
 

@@ -55,7 +55,9 @@ namespace Torderel.Pws.Lug.Wrap.CIEL {
     public enum ESelectionType : int {
       eKey = 0,
       eFilter = 1,
-      eMdtFilter = 2
+      eMdtFilter = 2,
+      CURRENT = 3,
+      INSTANCE = 4
     }
 
   }

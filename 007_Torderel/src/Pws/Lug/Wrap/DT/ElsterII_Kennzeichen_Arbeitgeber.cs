@@ -20,7 +20,9 @@ namespace Torderel.Pws.Lug.Wrap.DT {
       /// EValues field are 0, which is neither Type1 nor EValueUndefined.
       /// </summary>
       Type1 = 1,
-      Type2 = 2
+      Type2 = 2,
+      H__Haupt__beziehungsweise_erstes_Dienstverhältnis = Type1,
+      W__Weiteres_Dienstverhältnis = Type2
     }
     /// <summary>The native instance base type.</summary>
     private OMEnumeration @base;

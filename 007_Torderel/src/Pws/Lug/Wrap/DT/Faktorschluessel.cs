@@ -295,6 +295,16 @@ namespace Torderel.Pws.Lug.Wrap.DT {
       /// MD
       /// </summary>
       e_MD = 70,
+      Eins = 1,
+      Zwei = 2,
+      Drei = 3,
+      Vier = 4,
+      Fuenf = 5,
+      Sechs = 6,
+      Sieben = 7,
+      Acht = 8,
+      Neun = 9,
+      Zehn = 10,
 
     } //enum EValues
 

@@ -22,7 +22,8 @@ namespace Torderel.Pws.Lug.Wrap.DT {
       /// </summary>
       e_Standard,
       MiniJob,
-      e_Werkstudent
+      e_Werkstudent,
+      mitarbeitertyp_normal = e_Standard
     }
     /// <summary>The native instance base type.</summary>
     private OMEnumeration @base;

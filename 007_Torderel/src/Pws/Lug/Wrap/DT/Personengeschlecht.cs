@@ -24,7 +24,11 @@ namespace Torderel.Pws.Lug.Wrap.DT {
       Female,
       Male,
       Diverse,
-      Unknown
+      Unknown,
+      C1 = Female,
+      C2 = Male,
+      C3 = Diverse,
+      C4 = Unknown
     }
     /// <summary>The native instance base type.</summary>
     private OMEnumeration @base;

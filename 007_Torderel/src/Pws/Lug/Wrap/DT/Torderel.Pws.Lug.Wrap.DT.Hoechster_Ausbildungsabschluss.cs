@@ -122,7 +122,14 @@ namespace Torderel.Pws.Lug.Wrap.DT
 			/// <summary>
 			/// Value 9
 			/// </summary>
-			Value9 = 9
+			Value9 = 9,
+			Ohne_Berufsausbildung = Value1,
+			Anerkannte_Berufsausbildung = Value2,
+			Meister__Techniker_oder_gleichwertige_Fachschulabschl_sse = Value3,
+			Bachelor = Value4,
+			Diplom__Magister__Master__Staatsexamen = Value5,
+			Promotion = Value6,
+			Unbekannt = Value9
 		}
 
 		#endregion common stuff

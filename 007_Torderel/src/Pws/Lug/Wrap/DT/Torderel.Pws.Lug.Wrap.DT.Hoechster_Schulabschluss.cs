@@ -112,7 +112,12 @@ namespace Torderel.Pws.Lug.Wrap.DT
 			/// <summary>
 			/// Value 9
 			/// </summary>
-			Value9 = 9
+			Value9 = 9,
+			Keinen_Hauptschulabschluss = Value1,
+			Hauptschulabschluss = Value2,
+			Realschulabschluss_oder_Mittlere_Reife = Value3,
+			Fachhochschulreife_Abitur = Value4,
+			Sonstiger_Hochschulzugang = 5
 		}
 
 		#endregion common stuff

@@ -27,7 +27,15 @@ namespace Torderel.Pws.Lug.Wrap.DT {
       Automatic,
       e_SEPA,
       e_Prot,
-      e_ProtSEPA
+      e_ProtSEPA,
+      C1 = Cash,
+      C2 = Transfer,
+      C3 = DirectDebit,
+      C4 = StandingOrder,
+      C5 = Automatic,
+      C6 = e_SEPA,
+      C7 = e_Prot,
+      C8 = e_ProtSEPA
     }
     /// <summary>The native instance base type.</summary>
     private OMEnumeration @base;
