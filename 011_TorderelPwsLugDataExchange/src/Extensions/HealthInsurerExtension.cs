@@ -15,7 +15,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
     internal static class HealthInsurerExtension
     {
         public static void MapFromGesKkZuordnung(this HealthInsurer healthInsurer,
-            Ges_KK_Zuordnung gesKkZuordnung, Betriebsstaette betriebsstaette)
+            GesKkZuordnung gesKkZuordnung, Betriebsstaette betriebsstaette)
         {
             Krankenkasse krankenkasse = Krankenkasse.CreateInstance();
 
@@ -30,10 +30,10 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
             healthInsurer.Name = krankenkasse.KK_Name.Value().Nullify();
         }
 
-        public static IEnumerable<Ges_KK_Zuordnung> SelectAllGesKkZuordnungen(
+        public static IEnumerable<GesKkZuordnung> SelectAllGesKkZuordnungen(
             this OMTypedOwnerSet_Ges_KK_Zuordnung gesKkZuordnungen)
         {
-            Ges_KK_Zuordnung gesKkZuordnung = Ges_KK_Zuordnung.CreateInstance();
+            GesKkZuordnung gesKkZuordnung = GesKkZuordnung.CreateInstance();
 
             gesKkZuordnung.Attach(gesKkZuordnungen);
 

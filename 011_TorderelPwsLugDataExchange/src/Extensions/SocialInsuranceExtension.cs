@@ -148,7 +148,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
                         string.Format(CultureInfo.InvariantCulture, "Betriebsstaettennummer = \"{0}\"",
                             employee.BusinessUnitId), EPosition.POS_FIRST, false) == 0)
                     {
-                        Ges_KK_Zuordnung gesKkZuordnung = Ges_KK_Zuordnung.CreateInstance();
+                        GesKkZuordnung gesKkZuordnung = GesKkZuordnung.CreateInstance();
 
                         gesKkZuordnung.Attach(betriebsstaette.Ges_KK_Zuordnungen);
 
