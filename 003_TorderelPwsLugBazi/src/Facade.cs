@@ -35,6 +35,7 @@ using Torderel.Pws.Basis.Dbm.Interface.UI.Export;
 using Torderel.Pws.Basis.Dbm.Interface.UI.Import;
 using Torderel.Pws.Lug.Bazi.Contracts;
 using Torderel.Pws.Lug.Bazi.Data;
+using Torderel.Pws.Lug.Bazi.Dbm;
 using Torderel.Pws.Lug.Bazi.Dmt;
 using Torderel.Pws.Lug.Bazi.UserInterface;
 using FileMetadata = Torderel.Pws.Lug.Bazi.Dmt.FileMetadata;

@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Torderel.Pws.Basis.RealTimeTracing;
+using Torderel.Pws.Lug.Cnet.RttOpCodes;
 
 
 namespace Torderel.Pws.Lug.Bazi

@@ -1,8 +1,10 @@
 /*
  * Stand-in for the maker's configuration database (Torderel.ConfigDB): components with their folders and
- * data categories (available and active directories), plug-in registrations and permissions, read from
- * the XML file Torderel.ConfigDB.xml in the application folder, or from the file that the environment
- * variable LUG_CONFIGDB names. Relative paths in the file are taken from the file's own folder.
+ * data categories (available and active directories, each with an id, by default its path), plug-in
+ * registrations (<PlugInRegistration name version> with categories and their custom parameters) and
+ * permissions, read from the XML file Torderel.ConfigDB.xml in the application folder, or from the file
+ * that the environment variable LUG_CONFIGDB names. Relative paths in the file are taken from the file's
+ * own folder.
  */
 using System;
 using System.Collections.Generic;
@@ -25,6 +27,31 @@ namespace Torderel.ConfigDB
     {
         /// <summary>The component with this id, null when the database has none.</summary>
         IConfigComponent GetComponent(string componentId);
+
+        /// <summary>The registration of a plug-in in this version, null when the database has none.</summary>
+        IConfigPlugIn GetPlugIn(string name, string version);
+
+        /// <summary>All plug-in registrations.</summary>
+        IEnumerable<IConfigPlugIn> GetPlugIns();
+    }
+
+    public interface IConfigPlugIn
+    {
+        IEnumerable<string> GetCategoryNames();
+
+        IEnumerable<IConfigCustomParameter> GetCategoryCustomParameters(string categoryName);
+    }
+
+    public interface IConfigCustomParameter
+    {
+        string Name { get; }
+
+        string GetValueOrDefault(string defaultValue);
+    }
+
+    /// <summary>Directories of data categories, in the order they were added.</summary>
+    public class DatapathCollection : List<IConfigAvailableDirectory>
+    {
     }
 
     public interface IConfigComponent
@@ -53,6 +80,8 @@ namespace Torderel.ConfigDB
 
     public interface IConfigAvailableDirectory
     {
+        string Id { get; }
+
         string Path { get; }
     }
 
@@ -87,6 +116,17 @@ namespace Torderel.ConfigDB
         {
             var element = this.Root.Elements("Component").FirstOrDefault(c => string.Equals((string)c.Attribute("id"), componentId, StringComparison.OrdinalIgnoreCase));
             return element == null ? null : new ConfigComponent(element, this);
+        }
+
+        public IConfigPlugIn GetPlugIn(string name, string version)
+        {
+            var element = this.Root.Elements("PlugInRegistration").FirstOrDefault(p => (string)p.Attribute("name") == name && (string)p.Attribute("version") == version);
+            return element == null ? null : new ConfigPlugIn(element);
+        }
+
+        public IEnumerable<IConfigPlugIn> GetPlugIns()
+        {
+            return this.Root.Elements("PlugInRegistration").Select(p => new ConfigPlugIn(p)).ToList();
         }
 
         internal string FullPath(XAttribute attribute)
@@ -140,7 +180,7 @@ namespace Torderel.ConfigDB
 
         public IEnumerable<IConfigAvailableDirectory> GetAvailableDirectories()
         {
-            return this.element.Elements("Directory").Select(d => new ConfigAvailableDirectory(this.database.FullPath(d.Attribute("path")))).ToList();
+            return this.element.Elements("Directory").Select(this.Directory).ToList();
         }
 
         /// <summary>The directory marked active="true", else the first available one.</summary>
@@ -148,17 +188,64 @@ namespace Torderel.ConfigDB
         {
             var active = this.element.Elements("Directory").FirstOrDefault(d => (bool?)d.Attribute("active") == true)
                          ?? this.element.Elements("Directory").FirstOrDefault();
-            return active == null ? null : new ConfigAvailableDirectory(this.database.FullPath(active.Attribute("path")));
+            return active == null ? null : this.Directory(active);
+        }
+
+        private IConfigAvailableDirectory Directory(XElement directory)
+        {
+            return new ConfigAvailableDirectory((string)directory.Attribute("id") ?? (string)directory.Attribute("path"), this.database.FullPath(directory.Attribute("path")));
         }
     }
 
     internal class ConfigAvailableDirectory : IConfigAvailableDirectory
     {
-        internal ConfigAvailableDirectory(string path)
+        internal ConfigAvailableDirectory(string id, string path)
         {
+            this.Id = id;
             this.Path = path;
         }
 
+        public string Id { get; }
+
         public string Path { get; }
+    }
+
+    internal class ConfigPlugIn : IConfigPlugIn
+    {
+        private readonly XElement element;
+
+        internal ConfigPlugIn(XElement element)
+        {
+            this.element = element;
+        }
+
+        public IEnumerable<string> GetCategoryNames()
+        {
+            return this.element.Elements("Category").Select(c => (string)c.Attribute("name")).ToList();
+        }
+
+        public IEnumerable<IConfigCustomParameter> GetCategoryCustomParameters(string categoryName)
+        {
+            return this.element.Elements("Category").Where(c => (string)c.Attribute("name") == categoryName)
+                       .Elements("Parameter").Select(p => new ConfigCustomParameter((string)p.Attribute("name"), (string)p.Attribute("value"))).ToList();
+        }
+    }
+
+    internal class ConfigCustomParameter : IConfigCustomParameter
+    {
+        private readonly string value;
+
+        internal ConfigCustomParameter(string name, string value)
+        {
+            this.Name = name;
+            this.value = value;
+        }
+
+        public string Name { get; }
+
+        public string GetValueOrDefault(string defaultValue)
+        {
+            return this.value ?? defaultValue;
+        }
     }
 }

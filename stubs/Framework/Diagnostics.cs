@@ -24,7 +24,13 @@ namespace Torderel.Framework.Diagnostics
     }
 
     /// <summary>The scope of one traced method call; disposing it ends the scope.</summary>
-    public sealed class MethodTrace : IDisposable
+    public interface IMethodTrace : IDisposable
+    {
+        void SetMethodReturnValue(object returnValue);
+    }
+
+    /// <summary>The scope of one traced method call; disposing it ends the scope.</summary>
+    public sealed class MethodTrace : IMethodTrace
     {
         internal MethodTrace(Level level, string category, string method)
         {
@@ -40,6 +46,11 @@ namespace Torderel.Framework.Diagnostics
         public string Method { get; }
 
         public object ReturnValue { get; internal set; }
+
+        public void SetMethodReturnValue(object returnValue)
+        {
+            this.ReturnValue = returnValue;
+        }
 
         public void Dispose()
         {
@@ -68,12 +79,9 @@ namespace Torderel.Framework.Diagnostics
             return TraceMethod(Level.Method, "Method", instance, arguments);
         }
 
-        public static void SetMethodReturnValue(MethodTrace methodTrace, object returnValue)
+        public static void SetMethodReturnValue(IMethodTrace methodTrace, object returnValue)
         {
-            if (methodTrace != null)
-            {
-                methodTrace.ReturnValue = returnValue;
-            }
+            methodTrace?.SetMethodReturnValue(returnValue);
         }
 
         public static void Critical(string category, string format, params object[] arguments) => Write(Level.Critical, category, Format(format, arguments));
@@ -85,6 +93,12 @@ namespace Torderel.Framework.Diagnostics
         public static void Information(string category, string format, params object[] arguments) => Write(Level.Information, category, Format(format, arguments));
 
         public static void Verbose(string category, string format, params object[] arguments) => Write(Level.Verbose, category, Format(format, arguments));
+
+        public static void Critical(string category, Exception exception) => Write(Level.Critical, category, exception?.ToString());
+
+        public static void Critical(string category, Exception exception, string format, params object[] arguments) => Write(Level.Critical, category, Format(format, arguments) + (exception == null ? string.Empty : Environment.NewLine + exception));
+
+        public static void Verbose(string category, Exception exception, string text) => Write(Level.Verbose, category, text + Environment.NewLine + exception);
 
         public static void CriticalException(string category, Exception exception) => Write(Level.Critical, category, exception.ToString());
 
@@ -120,6 +134,7 @@ namespace Torderel.Framework.Diagnostics.RealTimeTracing
         Pws = 1,
         WagePayroll = 2,
         BACKEND_DUD = 3,
+        Module = 4,
     }
 
     [Flags]
@@ -171,6 +186,29 @@ namespace Torderel.Framework.Diagnostics.RealTimeTracing
             public static readonly OPCode AppName = new OPCode(OPDomain.None, 0, 0, 0, 1, OPCodeTags.None);
             public static readonly OPCode AppId = new OPCode(OPDomain.None, 0, 0, 0, 2, OPCodeTags.None);
             public static readonly OPCode AppVersion = new OPCode(OPDomain.None, 0, 0, 0, 3, OPCodeTags.None);
+        }
+    }
+
+    /// <summary>The traced run of one operation: it is reported as failed when it is disposed before Done.</summary>
+    public sealed class TraceScope : IDisposable
+    {
+        private readonly OPCode opCode;
+        private bool done;
+
+        public TraceScope(OPCode opCode, params object[] arguments)
+        {
+            this.opCode = opCode;
+            TraceEvent.Trace(opCode, "start " + string.Join(", ", arguments ?? new object[0]));
+        }
+
+        public void Done()
+        {
+            this.done = true;
+        }
+
+        public void Dispose()
+        {
+            TraceEvent.Trace(this.opCode, this.done ? "done" : "failed");
         }
     }
 

@@ -2,7 +2,8 @@
  * Stand-in for the framework's work item (Torderel.Framework.WorkItemModel): a container of services,
  * items and state. A service that is not registered is looked up in the parent work item, then
  * created from the [DefaultService] attribute of the service type's assembly (the way the config
- * database makes its manager available to any new work item).
+ * database makes its manager available to any new work item). A work item added as an item becomes a
+ * child of its owner; Run runs OnRunStarted; disposing a work item disposes its items.
  */
 using System;
 using System.Collections.Generic;
@@ -12,7 +13,7 @@ using Torderel.Framework.ObjectBuilder;
 
 namespace Torderel.Framework.WorkItemModel
 {
-    public class WorkItem
+    public class WorkItem : IDisposable
     {
         public WorkItem()
         {
@@ -29,6 +30,32 @@ namespace Torderel.Framework.WorkItemModel
 
         public IDictionary<string, object> State { get; }
 
+        public WorkItem RootWorkItem => this.Parent?.RootWorkItem ?? this;
+
+        public void Run()
+        {
+            this.OnRunStarted();
+        }
+
+        protected virtual void OnRunStarted()
+        {
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>Disposes the items, the last added first.</summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.Items.DisposeAll();
+            }
+        }
+
         /// <summary>Builds an object: the [InjectionConstructor] (else the parameterless one) gets its parameters from the services,
         /// then properties marked as dependencies are filled.</summary>
         internal object BuildUp(Type type)
@@ -42,7 +69,10 @@ namespace Torderel.Framework.WorkItemModel
             var instance = constructor.Invoke(arguments);
             foreach (var property in type.GetProperties().Where(p => p.CanWrite && p.GetCustomAttributes(typeof(DependencyAttribute), true).Length > 0))
             {
-                var value = this.Services.Get(property.PropertyType, IsRequired(property.GetCustomAttributes(true)));
+                // A plain [Dependency] on a class that no service provides gets a new item of this work item.
+                var createNew = property.GetCustomAttributes(true).Any(a => a.GetType() == typeof(DependencyAttribute))
+                                && property.PropertyType.IsClass && this.Services.Get(property.PropertyType) == null;
+                var value = createNew ? this.Items.AddNew(property.PropertyType) : this.Services.Get(property.PropertyType, IsRequired(property.GetCustomAttributes(true)));
                 if (value != null)
                 {
                     property.SetValue(instance, value);
@@ -152,6 +182,7 @@ namespace Torderel.Framework.WorkItemModel
     {
         private readonly WorkItem owner;
         private readonly Dictionary<string, object> items = new Dictionary<string, object>();
+        private readonly List<object> order = new List<object>();
 
         internal ItemCollection(WorkItem owner)
         {
@@ -165,14 +196,66 @@ namespace Torderel.Framework.WorkItemModel
 
         public T AddNew<T>(string id)
         {
-            var item = (T)this.owner.BuildUp(typeof(T));
-            this.items[id] = item;
+            return (T)this.AddNew(typeof(T), id);
+        }
+
+        public object AddNew(Type type)
+        {
+            return this.AddNew(type, Guid.NewGuid().ToString());
+        }
+
+        private object AddNew(Type type, string id)
+        {
+            var item = this.owner.BuildUp(type);
+            if (item is WorkItem child)
+            {
+                child.Parent = this.owner;
+            }
+
+            lock (this.items)
+            {
+                this.items[id] = item;
+                this.order.Add(item);
+            }
+
             return item;
         }
 
         public object Get(string id)
         {
-            return this.items.TryGetValue(id, out var item) ? item : null;
+            lock (this.items)
+            {
+                return this.items.TryGetValue(id, out var item) ? item : null;
+            }
+        }
+
+        public void Remove(object item)
+        {
+            lock (this.items)
+            {
+                foreach (var key in this.items.Where(i => ReferenceEquals(i.Value, item)).Select(i => i.Key).ToList())
+                {
+                    this.items.Remove(key);
+                }
+
+                this.order.Remove(item);
+            }
+        }
+
+        internal void DisposeAll()
+        {
+            List<object> all;
+            lock (this.items)
+            {
+                all = this.order.AsEnumerable().Reverse().ToList();
+                this.items.Clear();
+                this.order.Clear();
+            }
+
+            foreach (var item in all.OfType<IDisposable>())
+            {
+                item.Dispose();
+            }
         }
     }
 

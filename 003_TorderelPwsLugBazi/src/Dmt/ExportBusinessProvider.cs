@@ -19,9 +19,7 @@ using Torderel.Pws.Basis.Dbm.Interface.Context;
 using Torderel.Pws.Basis.Dbm.Interface.DataSvc;
 using Torderel.Pws.Basis.Dbm.Interface.DataSvc.BusinessProvider;
 using Torderel.Pws.Basis.Dbm.Interface.DataSvc.ShuttleFileContent;
-using Torderel.Pws.Basis.Dbm.Interface.UltraSlimClient;
 using Torderel.Pws.Lug.Bazi.Data;
-using Torderel.Pws.Lug.Bazi.Enumerations;
 using Torderel.Pws.Lug.Bazi.Config;
 using Torderel.Pws.Lug.Bazi.Dmt.Selectors;
 

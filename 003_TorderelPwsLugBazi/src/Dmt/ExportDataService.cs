@@ -12,10 +12,8 @@ using Torderel.Framework.WorkItemModel;
 using Torderel.Pws.Basis.Dbm.Interface.Context;
 using Torderel.Pws.Basis.Dbm.Interface.DataSvc;
 using Torderel.Pws.Basis.Dbm.Interface.DataSvc.BusinessProvider;
-using Torderel.Pws.Basis.Dbm.Interface.UltraSlimClient;
 using Torderel.Pws.Lug.Bazi.Dmt;
 using Torderel.Pws.Lug.Bazi.Data;
-using Torderel.Pws.Lug.Bazi.Enumerations;
 
 namespace Torderel.Pws.Lug.Bazi.Dmt
 {

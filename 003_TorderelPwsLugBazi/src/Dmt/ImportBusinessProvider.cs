@@ -16,6 +16,7 @@ using Torderel.Framework.Diagnostics;
 using Torderel.Framework.ObjectBuilder;
 using Torderel.Pws.Basis.Dbm.Interface.DataSvc.ShuttleFileContent;
 using Torderel.Pws.Lug.Bazi.Data;
+using ServiceBus = Torderel.Framework.ServiceBus;
 
 namespace Torderel.Pws.Lug.Bazi.Dmt
 {

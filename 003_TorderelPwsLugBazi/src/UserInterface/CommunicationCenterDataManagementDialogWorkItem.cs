@@ -27,7 +27,6 @@ using Torderel.Framework.SettingsModel;
 using Torderel.Framework.Windows.Controls;
 using Torderel.Framework.WorkItemModel;
 using Torderel.Pws.Lug.Bazi.Config;
-using Torderel.Pws.Lug.Bazi.UserInterface.Resources;
 using Torderel.Pws.LugNils.Te.Bazi;
 
 namespace Torderel.Pws.Lug.Bazi.UserInterface
