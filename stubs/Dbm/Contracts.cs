@@ -174,7 +174,7 @@ namespace Torderel.Pws.Basis.Dbm.Interface.Services
 
         public string DataCategory { get; set; }
 
-        /// <summary>The productivities to import; all of the file when there are none.</summary>
+        /// <summary>The productivities to import.</summary>
         public IEnumerable<Productivity> Productivities { get; set; }
 
         public string FilePath { get; set; }

@@ -5,8 +5,8 @@
  * "stepNames" holds the step names the data service by its "DomainKey", which the work item's type catalogue
  * maps to a type; the engine builds it in its work item and uses one business provider per operation.
  * - Export: per productivity the provider gives version, packages and their contents; the file is written.
- * - Import (and query): the file's productivities that were asked for (all when none) and that the data
- *   service accepts are handed to the provider with their package streams; a DMT job (".dmt") is read
+ * - Import (and query): the file's productivities that were asked for and that the data service accepts
+ *   are handed to the provider with their package streams; a DMT job (".dmt") is read
  *   through the DMT server and the caller's analyzer, its files being the streams (step name + ".Dmt").
  * Each productivity gives a result; an error of the file as a whole (password, signature) gives one result
  * without productivity.
@@ -189,7 +189,7 @@ namespace Torderel.Pws.Basis.Dbm
             {
                 using (var provider = dataService.NewBusinessProvider())
                 {
-                    foreach (var content in contents.Where(c => requested.Count == 0 || requested.Any(r => Same(c.Productivity, r))))
+                    foreach (var content in contents.Where(c => requested.Any(r => Same(c.Productivity, r))))
                     {
                         var productivity = content.Productivity;
                         results.Add(!dataService.Accepts(productivity)
