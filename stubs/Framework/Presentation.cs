@@ -324,7 +324,7 @@ namespace Torderel.Framework.PresentationModel.Workspaces
         public void Show(object smartPart, ISmartPartInfo smartPartInfo)
         {
             var control = (Control)smartPart;
-            using (var window = new Form())
+            using (var window = new SmartPartWindow())
             {
                 this.ApplySmartPartInfo(window, smartPartInfo);
                 window.ClientSize = control.Size;
@@ -368,6 +368,25 @@ namespace Torderel.Framework.PresentationModel.Workspaces
             if (window != null && !window.IsDisposed)
             {
                 window.BeginInvoke((Action)window.Close);
+            }
+        }
+    }
+}
+
+namespace Torderel.Framework.PresentationModel.Workspaces
+{
+    /// <summary>The window of a smart part. It raises Shown once, when it is first shown, as Windows Forms does on
+    /// Windows; Mono's Form raises it again when a Shown handler hides and shows the window.</summary>
+    internal class SmartPartWindow : Form
+    {
+        private bool shown;
+
+        protected override void OnShown(EventArgs e)
+        {
+            if (!this.shown)
+            {
+                this.shown = true;
+                base.OnShown(e);
             }
         }
     }

@@ -546,7 +546,9 @@ namespace Torderel.Framework.Windows.Controls
                 {
                     var header = this.Rows[this.Rows.Add()];
                     var values = groupProperties.Select(p => p.GetValue(group.First())).ToArray();
-                    header.Cells[this.showCheckBoxColumn ? 1 : 0].Value = string.Format(CultureInfo.CurrentCulture, this.DescriptionMask ?? "{0}", values);
+                    var headerCell = header.Cells[this.showCheckBoxColumn ? 1 : 0];
+                    headerCell.Value = string.Format(CultureInfo.CurrentCulture, this.DescriptionMask ?? "{0}", values);
+                    headerCell.OwningColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                     header.ReadOnly = true;
                     header.DefaultCellStyle.Font = new Font(this.Font, FontStyle.Bold);
                 }

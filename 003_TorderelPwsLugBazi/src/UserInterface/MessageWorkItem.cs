@@ -34,7 +34,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
     [SmartPart("Torderel.Pws.Lug.Dbm.MessageView")]
     public class MessageView : UserControlView<MessageModel>
     {
-        private readonly Label text = new Label { AutoSize = true, MaximumSize = new Size(480, 0), Location = new Point(16, 16) };
+        private readonly Label text = new Label { Location = new Point(16, 16) };
         private readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 40, Padding = new Padding(8) };
 
         public MessageView()
@@ -57,7 +57,8 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
                 }
             }
 
-            this.Size = new Size(Math.Max(320, this.text.PreferredSize.Width + 32), this.text.PreferredSize.Height + 32 + this.buttons.Height);
+            this.text.Size = TextRenderer.MeasureText(this.text.Text, this.text.Font, new Size(480, 0), TextFormatFlags.WordBreak);
+            this.Size = new Size(Math.Max(320, this.text.Width + 32), this.text.Height + 32 + this.buttons.Height);
             this.UpdateSmartPartInfo();
         }
 
