@@ -519,7 +519,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange
         /// </summary>
         private bool IsNullHistEntry(ExecutionContext context, CDLCIEL_HandleAggHandle handle)
         {
-            if (context.CielMainService.GetAttribute(handle, ReferenceDateAttriplex, out var histDate)
+            if (context.CielMainService.GetAttribute(handle, ReferenceDateAttriplex, out string histDate)
                 != CIELDefines.WRAP_CIEL_OK)
             {
                 return false;
@@ -534,7 +534,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange
         /// </summary>
         private bool ReferenceDateEqualsHistDate(ExecutionContext context, CDLCIEL_HandleAggHandle handle)
         {
-            if (context.CielMainService.GetAttribute(handle, ReferenceDateAttriplex, out var histDate)
+            if (context.CielMainService.GetAttribute(handle, ReferenceDateAttriplex, out string histDate)
                 != CIELDefines.WRAP_CIEL_OK)
             {
                 throw new TechnicalException(

@@ -19,6 +19,7 @@ using Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.Attributes;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.GenericExtensions;
+using GeneralConstants = Torderel.Pws.Lug.GenericDataExchange.Contracts.GeneralConstants;
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 {

@@ -14,6 +14,7 @@ using System.Xml.Serialization;
 using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business;
 using Torderel.Pws.Lug.ConnectPlugIn.Contracts;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.Exceptions;
+using GeneralConstants = Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants;
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 {

@@ -3,8 +3,9 @@
  * repository. The two public entry points differ only in how they treat the "reference-date"
  * custom parameter: the historical one requires it and parses it, and the normal one rejects it.
  * Both then go through BuildExecutionContextInternal. That method gathers the API version, the
- * productivity info (data paths and clients) and the execution mode. It wraps the same repository
- * in a CrosscutServiceItemHeap and passes everything to the environment.
+ * productivity info (data paths and clients) and the execution mode (the request mode's, with the
+ * subject's operation). It wraps the same repository in a CrosscutServiceItemHeap and passes
+ * everything to the environment. ExecuteBusinessSubject runs a subject on such a context.
  */
 using System;
 using System.Linq;
@@ -25,36 +26,71 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
     internal static class TorderelConnectBusinessSubjectExtension
     {
         /// <summary>
+        /// Runs a business subject: a data provider of the kind works, in the subject's operation, on the
+        /// context built from the subject's request, with the properties the request writes and the
+        /// business action to run, if any. Its messages, and those of a context that cannot be built, go to
+        /// the request; an environment that refuses the application stops the request with AppLocked.
+        /// </summary>
+        public static void ExecuteBusinessSubject(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, DataProviderType dataProviderType, ExecutionModes operation, BusinessActionExecutorParameter businessAction = null)
+        {
+            var request = businessSubject.Repository.GetSingularContent<Request>();
+            if (!lugEnvironment.CheckAppLock())
+            {
+                request.HandleMessage(GeneralConstants.Messages.AppLocked, false);
+                return;
+            }
+
+            Action<Message, bool> messageHandler = (message, resume) => request.HandleMessage(message, resume);
+            try
+            {
+                var context = businessSubject.Repository.GetSingularContent<Parameter>().RequestMode == RequestMode.HistoricalData
+                    ? lugEnvironment.BuildHistoricalExecutionContext(businessSubject, messageHandler, operation)
+                    : lugEnvironment.BuildExecutionContext(businessSubject, messageHandler, operation);
+                context.AttributesToWriteContainer = new ConnectAttributesToWriteContainer(businessSubject.Repository);
+                if (businessAction != null)
+                {
+                    context.ItemHeap.PutItem(businessAction);
+                }
+
+                lugEnvironment.BuildDataProvider(dataProviderType).Execute(context);
+            }
+            catch (LugException lugException)
+            {
+                request.HandleMessage(lugException.InternalMessage, false);
+            }
+        }
+
+        /// <summary>
         /// Historical requests must carry a parsable "reference-date", and that date becomes the
         /// context's reference date.
         /// </summary>
-        public static IExecutionContext BuildHistoricalExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler)
+        public static IExecutionContext BuildHistoricalExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, ExecutionModes operation)
         {
             var parameter = businessSubject.Repository.GetSingularContent<Parameter>();
             var referenceDate = GetReferenceDateCustomParameter(parameter);
             
-            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler, referenceDate);
+            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler, operation, referenceDate);
         }
         
         /// <summary>
         /// Non-historical requests run without a reference date, so a "reference-date" parameter
         /// here is treated as an error, not ignored.
         /// </summary>
-        public static IExecutionContext BuildExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler)
+        public static IExecutionContext BuildExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, ExecutionModes operation)
         {
             var parameter = businessSubject.Repository.GetSingularContent<Parameter>();
             EnsureReferenceDateNotSet(parameter);
             
-            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler);
+            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler, operation);
         }
         
-        private static IExecutionContext BuildExecutionContextInternal(ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, DateTime? referenceDate=null)
+        private static IExecutionContext BuildExecutionContextInternal(ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, ExecutionModes operation, DateTime? referenceDate=null)
         {
             var parameter = businessSubject.Repository.GetSingularContent<Parameter>();
             var apiVersion = ReadApiVersion(businessSubject.Repository);
             var productivityInfo = GetProductivityInfo(businessSubject.Repository);
             var crosscutServiceItemHeap = new CrosscutServiceItemHeap(businessSubject.Repository);
-            var executionMode = MapToExecutionMode(parameter.RequestMode);
+            var executionMode = MapToExecutionMode(parameter.RequestMode) | operation;
             // HistoricalData and Entries both map to ExecutionModes.Entries, so this flag is the
             // only thing that tells the engine a run is historical.
             var historicalMode = parameter.RequestMode == RequestMode.HistoricalData;

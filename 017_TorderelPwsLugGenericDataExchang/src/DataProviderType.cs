@@ -36,6 +36,16 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts
 		/// <summary>
 		/// CCDEOFL is executed as Assign.
 		/// </summary>
-		ActionExecutor = 0x5
+		ActionExecutor = 0x5,
+
+		DataReader = Reader,
+
+		DataWriter = Writer,
+
+		DataCreator = WriterAllowCreate,
+
+		DataDeleter = Deleter,
+
+		BatchDataWriter = BatchWriter
 	}
 }

@@ -9,6 +9,18 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts
 
         Warning = 1,
 
-        Information = 2
+        Information = 2,
+
+        Info = Information,
+
+        /// <summary>
+        /// An error that stops the request, as Error does.
+        /// </summary>
+        BlockingError = Error,
+
+        /// <summary>
+        /// A message of the request's result that reports an error.
+        /// </summary>
+        Message = Error
     }
 }

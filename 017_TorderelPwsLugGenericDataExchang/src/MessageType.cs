@@ -16,6 +16,19 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts
 
     BadInput = 3,
 
-    AccessDenied = 4
+    AccessDenied = 4,
+
+    Internal = Technical,
+
+    Request = BadInput,
+
+    Database = 5,
+
+    Validation = 6,
+
+    /// <summary>
+    /// A message of the payroll engine's message list.
+    /// </summary>
+    GeneralMessage = 7
   }
 }

@@ -30,12 +30,12 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts
 			return DateTime.TryParseExact(dateString, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
 		}
 
-		public static bool ConvertLugOflStringToMonthOfEmergence(string monthString, out DateTime monthDate)
+		public static bool ConvertLugOflStringToMonthOfEmergence(this string monthString, out DateTime monthDate)
 		{
 			return DateTime.TryParseExact(monthString, "MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out monthDate);
 		}
 
-		public static string ConvertMonthOfEmergenceToLugOflString(DateTime monthDate)
+		public static string ConvertMonthOfEmergenceToLugOflString(this DateTime monthDate)
 		{
 			return monthDate.ToString("MM/yyyy", CultureInfo.InvariantCulture);
 		}
@@ -66,7 +66,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts
 		/// <param name="dateA">The first date to compare.</param>
 		/// <param name="dateB">The second date to compare.</param>
 		/// <returns><c>1</c> if <paramref name="dateA"/> is older than <paramref name="dateB"/>, <c>0</c> if both are equal or <c>-1</c> if <paramref name="dateA"/> is newer than <paramref name="dateB"/>.</returns>
-		public static int CompareDatesByMonth(DateTime dateA, DateTime dateB)
+		public static int CompareDatesByMonth(this DateTime dateA, DateTime dateB)
 		{
 			// The sign is the reverse of DateTime.CompareTo, so an earlier month in dateA yields
 			// 1. Day and time are never looked at, and two dates in the same month give 0.

@@ -4,7 +4,7 @@
  * registrations (<PlugInRegistration name version> with categories and their custom parameters) and
  * permissions, read from the XML file Torderel.ConfigDB.xml in the application folder, or from the file
  * that the environment variable LUG_CONFIGDB names. Relative paths in the file are taken from the file's
- * own folder.
+ * own folder. A directory is found by its GUID (a data path's, attribute guid) or its id too.
  */
 using System;
 using System.Collections.Generic;
@@ -21,6 +21,30 @@ namespace Torderel.ConfigDB
     public interface IConfigDBManager
     {
         IConfigDB ConfigDB { get; }
+
+        /// <summary>The database's own settings.</summary>
+        IConfigDBIntern ConfigDBIntern { get; }
+    }
+
+    public interface IConfigDBIntern
+    {
+        DataStorageConfiguration GetDataStorageConfiguration();
+    }
+
+    /// <summary>How the programs reach their data storage.</summary>
+    public class DataStorageConfiguration
+    {
+        public bool UseRemoteProxyForForeignServers { get; set; }
+    }
+
+    /// <summary>The configuration database cannot answer (a broken entry, a plug-in that misses a category).</summary>
+    [Serializable]
+    public class ConfigException : Exception
+    {
+        public ConfigException(string message)
+            : base(message)
+        {
+        }
     }
 
     public interface IConfigDB
@@ -33,6 +57,9 @@ namespace Torderel.ConfigDB
 
         /// <summary>All plug-in registrations.</summary>
         IEnumerable<IConfigPlugIn> GetPlugIns();
+
+        /// <summary>The directory of a data category with this GUID or id, null when the database has none.</summary>
+        IConfigAvailableDirectory GetAvailableDirectory(string id);
     }
 
     public interface IConfigPlugIn
@@ -64,6 +91,9 @@ namespace Torderel.ConfigDB
 
         string InstallLocation { get; }
 
+        /// <summary>Whether the component's installation ended well; a component entry says installed="false" when not.</summary>
+        bool IsSuccessfullyInstalled();
+
         IConfigDataCategory GetDataCategory(string name);
 
         IEnumerable<IConfigDataCategory> GetDataCategories();
@@ -85,8 +115,10 @@ namespace Torderel.ConfigDB
         string Path { get; }
     }
 
-    public class ConfigDBManager : IConfigDBManager
+    public class ConfigDBManager : IConfigDBManager, IConfigDBIntern
     {
+        private readonly DataStorageConfiguration dataStorageConfiguration = new DataStorageConfiguration();
+
         public const string FileName = "Torderel.ConfigDB.xml";
 
         public ConfigDBManager()
@@ -98,6 +130,13 @@ namespace Torderel.ConfigDB
         public static string FilePath => Environment.GetEnvironmentVariable("LUG_CONFIGDB") ?? System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName);
 
         public IConfigDB ConfigDB { get; }
+
+        public IConfigDBIntern ConfigDBIntern => this;
+
+        public DataStorageConfiguration GetDataStorageConfiguration()
+        {
+            return this.dataStorageConfiguration;
+        }
     }
 
     internal class ConfigDatabase : IConfigDB
@@ -129,6 +168,13 @@ namespace Torderel.ConfigDB
             return this.Root.Elements("PlugInRegistration").Select(p => new ConfigPlugIn(p)).ToList();
         }
 
+        public IConfigAvailableDirectory GetAvailableDirectory(string id)
+        {
+            var directory = this.Root.Elements("Component").Elements("DataCategory").Elements("Directory")
+                                .FirstOrDefault(d => string.Equals((string)d.Attribute("guid"), id, StringComparison.OrdinalIgnoreCase) || string.Equals((string)d.Attribute("id"), id, StringComparison.OrdinalIgnoreCase));
+            return directory == null ? null : new ConfigAvailableDirectory((string)directory.Attribute("id") ?? (string)directory.Attribute("path"), this.FullPath(directory.Attribute("path")));
+        }
+
         internal string FullPath(XAttribute attribute)
         {
             return attribute == null ? null : System.IO.Path.GetFullPath(System.IO.Path.Combine(this.Folder, attribute.Value));
@@ -153,6 +199,11 @@ namespace Torderel.ConfigDB
         public string ConfigPath => this.database.FullPath(this.element.Attribute("configPath"));
 
         public string InstallLocation => this.database.FullPath(this.element.Attribute("installLocation"));
+
+        public bool IsSuccessfullyInstalled()
+        {
+            return (bool?)this.element.Attribute("installed") != false;
+        }
 
         public IConfigDataCategory GetDataCategory(string name)
         {

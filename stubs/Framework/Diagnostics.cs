@@ -119,6 +119,15 @@ namespace Torderel.Framework.Diagnostics
             return arguments == null || arguments.Length == 0 ? format : string.Format(CultureInfo.InvariantCulture, format, arguments);
         }
     }
+
+    /// <summary>A task that could not do its work (an engine that does not start, a thread that does not initialize).</summary>
+    public class TaskExecutionException : Exception
+    {
+        public TaskExecutionException(string message)
+            : base(message)
+        {
+        }
+    }
 }
 
 namespace Torderel.Framework.Diagnostics.RealTimeTracing

@@ -39,6 +39,18 @@ namespace Torderel.Framework.PlugInModel
         void LoadPlugInPackage(ConfigurationContext context, string packageName);
     }
 
+    /// <summary>Offers a class of a plug-in's assembly as the service of a type; the work item makes it when asked for that service.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class ServiceAttribute : Attribute
+    {
+        public ServiceAttribute(Type serviceType)
+        {
+            this.ServiceType = serviceType;
+        }
+
+        public Type ServiceType { get; }
+    }
+
     public class PlugInManager : IPlugInManager
     {
         public const string PlugInSetupSection = "Torderel.Framework.PlugInModel.PlugInSetup";

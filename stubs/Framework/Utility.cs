@@ -1,5 +1,5 @@
 /*
- * Stand-in for the framework's utility, collection and settings pieces: configuration errors, token
+ * Stand-in for the framework's utility, collection and settings pieces: token
  * providers (named tokens with a resolver, replaced in texts as %Token%), the type catalogue (types
  * registered under keys), and user settings, kept as XML files per settings context in the user's
  * application-data folder (Torderel/<context>/<name>.xml).
@@ -17,15 +17,6 @@ using Torderel.Framework.WorkItemModel;
 
 namespace Torderel.Framework.Utility
 {
-    [Serializable]
-    public class ConfigException : Exception
-    {
-        public ConfigException(string message)
-            : base(message)
-        {
-        }
-    }
-
     public abstract class TokenProviderBase
     {
         private readonly Dictionary<string, Func<string, string, object, string>> resolvers = new Dictionary<string, Func<string, string, object, string>>(StringComparer.OrdinalIgnoreCase);

@@ -2,8 +2,9 @@
  * Stand-in for the framework's work item (Torderel.Framework.WorkItemModel): a container of services,
  * items and state. A service that is not registered is looked up in the parent work item, then
  * created from the [DefaultService] attribute of the service type's assembly (the way the config
- * database makes its manager available to any new work item). A work item added as an item becomes a
- * child of its owner; Run runs OnRunStarted; disposing a work item disposes its items.
+ * database makes its manager available to any new work item), else from a class of a loaded
+ * assembly that offers it with [Service]. A work item added as an item becomes a child of its owner;
+ * Run runs OnRunStarted; disposing a work item disposes its items.
  */
 using System;
 using System.Collections.Generic;
@@ -58,7 +59,7 @@ namespace Torderel.Framework.WorkItemModel
 
         /// <summary>Builds an object: the [InjectionConstructor] (else the parameterless one) gets its parameters from the services,
         /// then properties marked as dependencies are filled.</summary>
-        internal object BuildUp(Type type)
+        public object BuildUp(Type type)
         {
             var constructors = type.GetConstructors();
             var constructor = constructors.FirstOrDefault(c => c.IsDefined(typeof(InjectionConstructorAttribute), false))
@@ -72,7 +73,8 @@ namespace Torderel.Framework.WorkItemModel
                 // A plain [Dependency] on a class that no service provides gets a new item of this work item.
                 var createNew = property.GetCustomAttributes(true).Any(a => a.GetType() == typeof(DependencyAttribute))
                                 && property.PropertyType.IsClass && this.Services.Get(property.PropertyType) == null;
-                var value = createNew ? this.Items.AddNew(property.PropertyType) : this.Services.Get(property.PropertyType, IsRequired(property.GetCustomAttributes(true)));
+                var value = property.PropertyType.IsInstanceOfType(this) ? this
+                          : createNew ? this.Items.AddNew(property.PropertyType) : this.Services.Get(property.PropertyType, IsRequired(property.GetCustomAttributes(true)));
                 if (value != null)
                 {
                     property.SetValue(instance, value);
@@ -278,7 +280,23 @@ namespace Torderel.Framework.WorkItemModel
             return serviceType.Assembly.GetCustomAttributes<DefaultServiceAttribute>()
                               .Where(a => a.ServiceType == serviceType)
                               .Select(a => a.ImplementationType)
-                              .FirstOrDefault();
+                              .FirstOrDefault()
+                   ?? AppDomain.CurrentDomain.GetAssemblies()
+                               .Where(a => !a.IsDynamic)
+                               .SelectMany(LoadableTypes)
+                               .FirstOrDefault(t => !t.IsAbstract && t.GetCustomAttributes<PlugInModel.ServiceAttribute>().Any(s => s.ServiceType == serviceType));
+        }
+
+        private static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
         }
     }
 

@@ -10,6 +10,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
@@ -124,6 +125,19 @@ namespace LugEngine
         public uint NewId()
         {
             return this.NextId++;
+        }
+
+        /// <summary>The object ids of the records of the client with the number (its Mandant record and all it holds); 0 for none.</summary>
+        public IEnumerable<uint> ClientIds(int clientNumber)
+        {
+            var number = clientNumber.ToString(CultureInfo.InvariantCulture);
+            var clients = this.Root("Mandant").Where(r => r.Values.TryGetValue("MDT_Nr", out var value) && value == number);
+            return clients.SelectMany(Tree).Select(r => r.Id).DefaultIfEmpty(0u);
+        }
+
+        private static IEnumerable<Record> Tree(Record record)
+        {
+            return new[] { record }.Concat(record.Sets.Values.SelectMany(set => set).SelectMany(Tree));
         }
 
         /// <summary>The record with the object id and the list that holds it; null when there is none.</summary>

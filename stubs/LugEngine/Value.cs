@@ -199,7 +199,7 @@ namespace LugEngine
                 case ValueKind.Date:
                     return GetDate().ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
                 case ValueKind.Month:
-                    return GetDate().ToString("MM.yyyy", CultureInfo.InvariantCulture);
+                    return GetDate().ToString("MM/yyyy", CultureInfo.InvariantCulture);
                 case ValueKind.Time:
                     return GetDate().ToString("HH:mm", CultureInfo.InvariantCulture);
                 case ValueKind.Decimal:
@@ -366,7 +366,7 @@ namespace LugEngine
             switch (kind)
             {
                 case ValueKind.Month:
-                    formats = new[] { "yyyy-MM", "MM.yyyy", "M.yyyy", "MMyyyy", "yyyy-MM-dd", "dd.MM.yyyy" };
+                    formats = new[] { "yyyy-MM", "MM/yyyy", "M/yyyy", "MM.yyyy", "M.yyyy", "MMyyyy", "yyyy-MM-dd", "dd.MM.yyyy" };
                     break;
                 case ValueKind.Time:
                     formats = new[] { "HH:mm:ss", "HH:mm", "H:mm" };

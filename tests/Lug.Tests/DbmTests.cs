@@ -294,7 +294,7 @@ namespace Lug.Tests
             string message = null;
             var configDb = Path.Combine(Programs.NewFolder(), "Torderel.ConfigDB.xml");
             File.WriteAllText(configDb, File.ReadAllText(Path.Combine(Programs.Folder, "Torderel.ConfigDB.xml"))
-                                            .Replace("<Directory id=\"LUG2\" path=\"data/LUG2\" />", string.Empty)
+                                            .Replace("<Directory id=\"LUG2\" guid=\"0770bd3d-1219-416f-970c-36050a03c8c9\" path=\"data/LUG2\" />", string.Empty)
                                             .Replace("\"data/LUG\"", "\"" + Path.Combine(Programs.Folder, "data", "LUG") + "\"")
                                             .Replace("progPath=\".\" installLocation=\".\"", "installLocation=\"" + Programs.Folder + "\""));
 

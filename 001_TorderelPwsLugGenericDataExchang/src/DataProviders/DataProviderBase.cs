@@ -707,7 +707,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 			// class, and the read stops.
 			if (executionContext.CielMainService
 					.GetHistAttribute(handle, ownerAttributeInfo, billingDate
-						, attributeInfo, out var dataType)
+						, attributeInfo, out OMDataType dataType)
 				!= CIELDefines.WRAP_CIEL_OK)
 			{
 				throw new TechnicalException(GeneralConstants.Messages.InvalidFieldId(
@@ -747,7 +747,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 			var handle = hierarchyElement.PersAggHandle;
 
 			if (executionContext.CielMainService.GetAttribute(handle
-				, attriplex, out var dataType) != CIELDefines.WRAP_CIEL_OK)
+				, attriplex, out OMDataType dataType) != CIELDefines.WRAP_CIEL_OK)
 			{
 				throw new TechnicalException(GeneralConstants.Messages.InvalidFieldId(
 					executionContext.BusinessObjectHierarchy.GetTargetElement().MetaPersAgg.ClassId, fieldId));
@@ -778,7 +778,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 			}
 			if (executionContext.CielMainService.GetHistAttribute(hierarchyElement.PersAggHandle
 			, ownerAttributeInfo, billingDate, attributeInfo
-			, out var dataType)
+			, out OMDataType dataType)
 		!= CIELDefines.WRAP_CIEL_OK)
 			{
 				throw new TechnicalException(GeneralConstants.Messages.InvalidFieldId(
@@ -844,7 +844,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 				var value = Schalter.Upcast(dataType).Value();
 				// 'X', 'x' or the character with code 1 give true; for example a blank gives
 				// false.
-				switch (value)
+				switch ((int)value)
 				{
 					case 'X':
 					case 'x':

@@ -199,7 +199,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
             // on the item's runtime type and 4 requested attribute names throw
             // ObjectToWriteNotComplete, while 5 names pass, even if one of them is not writeable.
             int writeableAttributesCount = this.ExecutionContext.AttributesToWriteContainer.AttributesToWrite.Count();
-            int writeablePropertiesCount = targetItem.GetType().GetProperties().Where(this.LugEnvironment.LugFieldInfoProvider.IsWriteable).ToList().Count;
+            int writeablePropertiesCount = targetItem.GetType().GetProperties().Where(LugEnvironment.LugFieldInfoProvider.IsWriteable).ToList().Count;
             if (writeableAttributesCount < writeablePropertiesCount)
             {
                 throw new ConceptualException(GeneralConstants.Messages.ObjectToWriteNotComplete);
@@ -216,7 +216,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
             var success = true;
             var dataType = this.ExecutionContext.BusinessObjectHierarchy.GetTargetElement().DataType;
 
-            var fieldInfoAttribute = this.LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(dataType);
+            var fieldInfoAttribute = LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(dataType);
 
             if (fieldInfoAttribute != null)
             {
@@ -235,7 +235,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
             // missing one adds its own warning, and the loop does not stop at the first.
             foreach (var propertyInfo in dataType.GetProperties())
             {
-                fieldInfoAttribute = this.LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(propertyInfo);
+                fieldInfoAttribute = LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(propertyInfo);
 
                 if (fieldInfoAttribute != null && fieldInfoAttribute.IsMandatoryToCreate)
                 {
@@ -523,7 +523,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 
                 object value = propInfo.GetValue(targetItem);
 
-                var fieldInfo = this.LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(propInfo);
+                var fieldInfo = LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(propInfo);
 
                 // A property without field info is treated as read-only and rejected like one
                 // marked ReadOnly.

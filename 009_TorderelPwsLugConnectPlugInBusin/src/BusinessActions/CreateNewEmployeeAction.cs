@@ -18,7 +18,6 @@ using Torderel.Pws.Lug.GenericDataExchange.Contracts.Attributes;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.Exceptions;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.Facades;
 
-using BusinessObjectFactory = Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Version2.BusinessObjectFactory;
 using GeneralConstants = Torderel.Pws.Lug.GenericDataExchange.Contracts.GeneralConstants;
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessActions

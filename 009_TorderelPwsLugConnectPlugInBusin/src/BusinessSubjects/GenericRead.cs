@@ -3,6 +3,7 @@ using Torderel.Connect.Contracts.ServiceBus.Crosscut;
 using Torderel.Framework.MicroKernel.Crosscut.Attributes;
 using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution.Attributes;
 using Torderel.Framework.ServiceModel;
+using Torderel.Pws.Lug.GenericDataExchange;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts;
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
@@ -19,6 +20,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
         /// </summary>
         [ServiceDependency]
         public ILugEnvironment LugEnvironment { get; set; }
+
+        /// <inheritdoc />
+        public override void Execute()
+        {
+            this.LugEnvironment.ExecuteBusinessSubject(this, DataProviderType.Reader, ExecutionModes.Read);
+        }
 
         /// <inheritdoc />
         public override void Rollback()

@@ -15,6 +15,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     using GenericDataExchange.Contracts.Exceptions;
     using GenericDataExchange.Contracts.GenericExtensions;
     using Contracts;
+    using GeneralConstants = Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants;
 
     internal class ApiVersion1DataProviderExtension : EmptyDataProviderExtension
     {
@@ -28,7 +29,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
             Contracts.Arg.NotNull(nameof(context), context);
             Contracts.Arg.NotNull(nameof(message), message);
 
-            if (context[GeneralConstants.Contexts.BatchExecutionContext] is IBatchExecutionContext batchContext && batchContext.BatchObjectIndex >= 0)
+            if (context[GenericDataExchange.Contracts.GeneralConstants.BatchExecutionKeys.BatchExecutionContextKey] is IBatchExecutionContext batchContext && batchContext.BatchObjectIndex >= 0)
             {
                 // BatchObjectIndex 0 turns "text" into "[#1] text".
                 message.Description = string.Format(CultureInfo.InvariantCulture, "[#{0}] {1}", batchContext.BatchObjectIndex + 1, message.Description);

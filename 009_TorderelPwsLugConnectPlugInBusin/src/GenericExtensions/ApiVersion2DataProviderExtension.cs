@@ -20,6 +20,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     using GenericDataExchange.Contracts.ChainExtensions;
     using Contracts.Business.Version2;
     using Contracts;
+    using GeneralConstants = Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants;
 
     internal class ApiVersion2DataProviderExtension : EmptyDataProviderExtension
     {
@@ -38,7 +39,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
             // The message is attached and tagged only when a batch context is present and
             // BatchObjectIndex is zero or more; otherwise it is passed on unchanged.
-            if (context[GeneralConstants.Contexts.BatchExecutionContext] is IBatchExecutionContext batchContext && batchContext.BatchObjectIndex >= 0)
+            if (context[GenericDataExchange.Contracts.GeneralConstants.BatchExecutionKeys.BatchExecutionContextKey] is IBatchExecutionContext batchContext && batchContext.BatchObjectIndex >= 0)
             {
                 batchContext.AddMessageForBatchListElement(message);
 
@@ -56,7 +57,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
             // Without a batch context there is nothing to report, so null is returned before
             // batchObjectType is checked.
-            if (!(context[GeneralConstants.Contexts.BatchExecutionContext] is IBatchExecutionContext batchContext))
+            if (!(context[GenericDataExchange.Contracts.GeneralConstants.BatchExecutionKeys.BatchExecutionContextKey] is IBatchExecutionContext batchContext))
             {
                 return null;
             }

@@ -13,6 +13,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     using LoggingWrapper;
     using Torderel.Connect.Contracts.Message;
     using Contracts;
+    using GeneralConstants = Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants;
 
     internal sealed class BeschaeftigungszeitraumExtension : EmptyPersAggExtension
     {

@@ -5,6 +5,7 @@
  */
 using Torderel.Pws.Lug.ConnectPlugIn.Contracts;
 using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business;
+using Torderel.Pws.Lug.GenericDataExchange;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.Exceptions;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.GenericExtensions;

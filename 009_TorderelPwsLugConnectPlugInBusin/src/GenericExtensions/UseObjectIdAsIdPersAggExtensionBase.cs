@@ -11,6 +11,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     using GenericDataExchange.Contracts.GenericExtensions;
     using System.Globalization;
     using Contracts;
+    using GeneralConstants = Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants;
 
     internal abstract class UseObjectIdAsIdPersAggExtensionBase : EmptyPersAggExtension
     {

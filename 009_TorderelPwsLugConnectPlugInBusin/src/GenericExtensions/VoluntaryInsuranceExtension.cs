@@ -14,6 +14,7 @@ using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.Exceptions;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts.Facades;
+using GeneralConstants = Torderel.Pws.Lug.GenericDataExchange.Contracts.GeneralConstants;
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 {

@@ -29,11 +29,35 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts.Attributes
 		}
 
 		/// <summary>
+		/// The read id also serves as the write and delete id; the object is not mandatory to create.
+		/// </summary>
+		public LugFieldInfoAttribute(int fieldIdForReadRequest, bool readOnly)
+			: this(fieldIdForReadRequest, readOnly, false)
+		{
+		}
+
+		/// <summary>
 		/// The read id also serves as the write and delete id, while both flags come from the
 		/// caller.
 		/// </summary>
 		public LugFieldInfoAttribute(int fieldIdForReadRequest, bool readOnly, bool isMandatoryToCreate)
 			: this(fieldIdForReadRequest, fieldIdForReadRequest, fieldIdForReadRequest, readOnly, isMandatoryToCreate)
+		{
+		}
+
+		/// <summary>
+		/// A writable field with its own write id; the delete id is the read id and the field is not mandatory to create.
+		/// </summary>
+		public LugFieldInfoAttribute(int fieldIdForReadRequest, int fieldIdForWriteRequest)
+			: this(fieldIdForReadRequest, fieldIdForWriteRequest, fieldIdForReadRequest, false, false)
+		{
+		}
+
+		/// <summary>
+		/// All three ids from the caller; the object is not mandatory to create.
+		/// </summary>
+		public LugFieldInfoAttribute(int fieldIdForReadRequest, int fieldIdForWriteRequest, int fieldIdForDeleteRequest, bool readOnly)
+			: this(fieldIdForReadRequest, fieldIdForWriteRequest, fieldIdForDeleteRequest, readOnly, false)
 		{
 		}
 

@@ -8,6 +8,7 @@ using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution.Attributes;
 using Torderel.Framework.WorkItemModel;
 using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business;
 using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Version2;
+using AccountableEmployee = Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Version2.AccountableEmployee;
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps.Version2.ReadSteps
 {

@@ -84,6 +84,25 @@ namespace Torderel.Pws.Lug.Wrap
         }
 
         /// <summary>
+        /// A new value of the type holding the number.
+        /// </summary>
+        internal static TWrapper Number<TWrapper>(long number) where TWrapper : WrapperBase
+        {
+            Value value = new Value(TypeChain(typeof(TWrapper)));
+            value.SetNumber(number);
+            return Own<TWrapper>(value);
+        }
+
+        /// <summary>
+        /// Whether a text is a value of the value's data type within its length and range.
+        /// </summary>
+        internal static bool Correct(Value value, string input)
+        {
+            string stored = value.Parse(input);
+            return stored != null && value.IsValid(stored);
+        }
+
+        /// <summary>
         /// The wrapper of a native object that the wrapper owns; null for none.
         /// </summary>
         internal static TWrapper Own<TWrapper>(EngineObject native) where TWrapper : WrapperBase

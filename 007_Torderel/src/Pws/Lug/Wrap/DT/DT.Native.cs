@@ -1,6 +1,6 @@
 /*
- * The other halves of the DT wrappers: the month a history entry is valid from, and the day, month and year of
- * a date, each as a new value of its data type.
+ * The other halves of the DT wrappers: the month a history entry is valid from, a social insurance number, an
+ * output format, and the day, month and year of a date, each as a new value of its data type.
  */
 using LugEngine;
 
@@ -13,6 +13,25 @@ namespace Torderel.Pws.Lug.Wrap
         /// </summary>
         public DT.Abrechnungsdatum Gueltig_ab
             { get { return Own<DT.Abrechnungsdatum>(Native<Aggregate>().Member("Gueltig_ab", TypeChain(typeof(DT.Abrechnungsdatum)))); } }
+    }
+
+    public partial class SvNummerWrapperBase
+    {
+        public void Assign(string input)
+            { Native<global::LugEngine.Value>().SetString(input); }
+    }
+
+    public partial class TLOutputFormatWrapper
+    {
+        /// <summary>
+        /// An output format of the type (at 0); the engine writes every value in its one output format.
+        /// </summary>
+        public static TL.TLOutputFormat CreateInstance(TL.TLOutputFormat.EOutputFormatType formatType)
+        {
+            TL.TLOutputFormat format = CreateWrapper<TL.TLOutputFormat>();
+            format.Native<Block>().WriteInt32(0, (int)formatType);
+            return format;
+        }
     }
 
     public partial class DatumNativeWrapper

@@ -5,6 +5,13 @@ namespace Torderel.Pws.Lug.Wrap
 {
     public partial class AenderungsquelleWrapperBase
     {
+        public static Torderel.Pws.Lug.Wrap.DT.Aenderungsquelle CreateInstance(Torderel.Pws.Lug.Wrap.DT.Aenderungsquelle.EValues value)
+        {
+            Torderel.Pws.Lug.Wrap.DT.Aenderungsquelle source = CreateWrapper<Torderel.Pws.Lug.Wrap.DT.Aenderungsquelle>();
+            source.Assign(value);
+            return source;
+        }
+
         public Torderel.Pws.Lug.Wrap.DT.Aenderungsquelle.EValues GetValue()
             { return EnumValue<Torderel.Pws.Lug.Wrap.DT.Aenderungsquelle.EValues>(); }
         public void Assign(Torderel.Pws.Lug.Wrap.DT.Aenderungsquelle.EValues value)

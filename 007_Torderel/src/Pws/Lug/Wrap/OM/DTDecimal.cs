@@ -77,6 +77,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
             { return Native<global::LugEngine.Value>().GetDecimal(); }
         public DTDecimal Assign(double input)
             { Native<global::LugEngine.Value>().SetDecimal(input); return this; }
+        public bool IsCorrect(double input)
+            { return Correct(Native<global::LugEngine.Value>(), input.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
         public bool IsDefined()
             { return @base.IsDefined(); }
         public static implicit operator double(DTDecimal inst)

@@ -5,6 +5,7 @@
  * short status codes are the engine's: 0 ok (OMDefines.WRAP_DB_OK), 9 end of the list.
  */
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using LugEngine;
 using Torderel.Pws.Lug.Wrap.TL;
@@ -40,6 +41,70 @@ namespace Torderel.Pws.Lug.Wrap
         public string GetLongDescription()
             { return Native<Value>().GetDescription(true); }
     }
+
+    public partial class OMCheckIntensityWrapper
+    {
+        /// <summary>
+        /// The intensity as a number; the engine checks each value the same way whatever the intensity.
+        /// </summary>
+        public static OM.OMCheckIntensity CreateInstance(OM.OMCheckIntensity.ECheckIntensity intensity)
+            { return Number<OM.OMCheckIntensity>((int)intensity); }
+    }
+
+    public partial class OMKeyIdWrapper
+    {
+        /// <summary>
+        /// The sort key at the index among the keys of the class; no key where the class has none there.
+        /// </summary>
+        public static OM.OMKeyId CreateInstance(ushort classId, byte sortIndex)
+        {
+            ClassDef classDef = Schema.Current.Classes.FirstOrDefault(c => c.Id == classId);
+            KeyDef key = classDef == null ? null : classDef.Keys.ElementAtOrDefault(sortIndex);
+            return Number<OM.OMKeyId>(key == null ? Keys.NoKey : key.Id);
+        }
+    }
+
+    public partial class OMUniqueIdWrapper
+    {
+        /// <summary>
+        /// The lowest and the highest object id among the records of the client with the number.
+        /// </summary>
+        public static OM.OMUniqueId GetMin(int clientNumber)
+            { return Number<OM.OMUniqueId>(Database.Current.ClientIds(clientNumber).Min()); }
+        public static OM.OMUniqueId GetMax(int clientNumber)
+            { return Number<OM.OMUniqueId>(Database.Current.ClientIds(clientNumber).Max()); }
+    }
+
+    public partial class ObjectIdWrapper
+    {
+        public string ConvToSQL()
+            { return NativeObject.ToSql(); }
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool SetFromSQL(string sql)
+            { return Native<Value>().FromSql(sql); }
+        public OM.OMObjectId Assign(OM.OMUniqueId uniqueId)
+        {
+            Native<Value>().Assign(NativeOf<Value>(uniqueId));
+            return (OM.OMObjectId)this;
+        }
+    }
+
+    public partial class DTStringWrapper
+    {
+        /// <summary>
+        /// Whether the text keeps the data type's length.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool IsCorrect(string input)
+            { return Correct(Native<Value>(), input); }
+    }
+
+    public partial class DTShortWrapper
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool IsCorrect(short input)
+            { return Correct(Native<Value>(), input.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+    }
 }
 
 namespace Torderel.Pws.Lug.Wrap.OM
@@ -63,6 +128,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
             buffer = Native<Value>().ToOfl();
             return format;
         }
+        public TLOutputFormat ConvToOFL(out string buffer)
+            { return ConvToOFL(out buffer, TLOutputFormat.EDevice.eScreen); }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool SetFromOFL(string oflString)
             { return SetFromOFL(oflString, true); }

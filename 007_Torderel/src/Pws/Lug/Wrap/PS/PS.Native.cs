@@ -45,11 +45,41 @@ namespace Torderel.Pws.Lug.Wrap
             block.WriteByte(8, (byte)(protocolAll ? 1 : 0));
             return hook;
         }
+
+        /// <summary>
+        /// A hook that records the changes made while it lives as changes of the source (its code at 12).
+        /// </summary>
+        public static PS.CDlPsStammdatenProtOBHook CreateInstance(DT.Aenderungsquelle changeSource)
+        {
+            PS.CDlPsStammdatenProtOBHook hook = CreateWrapper<PS.CDlPsStammdatenProtOBHook>();
+            hook.Native<Block>().WriteInt32(12, (int)changeSource.GetValue());
+            return hook;
+        }
     }
 }
 
 namespace Torderel.Pws.Lug.Wrap
 {
+    public partial class AusfallschluesselWrapper
+    {
+        /// <summary>
+        /// The reasons for absence the engine knows, the values of its data type Ausfallschluessel: the short
+        /// text (at 0) and the additional sickness details (at 48, none).
+        /// </summary>
+        public static System.Collections.Generic.ICollection<PS.MDT_Ausfallschluessel.ASF_PseudoAttr> GetArrPseudoAttr()
+        {
+            DataTypeDef dataType = Schema.Current.DataType("Ausfallschluessel");
+            System.Collections.Generic.List<PS.MDT_Ausfallschluessel.ASF_PseudoAttr> attributes = new System.Collections.Generic.List<PS.MDT_Ausfallschluessel.ASF_PseudoAttr>();
+            foreach (EnumValueDef value in dataType == null ? new System.Collections.Generic.List<EnumValueDef>() : dataType.Values)
+            {
+                PS.MDT_Ausfallschluessel.ASF_PseudoAttr attribute = CreateWrapper<PS.MDT_Ausfallschluessel.ASF_PseudoAttr>();
+                attribute.Native<Block>().WriteString(0, value.Short);
+                attributes.Add(attribute);
+            }
+            return attributes;
+        }
+    }
+
     public partial class MitarbeiterWrapper
     {
         /// <summary>

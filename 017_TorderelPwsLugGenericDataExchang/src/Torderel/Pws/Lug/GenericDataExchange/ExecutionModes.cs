@@ -39,6 +39,48 @@ namespace Torderel.Pws.Lug.GenericDataExchange
 		/// <summary>
 		/// CCDEOFL is executed as Delete.
 		/// </summary>
-		Delete = (0x1 << 3)
+		Delete = (0x1 << 3),
+
+		UpdateOrCreate = CreateOrUpdate,
+
+		/// <summary>
+		/// A read or delete through the classic interface, and an export: the same as Read and Delete.
+		/// </summary>
+		ClassicRead = Read,
+
+		ClassicDelete = Delete,
+
+		Export = Read,
+
+		/// <summary>
+		/// The kind of data a request asks for: the entries of a business object (the plain request), the
+		/// account areas, the metadata or the aggregated entries.
+		/// </summary>
+		Entries = None,
+
+		AccountAreas = (0x1 << 4),
+
+		MetaData = (0x1 << 5),
+
+		AggregatedEntries = (0x1 << 6),
+
+		PersonnelAccounting = (0x1 << 7),
+
+		Salary = (0x1 << 8),
+
+		/// <summary>
+		/// The operation of a request: a get or search reads, the others create, update or delete.
+		/// </summary>
+		GetOperation = Read,
+
+		SearchOperation = Read,
+
+		CreateOperation = Create,
+
+		UpdateOperation = Update,
+
+		DeleteOperation = Delete,
+
+		IsWrite = Create | Update | Delete
 	}
 }
