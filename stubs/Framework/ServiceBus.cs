@@ -16,7 +16,7 @@ namespace Torderel.Framework.ServiceBus
     [DataContract]
     public class BusinessObject
     {
-        [DataMember(Order = -1)]
+        [DataMember]
         public string Id { get; set; }
 
         [IgnoreDataMember]
