@@ -23,7 +23,7 @@ namespace Torderel
 						{
 						}
 
-						public string ConvToStr(String format)
+						public string ConvToStr(String format = null)
 						{
 							// Formatting is done by @base.Base, the OMDataType layer, not by the
 							// DTLong itself.

@@ -203,12 +203,12 @@ namespace Torderel.Pws.Lug.DataExchange
             {
                 // The data path must be closed before the thread is deinitialized; if closing
                 // fails, the thread step is skipped and both flags stay set for a retry.
-                result = _woorServer.CloseDataPath(ref text);
+                result = _woorServer.CloseDataPath(out text);
                 _dataPathOpen = !result;
             }
             if (result && _threadInitialized)
             {
-                result = _woorServer.DeinitializeThread(ref text);
+                result = _woorServer.DeinitializeThread(out text);
                 _threadInitialized = !result;
             }
 
@@ -807,7 +807,7 @@ namespace Torderel.Pws.Lug.DataExchange
                     if (string.IsNullOrEmpty(id) || !employeeNumber.HasValue)
                     {
                         _requestPath.Push(typeof(Employee), "PersonnelNumber");
-                        var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberNotSpecified(_requestPath.GetRequestPath()));
+                        var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberNotSpecified(new[] { _requestPath.GetRequestPath() }));
                         _requestPath.Pop();
                         return employeeResult;
                     }
@@ -816,7 +816,7 @@ namespace Torderel.Pws.Lug.DataExchange
                     if (!int.TryParse(id, out var personnelNumber) || personnelNumber != employeeNumber.Value || !IsPersonnelNumberInRange(personnelNumber))
                     {
                         _requestPath.Push(typeof(Employee), "PersonnelNumber");
-                        var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberInvalid(_requestPath.GetRequestPath()));
+                        var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberInvalid(new[] { _requestPath.GetRequestPath() }));
                         _requestPath.Pop();
                         return employeeResult;
                     }
@@ -829,7 +829,7 @@ namespace Torderel.Pws.Lug.DataExchange
                         oldPersonnelNumber != employeeNumber.Value)
                     {
                         _requestPath.Push(typeof(Employee), "PersonnelNumber");
-                        var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberCannotBeEdited(_requestPath.GetRequestPath()));
+                        var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberCannotBeEdited(new[] { _requestPath.GetRequestPath() }));
                         _requestPath.Pop();
                         return employeeResult;
                     }
@@ -840,7 +840,7 @@ namespace Torderel.Pws.Lug.DataExchange
                         if ((string)mitarbeiter.MA_LOVIGuid != employee.Guid)
                         {
                             _requestPath.Push(typeof(Employee), "PersonnelNumber");
-                            var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberAlreadyExists(_requestPath.GetRequestPath()));
+                            var employeeResult = ResultFailed<T>(ErrorMessageCollection.EmployeeNumberAlreadyExists(new[] { _requestPath.GetRequestPath() }));
                             _requestPath.Pop();
                             return employeeResult;
                         }

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the framework's plug-in model (Torderel.Framework.PlugInModel): a plug-in is found by name in
  * the plug-in setup section (the config database's plug-in registrations), its assembly is loaded from the
- * application folder, its IPlugIn class is built by the work item (dependencies injected), and activating
- * calls Connect once.
+ * application folder, its [Service] classes are built and registered as services, its IPlugIn class is built
+ * by the work item (dependencies injected), and activating calls Connect once.
  */
 using System;
 using System.Collections.Generic;
@@ -11,6 +11,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Torderel.Framework.ConfigurationModel;
+using Torderel.Framework.ObjectBuilder;
 using Torderel.Framework.WorkItemModel;
 
 namespace Torderel.Framework.PlugInModel
@@ -117,6 +118,11 @@ namespace Torderel.Framework.PlugInModel
         private void Load(XElement registration, string folder)
         {
             var assembly = Assembly.LoadFrom(Path.Combine(folder, (string)registration.Attribute("assembly")));
+            foreach (var service in assembly.GetTypes().Where(t => t.IsDefined(typeof(ServiceAttribute), false)))
+            {
+                this.workItem.Services.Add(service.GetCustomAttribute<ServiceAttribute>().RegisterAs, this.workItem.BuildUp(service));
+            }
+
             var type = assembly.GetType((string)registration.Attribute("type"), true);
             this.loaded.Add((string)registration.Attribute("name"), (IPlugIn)this.workItem.BuildUp(type));
         }

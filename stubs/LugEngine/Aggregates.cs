@@ -5,7 +5,8 @@
  * root list of the class, or the owner set it is attached to. It holds a working copy of its current record;
  * Save writes the copy back (or adds a new record to the list). SelectFilter takes the engine's filter text:
  * comparisons "Attribute = "value"" (also ', =, <>, <, <=, >, >=) joined by "und"/"oder", compared as the
- * attribute's kind. Status codes: 0 ok, 9 end of the list, 4 nothing found, 1 no data path open.
+ * attribute's kind. Status codes: 0 ok, 9 end of the list, 4 nothing found, 1 no data path open. A cursor
+ * that stands on no record takes a new one at the first value assigned to it, which Save adds.
  */
 using System;
 using System.Collections.Generic;
@@ -60,6 +61,9 @@ namespace LugEngine
 
         /// <summary>The record this aggregate shows; null while there is none.</summary>
         public virtual Record Record => this.parent != null ? this.parent.Record : this.record;
+
+        /// <summary>The record to assign to: a cursor that stands on none starts a new one; null where there is none.</summary>
+        protected virtual Record WritableRecord => this.parent != null ? this.parent.WritableRecord : this.record;
 
         /// <summary>The class of the record, for schema lookups.</summary>
         public virtual string RecordClass => this.parent != null ? this.parent.RecordClass : this.record?.Class ?? this.TypeName;
@@ -130,7 +134,7 @@ namespace LugEngine
 
         public void SetText(string path, string text)
         {
-            var current = this.Record;
+            var current = this.WritableRecord;
             if (current == null)
             {
                 MessageList.Error(NoRecordMessage, "Es ist kein Datensatz ausgewählt.");
@@ -182,11 +186,11 @@ namespace LugEngine
         public bool LoadValidEntry(string path, DateTime month, Aggregate target)
         {
             var entry = this.Record == null ? null : Record.ValidAt(this.Record.Set(this.Prefix + path), month);
-            if (entry == null || target?.Record == null)
+            if (entry == null || target?.WritableRecord == null)
             {
                 return false;
             }
-            target.Record.Values = new SortedDictionary<string, string>(entry.Values, StringComparer.Ordinal);
+            target.WritableRecord.Values = new SortedDictionary<string, string>(entry.Values, StringComparer.Ordinal);
             return true;
         }
 
@@ -306,21 +310,28 @@ namespace LugEngine
         /// <summary>A cursor on the referenced record; null when the reference is undefined or its record is gone.</summary>
         public Cursor GetConnected(string[] types)
         {
-            var database = Database.Current;
-            if (database == null || this.Target == null)
-            {
-                return null;
-            }
-            var record = database.Find(this.TargetId, out var list);
-            if (record == null)
-            {
-                return null;
-            }
             var cursor = new Cursor(types);
+            if (!this.Load(cursor))
+            {
+                return null;
+            }
             NativeHeap.Alloc(cursor);
-            cursor.Load(list, record);
             return cursor;
         }
+
+        /// <summary>Positions the cursor on the referenced record; false when the reference is undefined or its record is gone.</summary>
+        public bool Load(Cursor cursor)
+        {
+            List<Record> list = null;
+            var record = this.Target == null ? null : Database.Current?.Find(this.TargetId, out list);
+            if (record == null)
+            {
+                return false;
+            }
+            cursor.Load(list, record);
+            return true;
+        }
+
     }
 
     public class Cursor : Aggregate
@@ -344,6 +355,20 @@ namespace LugEngine
         }
 
         public override Record Record => this.working;
+
+        protected override Record WritableRecord
+        {
+            get
+            {
+                if (this.working == null && Database.Current != null)
+                {
+                    this.stored = null;
+                    this.working = new Record { Class = this.ClassOfNew() };
+                    this.IsNew = true;
+                }
+                return this.working;
+            }
+        }
 
         public override Aggregate Owner => this.attached?.Owner;
 
@@ -452,6 +477,7 @@ namespace LugEngine
                 {
                     return NotFound;
                 }
+                this.working.Id = this.working.Id != 0 ? this.working.Id : database.NewId();
                 list.Add(this.working);
                 this.stored = this.working;
                 this.working = this.stored.WorkingCopy();
@@ -463,6 +489,19 @@ namespace LugEngine
             }
             database.Changed();
             return Ok;
+        }
+
+        /// <summary>Gives the record a new history id (Festbe_abzugs_ID): the next free number among the records it moves over.</summary>
+        public void CreateHistId()
+        {
+            var record = this.WritableRecord;
+            if (record == null)
+            {
+                return;
+            }
+            var siblings = this.Records ?? new List<Record>();
+            var next = siblings.Select(r => r.Values.TryGetValue(CielService.HistIdAttribute, out var v) ? int.Parse(v, CultureInfo.InvariantCulture) : 0).DefaultIfEmpty(0).Max() + 1;
+            record.Values[CielService.HistIdAttribute] = next.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Deletes the current record; the cursor then stands before the next one.</summary>
@@ -580,7 +619,10 @@ namespace LugEngine
             this.selection = null;
             this.index = -1;
             this.filter = null;
-            this.Show(null);
+            if (!this.IsNew)
+            {
+                this.Show(null);
+            }
         }
 
         /// <summary>The records that pass the filter, in the order of the key.</summary>

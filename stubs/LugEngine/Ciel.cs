@@ -62,14 +62,10 @@ namespace LugEngine
         /// <summary>Gives the fixed payment of the handle a new history id (its next free number).</summary>
         public void CreateHistId()
         {
-            var record = this.Cursor?.Record;
-            if (record == null)
+            if (this.Cursor?.Record != null)
             {
-                return;
+                this.Cursor.CreateHistId();
             }
-            var siblings = this.Cursor.Records ?? new List<Record>();
-            var next = siblings.Select(r => r.Values.TryGetValue(CielService.HistIdAttribute, out var v) ? int.Parse(v, CultureInfo.InvariantCulture) : 0).DefaultIfEmpty(0).Max() + 1;
-            record.Values[CielService.HistIdAttribute] = next.ToString(CultureInfo.InvariantCulture);
         }
     }
 

@@ -88,7 +88,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
             return MessageSeverity.Info;
         }
     
-        public static string ConvertMessageSeverityToString(MessageSeverity severity)
+        public static string ConvertMessageSeverityToString(this MessageSeverity severity)
         {
             // Returns the enum name in lower case, for example "error".
             return severity.ToString().ToLower(System.Globalization.CultureInfo.InvariantCulture);

@@ -8,17 +8,17 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 {
     internal static class OMDataTypeExtension
     {
-        public static double? GetIfDefined(DTDecimal value)
+        public static double? GetIfDefined(this DTDecimal value)
         {
             return value.Base.IsDefined() ? (double)value : (double?)null;
         }
 
-        public static short? GetIfDefined(DTShort value)
+        public static short? GetIfDefined(this DTShort value)
         {
             return value.Base.IsDefined() ? (short)value : (short?)null;
         }
 
-        public static int? GetIfDefined(DTLong value)
+        public static int? GetIfDefined(this DTLong value)
         {
             return value.Base.IsDefined() ? (int)value : (int?)null;
         }

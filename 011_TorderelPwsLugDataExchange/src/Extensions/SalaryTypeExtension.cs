@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
         {
             // The filter keeps the entries with Gueltig_ab on or before the reference date and
             // positions on the last of them. A result of 0 means such an entry was found.
-            return lohnartNameHistorie.SelectFilter(PSDefines.WRAP_LohnartNameHistorie_Gueltig_ab_KEY_ID, $@"Gueltig_ab <= ""{referenceDate.ConvToStr()}""", EPosition.Last, includeValues: true) == 0;
+            return lohnartNameHistorie.SelectFilter(PSDefines.WRAP_LohnartNameHistorie_Gueltig_ab_KEY_ID, $@"Gueltig_ab <= ""{referenceDate.ConvToStr()}""", EPosition.Last, update: true) == 0;
         }
     }
 }

@@ -14,6 +14,7 @@ using Torderel.Pws.Lug.DataExchange.ErrorMessages;
 using Torderel.Pws.Lug.Wrap.DT;
 using Torderel.Pws.Lug.Wrap.OM;
 using Torderel.Pws.Lug.Wrap.PS;
+using Torderel.Pws.Lug.Wrap.TL;
 using Torderel.Pws.Lug.Wrap.ZI;
 using WrapPSDefines = Torderel.Pws.Lug.Wrap.PS.PSDefines;
 

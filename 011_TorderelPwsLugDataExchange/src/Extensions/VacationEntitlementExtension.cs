@@ -80,7 +80,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
         /// <summary>
         /// Gibt den neuesten Grundurlaubsanspruch (nach Bezugsjahr) zurück der noch nicht im Future = ReferenceDate liegt
         /// </summary>
-        public static double? GetLatestBasicVacationEntitlement(OMTypedOwnerSet_Grundurlaubsanspruch grundurlaubsansprueche, Abrechnungsdatum referencedate)
+        public static double? GetLatestBasicVacationEntitlement(this OMTypedOwnerSet_Grundurlaubsanspruch grundurlaubsansprueche, Abrechnungsdatum referencedate)
         {
             double? result = null;
             double maxYear = 0;

@@ -6,10 +6,10 @@ namespace Torderel.Pws.Lug.Wrap.DT
 {
     public class DTDefines
     {
-        public const short WRAP_Nationalitaet_DuevoKZ_KEY_ID = 201;
-        public const short WRAP_Nationalitaet_Nationenschluessel_KEY_ID = 202;
-        public const short WRAP_Kostenstelle_Kostenstellennummer_KEY_ID = 203;
-        public const short WRAP_Lohnart_Lohnartnummer_KEY_ID = 204;
+        public static OM.OMKeyId WRAP_Nationalitaet_DuevoKZ_KEY_ID { get { return OM.OMPersAgg.NewKey(201); } }
+        public static OM.OMKeyId WRAP_Nationalitaet_Nationenschluessel_KEY_ID { get { return OM.OMPersAgg.NewKey(202); } }
+        public static OM.OMKeyId WRAP_Kostenstelle_Kostenstellennummer_KEY_ID { get { return OM.OMPersAgg.NewKey(203); } }
+        public static OM.OMKeyId WRAP_Lohnart_Lohnartnummer_KEY_ID { get { return OM.OMPersAgg.NewKey(204); } }
 
         protected DTDefines()
         {

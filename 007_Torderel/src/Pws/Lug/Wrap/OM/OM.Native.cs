@@ -280,7 +280,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         public bool IsConsistentPath(OMAttriplex source, OMAttriplex target, OMCheckIntensity checkIntensity)
             { return true; }
 
-        private static OMKeyId NewKey(int key)
+        internal static OMKeyId NewKey(int key)
         {
             global::LugEngine.Value value = new global::LugEngine.Value(WrapperBase.TypeChain(typeof(OMKeyId)));
             value.SetNumber(key);

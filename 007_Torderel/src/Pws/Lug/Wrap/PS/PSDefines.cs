@@ -6,8 +6,8 @@ namespace Torderel.Pws.Lug.Wrap.PS
 {
     public partial class PSDefines
     {
-        public const short WRAP_Betriebsstaette_Betriebsstaettennummer_KEY_ID = 101;
-        public const short WRAP_Ges_KK_Zuordnung_Krankenkasse_KEY_ID = 102;
-        public const short WRAP_LohnartNameHistorie_Gueltig_ab_KEY_ID = 103;
+        public static OM.OMKeyId WRAP_Betriebsstaette_Betriebsstaettennummer_KEY_ID { get { return OM.OMPersAgg.NewKey(101); } }
+        public static OM.OMKeyId WRAP_Ges_KK_Zuordnung_Krankenkasse_KEY_ID { get { return OM.OMPersAgg.NewKey(102); } }
+        public static OM.OMKeyId WRAP_LohnartNameHistorie_Gueltig_ab_KEY_ID { get { return OM.OMPersAgg.NewKey(103); } }
     }
 }
