@@ -429,7 +429,7 @@ namespace LugEngine
             return Ok;
         }
 
-        /// <summary>The client's current processing month (MDTVerarbeitungsstand); undefined when it has none.</summary>
+        /// <summary>The client's current processing month (M_AktAbrDatum of MDTVerarbeitungsstand); undefined when it has none.</summary>
         public int ErmittleAktAbrDatum(CielHandle handle, Value month)
         {
             var record = handle?.Cursor?.Record;
@@ -443,7 +443,7 @@ namespace LugEngine
         }
 
         /// <summary>The client's attribute that holds its current processing month.</summary>
-        public const string ProcessingMonth = "MDTVerarbeitungsstand";
+        public const string ProcessingMonth = "MDTVerarbeitungsstand.M_AktAbrDatum";
 
         public const int InvalidClassIdMessage = 320;
         public const int InvalidAttriplexMessage = 321;

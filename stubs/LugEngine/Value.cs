@@ -229,7 +229,7 @@ namespace LugEngine
             return true;
         }
 
-        /// <summary>The value as an SQL literal: text in quotes, numbers plain, dates and months as yyyyMMdd; NULL while undefined.</summary>
+        /// <summary>The value in its SQL form: text as stored, numbers plain, dates and months as yyyyMMdd in quotes; NULL while undefined.</summary>
         public override string ToSql()
         {
             var stored = this.Text;
@@ -239,9 +239,6 @@ namespace LugEngine
             }
             switch (this.Kind)
             {
-                case ValueKind.String:
-                case ValueKind.Char:
-                    return "'" + stored.Replace("'", "''") + "'";
                 case ValueKind.Date:
                 case ValueKind.Month:
                     return "'" + GetDate().ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
