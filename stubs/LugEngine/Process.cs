@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native payroll engine: its processes (VORG) and the vectors of their parameter records. A
- * process runs the work of its class on Execute, with the parameter records it was given; it writes what it did
- * and what failed into its protocol. A class the engine has no work for ends with an error in the protocol.
+ * process runs the work of its class on Start or Execute, with the parameter records it was given; it writes what
+ * it did and what failed into its protocol. A class the engine has no work for ends with an error in the protocol.
  */
 using System;
 using System.Collections.Generic;
@@ -14,7 +14,11 @@ namespace LugEngine
         private static int lastNumber;
 
         /// <summary>The work of each process class, by class name.</summary>
-        public static readonly Dictionary<string, Action<Process>> Work = new Dictionary<string, Action<Process>>();
+        public static readonly Dictionary<string, Action<Process>> Work = new Dictionary<string, Action<Process>>
+        {
+            { "VgNeuanlageMitarbeiter", DataExchangeWork.NeuanlageMitarbeiter },
+            { "VgLugovSofortmeldungImportieren", DataExchangeWork.SofortmeldungImportieren },
+        };
 
         public Process(string[] types, Aggregate paramIn, Aggregate paramOut) : base(types)
         {
@@ -35,10 +39,12 @@ namespace LugEngine
 
         public bool Started { get; private set; }
 
+        /// <summary>Starts the process, which runs its work at once (as Execute does).</summary>
         public void Start()
         {
             this.Started = true;
             this.ParamOut?.SetText("m_VorgangsNr", this.Number.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            this.Execute();
         }
 
         public bool IsSilent()

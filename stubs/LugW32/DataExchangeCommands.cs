@@ -2,8 +2,8 @@
  * Host commands of 011 (data exchange): the data-exchange client's part. The client takes the service that the
  * data-exchange plug-in registers (IDataExchangeService) from the root work item, initialises it once for the
  * run (uninitialises it at the end), and sends read requests (resources by name, a resource's additional
- * parameters after "=", separated by commas) and write requests (a client resource whose content is the JSON of
- * a file); each command prints the request's result code and its JSON.
+ * parameters after "=", separated by commas) and write requests (a resource, client unless another is named,
+ * whose content is the JSON of a file); each command prints the request's result code and its JSON.
  */
 using System;
 using System.IO;
@@ -44,12 +44,12 @@ namespace LugW32
             PrintResult(DataExchangeService.Read(request));
         }
 
-        [Command("dx-write", "<JSON file> - writes the client of the file (resource client)")]
+        [Command("dx-write", "<JSON file> [resource] - writes the client of the file (as resource client unless named)")]
         private static void DataExchangeWrite(string[] args)
         {
             var request = new WriteRequestParameter
             {
-                Resources = new[] { new RequestedResource { Name = "client", Content = File.ReadAllText(args[0]) } }
+                Resources = new[] { new RequestedResource { Name = args.Length > 1 ? args[1] : "client", Content = File.ReadAllText(args[0]) } }
             };
             PrintResult(DataExchangeService.Write(request));
         }
