@@ -62,14 +62,10 @@ namespace LugEngine
         /// <summary>Gives the fixed payment of the handle a new history id (its next free number).</summary>
         public void CreateHistId()
         {
-            var record = this.Cursor?.Record;
-            if (record == null)
+            if (this.Cursor?.Record != null)
             {
-                return;
+                this.Cursor.CreateHistId();
             }
-            var siblings = this.Cursor.Records ?? new List<Record>();
-            var next = siblings.Select(r => r.Values.TryGetValue(CielService.HistIdAttribute, out var v) ? int.Parse(v, CultureInfo.InvariantCulture) : 0).DefaultIfEmpty(0).Max() + 1;
-            record.Values[CielService.HistIdAttribute] = next.ToString(CultureInfo.InvariantCulture);
         }
     }
 
@@ -433,7 +429,7 @@ namespace LugEngine
             return Ok;
         }
 
-        /// <summary>The client's current processing month (MDTVerarbeitungsstand); undefined when it has none.</summary>
+        /// <summary>The client's current processing month (M_AktAbrDatum of MDTVerarbeitungsstand); undefined when it has none.</summary>
         public int ErmittleAktAbrDatum(CielHandle handle, Value month)
         {
             var record = handle?.Cursor?.Record;
@@ -447,7 +443,7 @@ namespace LugEngine
         }
 
         /// <summary>The client's attribute that holds its current processing month.</summary>
-        public const string ProcessingMonth = "MDTVerarbeitungsstand";
+        public const string ProcessingMonth = "MDTVerarbeitungsstand.M_AktAbrDatum";
 
         public const int InvalidClassIdMessage = 320;
         public const int InvalidAttriplexMessage = 321;

@@ -94,15 +94,6 @@ namespace Torderel.Pws.Lug.Wrap
         }
 
         /// <summary>
-        /// Whether a text is a value of the value's data type within its length and range.
-        /// </summary>
-        internal static bool Correct(Value value, string input)
-        {
-            string stored = value.Parse(input);
-            return stored != null && value.IsValid(stored);
-        }
-
-        /// <summary>
         /// The wrapper of a native object that the wrapper owns; null for none.
         /// </summary>
         internal static TWrapper Own<TWrapper>(EngineObject native) where TWrapper : WrapperBase

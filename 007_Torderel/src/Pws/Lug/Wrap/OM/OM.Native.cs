@@ -89,21 +89,11 @@ namespace Torderel.Pws.Lug.Wrap
         }
     }
 
-    public partial class DTStringWrapper
-    {
-        /// <summary>
-        /// Whether the text keeps the data type's length.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool IsCorrect(string input)
-            { return Correct(Native<Value>(), input); }
-    }
-
     public partial class DTShortWrapper
     {
         [return: MarshalAs(UnmanagedType.U1)]
         public bool IsCorrect(short input)
-            { return Correct(Native<Value>(), input.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+            { return Fits(input.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
     }
 }
 
@@ -347,7 +337,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         public bool IsConsistentPath(OMAttriplex source, OMAttriplex target, OMCheckIntensity checkIntensity)
             { return true; }
 
-        private static OMKeyId NewKey(int key)
+        internal static OMKeyId NewKey(int key)
         {
             global::LugEngine.Value value = new global::LugEngine.Value(WrapperBase.TypeChain(typeof(OMKeyId)));
             value.SetNumber(key);

@@ -45,16 +45,6 @@ namespace Torderel.Pws.Lug.Wrap
             block.WriteByte(8, (byte)(protocolAll ? 1 : 0));
             return hook;
         }
-
-        /// <summary>
-        /// A hook that records the changes made while it lives as changes of the source (its code at 12).
-        /// </summary>
-        public static PS.CDlPsStammdatenProtOBHook CreateInstance(DT.Aenderungsquelle changeSource)
-        {
-            PS.CDlPsStammdatenProtOBHook hook = CreateWrapper<PS.CDlPsStammdatenProtOBHook>();
-            hook.Native<Block>().WriteInt32(12, (int)changeSource.GetValue());
-            return hook;
-        }
     }
 }
 
