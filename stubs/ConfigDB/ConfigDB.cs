@@ -2,7 +2,8 @@
  * Stand-in for the maker's configuration database (Torderel.ConfigDB): components with their folders and
  * data categories (available and active directories), plug-in registrations and permissions, read from
  * the XML file Torderel.ConfigDB.xml in the application folder, or from the file that the environment
- * variable LUG_CONFIGDB names. Relative paths in the file are taken from the file's own folder.
+ * variable LUG_CONFIGDB names. Relative paths in the file are taken from the file's own folder. A
+ * directory is found by its id (a data path's GUID) too.
  */
 using System;
 using System.Collections.Generic;
@@ -25,6 +26,9 @@ namespace Torderel.ConfigDB
     {
         /// <summary>The component with this id, null when the database has none.</summary>
         IConfigComponent GetComponent(string componentId);
+
+        /// <summary>The directory of a data category with this id (a data path's GUID), null when the database has none.</summary>
+        IConfigAvailableDirectory GetAvailableDirectory(string id);
     }
 
     public interface IConfigComponent
@@ -32,6 +36,9 @@ namespace Torderel.ConfigDB
         string Id { get; }
 
         string ProgPath { get; }
+
+        /// <summary>The program's folder on this computer.</summary>
+        string ProgPathLocal { get; }
 
         string ConfigPath { get; }
 
@@ -89,6 +96,13 @@ namespace Torderel.ConfigDB
             return element == null ? null : new ConfigComponent(element, this);
         }
 
+        public IConfigAvailableDirectory GetAvailableDirectory(string id)
+        {
+            var directory = this.Root.Elements("Component").Elements("DataCategory").Elements("Directory")
+                                .FirstOrDefault(d => string.Equals((string)d.Attribute("id"), id, StringComparison.OrdinalIgnoreCase));
+            return directory == null ? null : new ConfigAvailableDirectory(this.FullPath(directory.Attribute("path")));
+        }
+
         internal string FullPath(XAttribute attribute)
         {
             return attribute == null ? null : System.IO.Path.GetFullPath(System.IO.Path.Combine(this.Folder, attribute.Value));
@@ -109,6 +123,8 @@ namespace Torderel.ConfigDB
         public string Id => (string)this.element.Attribute("id");
 
         public string ProgPath => this.database.FullPath(this.element.Attribute("progPath"));
+
+        public string ProgPathLocal => this.database.FullPath(this.element.Attribute("progPathLocal"));
 
         public string ConfigPath => this.database.FullPath(this.element.Attribute("configPath"));
 

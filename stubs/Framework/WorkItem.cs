@@ -29,6 +29,8 @@ namespace Torderel.Framework.WorkItemModel
 
         public IDictionary<string, object> State { get; }
 
+        public WorkItem RootWorkItem => this.Parent?.RootWorkItem ?? this;
+
         /// <summary>Builds an object: the [InjectionConstructor] (else the parameterless one) gets its parameters from the services,
         /// then properties marked as dependencies are filled.</summary>
         internal object BuildUp(Type type)
