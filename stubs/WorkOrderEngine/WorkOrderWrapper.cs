@@ -2,7 +2,8 @@
  * Stand-in for the native payroll engine's work-order runner (one per process). The engine itself is
  * not rebuilt: InitializeServer opens a data path (an existing folder, locked by a lock file while
  * open), and a work order named by its NilsWorkOrderIds id runs through its progress without doing
- * the payroll work. VgTest asks the client the callback CallbackTest with the work order's parameter
+ * the payroll work; only the data provider's work orders work on the engine's data
+ * (DataProviderWorkOrders). VgTest asks the client the callback CallbackTest with the work order's parameter
  * and returns the client's answer as its result. An abort request ends a work order that waits for
  * its callback. ASYNC runs the work order on a thread of its own, SYNC in the caller's thread.
  */
@@ -238,12 +239,16 @@ namespace Torderel.Pws.LugW32Pro.WorkOrderModel
                         this.callbackCommand = null;
                         result.Parameter = this.callbackResult?.Parameter;
                     }
+                    else
+                    {
+                        result.ErrorText = DataProviderWorkOrders.Run(command, result);
+                    }
 
                     if (this.information.State == WorkOrderState.ABORT_REQUEST)
                     {
                         result.ErrorText = name + " wurde abgebrochen.";
                     }
-                    else
+                    else if (result.ErrorText == null)
                     {
                         result.Successful = true;
                         this.information.MainProgressMessage = name + " beendet.";
