@@ -42,6 +42,11 @@ namespace LugW32
                 Console.WriteLine("plug-in " + name + ": loaded " + DflApplication.IsPlugInLoaded(rootWorkItem, name) + ", active " + DflApplication.IsPlugInActive(rootWorkItem, name));
             }
 
+            if (args.Length > 0 && args[0].StartsWith("-Md=", StringComparison.OrdinalIgnoreCase))
+            {
+                return StartedFor(args);
+            }
+
             if (args.Length > 0)
             {
                 return Execute(args);
