@@ -87,6 +87,9 @@ namespace Torderel.ConfigDB
 
         string ProgPath { get; }
 
+        /// <summary>The program's folder on this computer.</summary>
+        string ProgPathLocal { get; }
+
         string ConfigPath { get; }
 
         string InstallLocation { get; }
@@ -195,6 +198,8 @@ namespace Torderel.ConfigDB
         public string Id => (string)this.element.Attribute("id");
 
         public string ProgPath => this.database.FullPath(this.element.Attribute("progPath"));
+
+        public string ProgPathLocal => this.database.FullPath(this.element.Attribute("progPathLocal"));
 
         public string ConfigPath => this.database.FullPath(this.element.Attribute("configPath"));
 

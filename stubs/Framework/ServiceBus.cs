@@ -151,6 +151,9 @@ namespace Torderel.Framework.ServiceBus.Contracts
 {
     public class Productivity
     {
+        /// <summary>The GUID of the data path (a directory of the config database) that holds the data.</summary>
+        public Guid DataPathGuid { get; set; }
+
         public int ConsultantNumber { get; set; }
 
         public int ClientNumber { get; set; }
