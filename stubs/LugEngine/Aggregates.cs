@@ -296,7 +296,7 @@ namespace LugEngine
             this.Target = null;
         }
 
-        public uint TargetId => this.Target == null ? 0 : uint.Parse(this.Target.Substring(this.Target.IndexOf(':') + 1), CultureInfo.InvariantCulture);
+        public long TargetId => this.Target == null ? 0 : long.Parse(this.Target.Substring(this.Target.IndexOf(':') + 1), CultureInfo.InvariantCulture);
 
         public string TargetClass => this.Target?.Substring(0, this.Target.IndexOf(':'));
 
@@ -396,9 +396,15 @@ namespace LugEngine
         /// <summary>Positions the cursor on a record of a list.</summary>
         public void Load(List<Record> list, Record record)
         {
+            this.Load(list, list, record);
+        }
+
+        /// <summary>Positions the cursor on a record of a selection out of a list; stepping moves over the selection.</summary>
+        public void Load(List<Record> list, List<Record> selection, Record record)
+        {
             this.fixedList = list;
-            this.selection = list;
-            this.index = list.IndexOf(record);
+            this.selection = selection;
+            this.index = selection.IndexOf(record);
             this.Show(record);
         }
 
@@ -454,7 +460,7 @@ namespace LugEngine
                 return false;
             }
             this.stored = null;
-            this.working = new Record { Id = database.NewId(), Class = this.ClassOfNew() };
+            this.working = new Record { Id = database.NewId(this.ClientNumber()), Class = this.ClassOfNew() };
             this.IsNew = true;
             return true;
         }
@@ -477,7 +483,7 @@ namespace LugEngine
                 {
                     return NotFound;
                 }
-                this.working.Id = this.working.Id != 0 ? this.working.Id : database.NewId();
+                this.working.Id = this.working.Id != 0 ? this.working.Id : database.NewId(this.ClientNumber());
                 list.Add(this.working);
                 this.stored = this.working;
                 this.working = this.stored.WorkingCopy();
@@ -545,7 +551,7 @@ namespace LugEngine
             var op = match.Groups[2].Value;
             var literal = match.Groups[3].Success ? match.Groups[3].Value : match.Groups[4].Success ? match.Groups[4].Value : match.Groups[5].Value;
             string stored;
-            if (path == "ObjectId")
+            if (string.Equals(path, "ObjectId", StringComparison.OrdinalIgnoreCase))
             {
                 stored = record.Id.ToString(CultureInfo.InvariantCulture);
             }
@@ -598,8 +604,10 @@ namespace LugEngine
             switch (probe.Kind)
             {
                 case ValueKind.String:
-                case ValueKind.Char:
                     return string.Compare(stored ?? string.Empty, parsed, StringComparison.OrdinalIgnoreCase);
+                case ValueKind.Char:
+                    // A flag that is not set is blank.
+                    return string.Compare((stored ?? string.Empty).Trim(), parsed.Trim(), StringComparison.OrdinalIgnoreCase);
                 case ValueKind.Date:
                 case ValueKind.Month:
                 case ValueKind.Time:
@@ -607,6 +615,18 @@ namespace LugEngine
                 default:
                     return stored == null ? -1 : double.Parse(stored, CultureInfo.InvariantCulture).CompareTo(double.TryParse(parsed, NumberStyles.Float, CultureInfo.InvariantCulture, out var number) ? number : 0);
             }
+        }
+
+        /// <summary>The number (MDT_Nr) of the client whose records the cursor moves over; 0 outside a client.</summary>
+        private long ClientNumber()
+        {
+            var top = this.Owner;
+            while (top?.Owner != null)
+            {
+                top = top.Owner;
+            }
+
+            return top?.Record != null && top.Record.Values.TryGetValue("MDT_Nr", out var number) ? long.Parse(number, CultureInfo.InvariantCulture) : 0;
         }
 
         private string ClassOfNew()

@@ -287,8 +287,9 @@ namespace LugEngine
         }
 
         /// <summary>
-        /// Positions the handle on the record whose date attribute is the latest not after the date given
-        /// (the record valid then), among the records the filter lets through; Eof when there is none.
+        /// Selects, among the records the filter lets through, for each key (the class's key segments but the date)
+        /// the record whose date attribute is the latest not after the date given (the record valid then), and
+        /// positions the handle on the first; Eof when there is none.
         /// </summary>
         public int SelectHistFilterMulti(CielHandle handle, CielInfo date, string filter)
         {
@@ -306,12 +307,13 @@ namespace LugEngine
             var valid = records.Where(r => Cursor.Matches(r.Class, r, filter))
                 .Select(r => new { Record = r, From = Value.ParseStored(ValueKind.Month, r.Values.TryGetValue(path, out var v) ? v : null) })
                 .Where(r => r.From.HasValue && r.From.Value <= limit.Value)
-                .OrderBy(r => r.From.Value).LastOrDefault();
-            if (valid == null)
+                .GroupBy(r => string.Join("\n", (Schema.Current.Class(r.Record.Class)?.KeySegments ?? new List<string>()).Where(k => k != path).Select(k => r.Record.Values.TryGetValue(k, out var v) ? v : null)))
+                .Select(g => g.OrderBy(r => r.From.Value).Last().Record).ToList();
+            if (valid.Count == 0)
             {
                 return Eof;
             }
-            handle.Cursor.Load(records, valid.Record);
+            handle.Cursor.Load(records, valid, valid[0]);
             return Ok;
         }
 
@@ -455,7 +457,7 @@ namespace LugEngine
         public static string[] TypesOf(AttributeDef attribute)
         {
             var dataType = attribute == null ? null : Schema.Current.DataType(attribute.Type);
-            var kind = dataType == null ? ValueKind.String : Value.KindOf(dataType, new string[0]);
+            var kind = Value.KindOf(dataType, attribute == null ? new string[0] : new[] { attribute.Type });
             var chain = new List<string>();
             if (attribute != null)
             {
@@ -520,7 +522,7 @@ namespace LugEngine
                     {
                         return false;
                     }
-                    record = Database.Current.Find(uint.Parse(target.Substring(target.IndexOf(':') + 1), CultureInfo.InvariantCulture), out _);
+                    record = Database.Current.Find(long.Parse(target.Substring(target.IndexOf(':') + 1), CultureInfo.InvariantCulture), out _);
                     if (record == null)
                     {
                         return false;
@@ -535,10 +537,11 @@ namespace LugEngine
             return attribute != null || record.Values.ContainsKey(leaf) || record.Sets.ContainsKey(leaf);
         }
 
+        /// <summary>A copy of the value at the path; "objectId" is the record's object id.</summary>
         private static Value Copy(Record record, string path, AttributeDef attribute)
         {
             var value = new Value(TypesOf(attribute));
-            value.Text = record.Values.TryGetValue(path, out var text) ? text : null;
+            value.Text = string.Equals(path, "objectId", StringComparison.OrdinalIgnoreCase) ? record.Id.ToString(CultureInfo.InvariantCulture) : record.Values.TryGetValue(path, out var text) ? text : null;
             return value;
         }
 

@@ -3,7 +3,8 @@
  * from the schema. A group holds one persistent aggregate record per class and, for each, its attributes: the
  * values of the class and of its embedded parts under their full attriplex ("Nachname von Name von
  * MA_Allgemeine_Daten"), and for a history array or a reference an owner attribute whose sub-attributes are
- * named relative to the entry or the referenced record. Each record keeps its fields in its block at the offsets
+ * named relative to the entry or the referenced record (a history entry's attributes have the aggregate as their
+ * attriplex root, a referenced record's none). Each record keeps its fields in its block at the offsets
  * of the native 32-bit layout (strings as 4-byte handles of the heap).
  */
 using System.Collections.Generic;
@@ -103,7 +104,7 @@ namespace LugEngine
                     }
                     continue;
                 }
-                var meta = new MetaAttribute(this, attribute, attriplex, owner == null ? this.Name : string.Empty, owner);
+                var meta = new MetaAttribute(this, attribute, attriplex, this.Name, owner);
                 NativeHeap.Alloc(meta, 96);
                 if (owner == null)
                 {

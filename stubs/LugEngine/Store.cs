@@ -19,7 +19,7 @@ namespace LugEngine
 {
     public class Record
     {
-        public uint Id { get; set; }
+        public long Id { get; set; }
 
         public string Class { get; set; }
 
@@ -78,7 +78,7 @@ namespace LugEngine
 
         public string FilePath => Path.Combine(this.Folder, FileName);
 
-        public uint NextId { get; set; } = 1;
+        public long NextId { get; set; } = 1;
 
         public Dictionary<string, List<Record>> Records { get; set; } = new Dictionary<string, List<Record>>();
 
@@ -122,26 +122,17 @@ namespace LugEngine
             return list;
         }
 
-        public uint NewId()
-        {
-            return this.NextId++;
-        }
+        /// <summary>The object ids of a client's records lie in a range of their own: the client number times this.</summary>
+        public const long ClientIdRange = 1000000000000;
 
-        /// <summary>The object ids of the records of the client with the number (its Mandant record and all it holds); 0 for none.</summary>
-        public IEnumerable<uint> ClientIds(int clientNumber)
+        /// <summary>A new object id in the range of the client with the number (0: of no client).</summary>
+        public long NewId(long clientNumber = 0)
         {
-            var number = clientNumber.ToString(CultureInfo.InvariantCulture);
-            var clients = this.Root("Mandant").Where(r => r.Values.TryGetValue("MDT_Nr", out var value) && value == number);
-            return clients.SelectMany(Tree).Select(r => r.Id).DefaultIfEmpty(0u);
-        }
-
-        private static IEnumerable<Record> Tree(Record record)
-        {
-            return new[] { record }.Concat(record.Sets.Values.SelectMany(set => set).SelectMany(Tree));
+            return clientNumber * ClientIdRange + this.NextId++;
         }
 
         /// <summary>The record with the object id and the list that holds it; null when there is none.</summary>
-        public Record Find(uint id, out List<Record> list)
+        public Record Find(long id, out List<Record> list)
         {
             foreach (var root in this.Records.Values)
             {
@@ -200,7 +191,7 @@ namespace LugEngine
             return JsonConvert.SerializeObject(new { this.NextId, this.Records }, Formatting.Indented, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
         }
 
-        private static Record Find(List<Record> records, uint id, out List<Record> list)
+        private static Record Find(List<Record> records, long id, out List<Record> list)
         {
             foreach (var record in records)
             {

@@ -214,7 +214,7 @@ namespace LugEngine
         /// <summary>Sets the value from text in the output or the stored form; false, with a message, when the data type refuses it.</summary>
         public bool FromOfl(string input, bool validate)
         {
-            if (string.IsNullOrWhiteSpace(input) && this.Kind != ValueKind.String)
+            if (input == null || (string.IsNullOrWhiteSpace(input) && this.Kind != ValueKind.String))
             {
                 this.Text = null;
                 return true;

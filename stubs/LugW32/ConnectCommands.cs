@@ -7,8 +7,8 @@
  * parameter and the chain go into the request's repository; then the operation's steps run by their [WorkItem]
  * names: the host's own productivity step (the client GUID's data path, consultant and client number, from the
  * engine data of the config database's data paths), local steps, and remote steps through the crosscut service
- * of their key. The answer is the result of the operation's type with the request's state and process messages,
- * as JSON in the API's snake-case names.
+ * of their key, until a step stops the request. The answer is the request's state, its process messages and, when
+ * it was not stopped, the result of the operation's type, as JSON in the API's snake-case names.
  */
 using System;
 using System.Collections;
@@ -110,7 +110,8 @@ namespace LugW32
             }
 
             object result = null;
-            if (operation.ExpectedResultType != null && operation.ShouldWriteObjectOfExpectedTypeToResponse && repository.TryGetContent(operation.ExpectedResultType, out var contents))
+            if (request.State == RequestState.Processing && operation.ExpectedResultType != null && operation.ShouldWriteObjectOfExpectedTypeToResponse
+                && repository.TryGetContent(operation.ExpectedResultType, out var contents))
             {
                 result = operation is ListResourceOperation ? (object)contents.ToList() : contents.First();
             }
@@ -146,7 +147,7 @@ namespace LugW32
         /// <summary>
         /// The host's productivity step: each target productivity of the client GUID gets the data path (the GUID of
         /// a DATABASE directory of the config database) whose engine data holds a client with that GUID, and its
-        /// consultant and client number.
+        /// consultant and client number; a target without a client GUID gets every client of the data paths.
         /// </summary>
         private static void FillProductivities(IRepository repository)
         {
@@ -161,11 +162,11 @@ namespace LugW32
                 {
                     var file = Path.Combine(directory.Path, "LugEngine.json");
                     var clients = File.Exists(file) ? JObject.Parse(File.ReadAllText(file))["Records"]?["Mandant"] ?? new JArray() : new JArray();
-                    foreach (var client in clients.Where(c => string.Equals((string)c["Values"]?["ZMSD_Guid"], target.ClientGuid.ToString(), StringComparison.OrdinalIgnoreCase)))
+                    foreach (var client in clients.Where(c => target.ClientGuid == Guid.Empty || string.Equals((string)c["Values"]?["ZMSD_Guid"], target.ClientGuid.ToString(), StringComparison.OrdinalIgnoreCase)))
                     {
                         found.Add(new TargetProductivity(target.ProgramNumber)
                         {
-                            ClientGuid = target.ClientGuid,
+                            ClientGuid = new Guid((string)client["Values"]["ZMSD_Guid"]),
                             DataPathGuid = directory.Guid,
                             ConsultantNumber = (int)client["Values"]["Beraternr"],
                             ClientNumber = (int)client["Values"]["MDT_Nr"],

@@ -71,7 +71,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps
 
             // Zero serves as not found: no productivity matched the GUID, or the matching one
             // carried client number 0, and then no DataPathList is stored.
-            if (isSingleClientRequest && client.Number == 0)
+            if (isSingleClientRequest && (client.Number ?? 0) == 0)
             {
                 HandleError(
                     GenericDataExchange.Contracts.GeneralConstants.Messages.ObjectNotFound(

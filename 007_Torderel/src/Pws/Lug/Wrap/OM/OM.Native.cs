@@ -67,12 +67,12 @@ namespace Torderel.Pws.Lug.Wrap
     public partial class OMUniqueIdWrapper
     {
         /// <summary>
-        /// The lowest and the highest object id among the records of the client with the number.
+        /// The lowest and the highest object id of the range the engine gives the records of the client with the number.
         /// </summary>
         public static OM.OMUniqueId GetMin(int clientNumber)
-            { return Number<OM.OMUniqueId>(Database.Current.ClientIds(clientNumber).Min()); }
+            { return Number<OM.OMUniqueId>(clientNumber * Database.ClientIdRange); }
         public static OM.OMUniqueId GetMax(int clientNumber)
-            { return Number<OM.OMUniqueId>(Database.Current.ClientIds(clientNumber).Max()); }
+            { return Number<OM.OMUniqueId>((clientNumber + 1) * Database.ClientIdRange - 1); }
     }
 
     public partial class ObjectIdWrapper

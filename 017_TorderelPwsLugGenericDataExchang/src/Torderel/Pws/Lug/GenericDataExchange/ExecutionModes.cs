@@ -44,12 +44,8 @@ namespace Torderel.Pws.Lug.GenericDataExchange
 		UpdateOrCreate = CreateOrUpdate,
 
 		/// <summary>
-		/// A read or delete through the classic interface, and an export: the same as Read and Delete.
+		/// An export reads.
 		/// </summary>
-		ClassicRead = Read,
-
-		ClassicDelete = Delete,
-
 		Export = Read,
 
 		/// <summary>
@@ -67,6 +63,13 @@ namespace Torderel.Pws.Lug.GenericDataExchange
 		PersonnelAccounting = (0x1 << 7),
 
 		Salary = (0x1 << 8),
+
+		/// <summary>
+		/// A read or delete through the classic interface, which takes the read or delete ids of the fields.
+		/// </summary>
+		ClassicRead = (0x1 << 9),
+
+		ClassicDelete = (0x1 << 10),
 
 		/// <summary>
 		/// The operation of a request: a get or search reads, the others create, update or delete.
