@@ -4,13 +4,16 @@
  * custom parameter: the historical one requires it and parses it, and the normal one rejects it.
  * Both then go through BuildExecutionContextInternal. That method gathers the API version, the
  * productivity info (data paths and clients) and the execution mode (the request mode's, with the
- * subject's operation). It wraps the same repository in a CrosscutServiceItemHeap and passes
+ * operation its HTTP method asks for). It wraps the same repository in a CrosscutServiceItemHeap and passes
  * everything to the environment. ExecuteBusinessSubject runs a subject on such a context.
  */
 using System;
 using System.Linq;
+using System.Reflection;
 using Torderel.Connect.Contracts.Parameters;
+using Torderel.Connect.Contracts.Rest.Operations;
 using Torderel.Connect.Contracts.ServiceBus.Crosscut;
+using Torderel.Connect.Contracts.ServiceBus.Crosscut.Operations;
 using Torderel.Framework.ServiceBus;
 using Torderel.Framework.ServiceBus.Crosscut;
 using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution;
@@ -26,12 +29,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
     internal static class TorderelConnectBusinessSubjectExtension
     {
         /// <summary>
-        /// Runs a business subject: a data provider of the kind works, in the subject's operation, on the
-        /// context built from the subject's request, with the properties the request writes and the
+        /// Runs a business subject: a data provider of the kind works on the context built from the
+        /// subject's request, with the properties the request writes and the
         /// business action to run, if any. Its messages, and those of a context that cannot be built, go to
         /// the request; an environment that refuses the application stops the request with AppLocked.
         /// </summary>
-        public static void ExecuteBusinessSubject(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, DataProviderType dataProviderType, ExecutionModes operation, BusinessActionExecutorParameter businessAction = null)
+        public static void ExecuteBusinessSubject(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, DataProviderType dataProviderType, BusinessActionExecutorParameter businessAction = null)
         {
             var request = businessSubject.Repository.GetSingularContent<Request>();
             if (!lugEnvironment.CheckAppLock())
@@ -44,8 +47,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
             try
             {
                 var context = businessSubject.Repository.GetSingularContent<Parameter>().RequestMode == RequestMode.HistoricalData
-                    ? lugEnvironment.BuildHistoricalExecutionContext(businessSubject, messageHandler, operation)
-                    : lugEnvironment.BuildExecutionContext(businessSubject, messageHandler, operation);
+                    ? lugEnvironment.BuildHistoricalExecutionContext(businessSubject, messageHandler)
+                    : lugEnvironment.BuildExecutionContext(businessSubject, messageHandler);
                 context.AttributesToWriteContainer = new ConnectAttributesToWriteContainer(businessSubject.Repository);
                 if (businessAction != null)
                 {
@@ -64,33 +67,33 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
         /// Historical requests must carry a parsable "reference-date", and that date becomes the
         /// context's reference date.
         /// </summary>
-        public static IExecutionContext BuildHistoricalExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, ExecutionModes operation)
+        public static IExecutionContext BuildHistoricalExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler)
         {
             var parameter = businessSubject.Repository.GetSingularContent<Parameter>();
             var referenceDate = GetReferenceDateCustomParameter(parameter);
             
-            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler, operation, referenceDate);
+            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler, referenceDate);
         }
         
         /// <summary>
         /// Non-historical requests run without a reference date, so a "reference-date" parameter
         /// here is treated as an error, not ignored.
         /// </summary>
-        public static IExecutionContext BuildExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, ExecutionModes operation)
+        public static IExecutionContext BuildExecutionContext(this ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler)
         {
             var parameter = businessSubject.Repository.GetSingularContent<Parameter>();
             EnsureReferenceDateNotSet(parameter);
             
-            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler, operation);
+            return BuildExecutionContextInternal(lugEnvironment, businessSubject, messageHandler);
         }
         
-        private static IExecutionContext BuildExecutionContextInternal(ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, ExecutionModes operation, DateTime? referenceDate=null)
+        private static IExecutionContext BuildExecutionContextInternal(ILugEnvironment lugEnvironment, TorderelConnectBusinessSubject businessSubject, Action<Message, bool> messageHandler, DateTime? referenceDate=null)
         {
             var parameter = businessSubject.Repository.GetSingularContent<Parameter>();
             var apiVersion = ReadApiVersion(businessSubject.Repository);
             var productivityInfo = GetProductivityInfo(businessSubject.Repository);
             var crosscutServiceItemHeap = new CrosscutServiceItemHeap(businessSubject.Repository);
-            var executionMode = MapToExecutionMode(parameter.RequestMode) | operation;
+            var executionMode = MapToExecutionMode(parameter.RequestMode) | MapToOperation(businessSubject.Repository);
             // HistoricalData and Entries both map to ExecutionModes.Entries, so this flag is the
             // only thing that tells the engine a run is historical.
             var historicalMode = parameter.RequestMode == RequestMode.HistoricalData;
@@ -117,6 +120,25 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
             }
         }
         
+        /// <summary>
+        /// The operation the HTTP method of the request's operation asks for: a GET reads, a POST
+        /// creates, a DELETE deletes, a PUT or PATCH updates.
+        /// </summary>
+        private static ExecutionModes MapToOperation(IRepository repository)
+        {
+            switch (repository.GetSingularContent<TorderelConnectOperation>().GetType().GetCustomAttributes<OperationContractAttribute>().First().Method)
+            {
+                case OperationMethod.Get:
+                    return ExecutionModes.GetOperation;
+                case OperationMethod.Post:
+                    return ExecutionModes.CreateOperation;
+                case OperationMethod.Delete:
+                    return ExecutionModes.DeleteOperation;
+                default:
+                    return ExecutionModes.UpdateOperation;
+            }
+        }
+
         private static DateTime GetReferenceDateCustomParameter(Parameter parameter)
         {
             // A missing key is a technical error (TechnicalException below), but a present key

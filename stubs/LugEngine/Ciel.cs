@@ -77,9 +77,10 @@ namespace LugEngine
         public const int AttributeIncorrect = 7;
         public const int AggIncorrect = 9;
         public const int AttributeNotEditable = 16;
-        public const int HistUpdate = 26;
-        public const int HistInsert = 27;
         public const int HistNoChange = 28;
+
+        /// <summary>The update of a connection that names the object id of the owner of the records it may point to.</summary>
+        private const string OwnerId = "ownerId";
         public const int InvalidHandle = 30;
         public const int InvalidAttriplex = 32;
         public const int InvalidClassId = 34;
@@ -168,7 +169,8 @@ namespace LugEngine
             {
                 return InvalidAttriplex;
             }
-            value = Copy(record, path, attribute);
+            // A set stands for its owner: its value is the owner's object id.
+            value = attribute?.Kind == "Set" ? new Value(new[] { "OMObjectId", "OMDataType" }) { Text = record.Id.ToString(CultureInfo.InvariantCulture) } : Copy(record, path, attribute);
             return Ok;
         }
 
@@ -267,7 +269,20 @@ namespace LugEngine
             {
                 var path = Normalize(info.Attriplex);
                 var attribute = Schema.Current.Resolve(entryClass, path);
-                if (!new Value(entry, path, TypesOf(attribute)).FromOfl(info.Value, true))
+                if (attribute?.Kind == "Reference")
+                {
+                    // A connection of the entry: kept as it is when the update names no values.
+                    if (info.Items.Any(i => i.Attriplex != OwnerId && !string.IsNullOrEmpty(i.Value)))
+                    {
+                        var target = ConnectionTarget(attribute, info.Items);
+                        if (target == null)
+                        {
+                            return AttributeIncorrect;
+                        }
+                        changed.Values[path] = target.Record.Class + ":" + target.Record.Id.ToString(CultureInfo.InvariantCulture);
+                    }
+                }
+                else if (!new Value(entry, path, TypesOf(attribute)).FromOfl(info.Value, true))
                 {
                     return AttributeIncorrect;
                 }
@@ -280,10 +295,10 @@ namespace LugEngine
             if (same != null)
             {
                 same.Values = changed.Values;
-                return HistUpdate;
+                return Ok;
             }
             entries.Add(changed);
-            return HistInsert;
+            return Ok;
         }
 
         /// <summary>
@@ -351,20 +366,41 @@ namespace LugEngine
                 return InvalidAttriplex;
             }
             var reference = new Reference(handle.Cursor, path, new[] { "OMCoPersAgg" });
-            if (connection.Items.All(i => string.IsNullOrEmpty(i.Value)))
+            if (connection.Items.Where(i => i.Attriplex != OwnerId).All(i => string.IsNullOrEmpty(i.Value)))
             {
                 reference.SetUndefined();
                 return Ok;
             }
-            var filter = string.Join(" und ", connection.Items.Select(i => string.Format(CultureInfo.InvariantCulture, "{0} = \"{1}\"", Normalize(i.Attriplex), i.Value)));
-            var target = new Cursor(new[] { attribute.Type, "OMPersAgg" });
-            if (target.SelectFilter(Keys.ObjectIdKey, filter, Position.First) != Cursor.Ok)
+            var target = ConnectionTarget(attribute, connection.Items);
+            if (target == null)
             {
-                MessageList.Error(NoConnectionMessage, string.Format(CultureInfo.InvariantCulture, "Zu {0} gibt es keinen Eintrag \"{1}\".", attribute.Name, filter));
                 return Error;
             }
             reference.Assign(target);
             return Ok;
+        }
+
+        /// <summary>
+        /// The record a connection update points to: among the records of the referenced class (those of the owner's
+        /// set when the update names the owner's object id, "ownerId"), the first whose attributes hold the values of
+        /// the update; null, with the engine's message, when there is none.
+        /// </summary>
+        private static Cursor ConnectionTarget(AttributeDef connection, IList<CielInfo> items)
+        {
+            var owner = items.FirstOrDefault(i => i.Attriplex == OwnerId && !string.IsNullOrEmpty(i.Value));
+            var target = new Cursor(new[] { connection.Type, "OMPersAgg" });
+            if (owner != null)
+            {
+                var ownerRecord = Database.Current?.Find(long.Parse(owner.Value, CultureInfo.InvariantCulture), out _);
+                target.Load(ownerRecord?.Set(Normalize(Schema.Current.Class(connection.Type)?.SetAttriplex ?? string.Empty)) ?? new List<Record>(), null);
+            }
+            var filter = string.Join(" und ", items.Where(i => i.Attriplex != OwnerId).Select(i => string.Format(CultureInfo.InvariantCulture, "{0} = \"{1}\"", Normalize(i.Attriplex), i.Value)));
+            if (target.SelectFilter(Keys.ObjectIdKey, filter, Position.First) != Cursor.Ok)
+            {
+                MessageList.Error(NoConnectionMessage, string.Format(CultureInfo.InvariantCulture, "Zu {0} gibt es keinen Eintrag \"{1}\".", connection.Name, filter));
+                return null;
+            }
+            return target;
         }
 
         public int Validate(CielHandle handle)
@@ -518,15 +554,11 @@ namespace LugEngine
                 attribute = Schema.Current.Resolve(cls, name);
                 if (attribute != null && attribute.Kind == "Reference" && i < segments.Length - 1)
                 {
-                    if (!record.Values.TryGetValue(name, out var target) || Database.Current == null)
-                    {
-                        return false;
-                    }
-                    record = Database.Current.Find(long.Parse(target.Substring(target.IndexOf(':') + 1), CultureInfo.InvariantCulture), out _);
-                    if (record == null)
-                    {
-                        return false;
-                    }
+                    // Through a reference that is not set, the referenced attributes are undefined.
+                    var referenced = record.Values.TryGetValue(name, out var target) && Database.Current != null
+                        ? Database.Current.Find(long.Parse(target.Substring(target.IndexOf(':') + 1), CultureInfo.InvariantCulture), out _)
+                        : null;
+                    record = referenced ?? new Record { Class = attribute.Type };
                     cls = record.Class;
                     prefix = string.Empty;
                     continue;

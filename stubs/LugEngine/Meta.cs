@@ -138,7 +138,8 @@ namespace LugEngine
     /// <summary>
     /// Field id at 4, editable at 12, name at 16, long name at 20, class id of the data type at 24, attribute
     /// type at 28 (0 value, 1 connection, 2 history array), attriplex at 32, attriplex root at 36, enumeration
-    /// short field id at 48; a connection's special kind at 84, parent class at 88, set attriplex at 92.
+    /// short field id at 48; a connection's special kind at 84, and for a referenced class whose records lie in a
+    /// set, the class that holds the set (parent class) at 88 and the set's attriplex at 92.
     /// </summary>
     public class MetaAttribute : Block
     {
@@ -188,9 +189,23 @@ namespace LugEngine
             if (kind == 1)
             {
                 this.WriteInt32(84, 0);
-                this.WriteString(88, this.attribute.Type);
-                this.WriteString(92, Schema.Current.Class(this.attribute.Type)?.SetAttriplex);
+                var owner = OwnerOf(this.attribute.Type);
+                this.WriteString(88, owner?.Name);
+                this.WriteString(92, owner == null ? null : Schema.Current.Class(this.attribute.Type)?.SetAttriplex);
             }
+        }
+
+        /// <summary>The persistent class whose record holds the set of the records of a class (in itself or a part); null for none.</summary>
+        private static ClassDef OwnerOf(string type)
+        {
+            var holder = Schema.Current.Classes.FirstOrDefault(c => c.Attributes.Any(a => a.Kind == "Set" && a.Type == type));
+            while (holder != null && holder.Id == 0)
+            {
+                var part = holder.Name;
+                holder = Schema.Current.Classes.FirstOrDefault(c => c.Attributes.Any(a => a.Kind == "Part" && a.Type == part));
+            }
+
+            return holder;
         }
     }
 

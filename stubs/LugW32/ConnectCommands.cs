@@ -199,7 +199,7 @@ namespace LugW32
                     resource = (ServiceBusObject)Activator.CreateInstance(type);
                 }
 
-                resource.Id = id;
+                resource.Id = id ?? resource.Id;
                 resource.Parent = parent;
                 repository.Store(resource);
                 parent = resource;

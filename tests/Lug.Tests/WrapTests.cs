@@ -138,7 +138,7 @@ namespace Lug.Tests
             var values = CIEL_AttributeInfoList.CreateInstance();
             values.AddTail(CDLCIEL_UpdateInfo.CreateInstance("St_Klasse", "4"));
             var taxClasses = CDLCIEL_AttributeInfo.CreateInstance("StKl_KFB von MA_Steuer von MA_Statistik");
-            Assert.Equal(CIELDefines.WRAP_CIEL_HIST_INSERT, ciel.SetHistArray(employee, taxClasses, Abrechnungsdatum.CreateInstance(1, 2025), values, null));
+            Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.SetHistArray(employee, taxClasses, Abrechnungsdatum.CreateInstance(1, 2025), values, null));
             Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.Validate(null, employee));
             Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.Save(employee));
 

@@ -3,7 +3,6 @@ using Torderel.Connect.Contracts.ServiceBus.Crosscut;
 using Torderel.Framework.MicroKernel.Crosscut.Attributes;
 using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution.Attributes;
 using Torderel.Framework.ServiceModel;
-using Torderel.Pws.Lug.GenericDataExchange;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts;
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
@@ -24,7 +23,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
         /// <inheritdoc />
         public override void Execute()
         {
-            this.LugEnvironment.ExecuteBusinessSubject(this, DataProviderType.BatchWriter, ExecutionModes.Update);
+            this.LugEnvironment.ExecuteBusinessSubject(this, DataProviderType.BatchWriter);
         }
 
         /// <inheritdoc />

@@ -1,7 +1,7 @@
 /*
  * Attaches field ids for read, write and delete requests to a class or property, plus read-only
  * and mandatory-on-create flags. The shorter constructors chain to the five-argument one and reuse
- * the read id for any id they omit. The one-id form also marks the field read-only and not
+ * the read id for any id they omit. The one-id form marks the field neither read-only nor
  * mandatory.
  */
 using JetBrains.Annotations;
@@ -24,7 +24,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts.Attributes
 		// [LugFieldInfo(110102066)] instead of
 		// [LugFieldInfo(110102066, true/false, bool)]
 		public LugFieldInfoAttribute(int fieldIdForReadRequest)
-			: this(fieldIdForReadRequest, fieldIdForReadRequest, fieldIdForReadRequest, true, false)
+			: this(fieldIdForReadRequest, fieldIdForReadRequest, fieldIdForReadRequest, false, false)
 		{
 		}
 
