@@ -56,8 +56,8 @@ namespace Torderel.Pws.Lug.GenericDataExchange
 
                 string resultString;
 
-                // For the target element's own field the value is passed through as a string
-                // without formatting; the cast throws if it holds any other type.
+                // For the target element's own field the value is passed through as text without
+                // formatting.
                 if (this.FieldId != targetElement.FieldId)
                 {
                     var getFormattedStringValueResult = GetFormattedStringValue(value , this.ClassId , out resultString);
@@ -72,7 +72,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange
                 }
                 else
                 {
-                    resultString = (string) value;
+                    resultString = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 var checkIntensity = OMCheckIntensity.CreateInstance(OMCheckIntensity.ECheckIntensity.eCIntensTruncSloppy);

@@ -461,6 +461,11 @@ namespace LugEngine
             }
             this.stored = null;
             this.working = new Record { Id = database.NewId(this.ClientNumber()), Class = this.ClassOfNew() };
+            foreach (var attribute in Schema.Current.Class(this.working.Class)?.Attributes.Where(a => a.Default != null) ?? Enumerable.Empty<AttributeDef>())
+            {
+                this.working.Values[attribute.Name] = attribute.Default;
+            }
+
             this.IsNew = true;
             return true;
         }
@@ -484,6 +489,11 @@ namespace LugEngine
                     return NotFound;
                 }
                 this.working.Id = this.working.Id != 0 ? this.working.Id : database.NewId(this.ClientNumber());
+                foreach (var counter in Schema.Current.Class(this.working.Class)?.Attributes.Where(a => a.Counter && !this.working.Values.ContainsKey(a.Name)) ?? Enumerable.Empty<AttributeDef>())
+                {
+                    this.working.Values[counter.Name] = (list.Select(r => r.Values.TryGetValue(counter.Name, out var number) ? long.Parse(number, CultureInfo.InvariantCulture) : 0).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+                }
+
                 list.Add(this.working);
                 this.stored = this.working;
                 this.working = this.stored.WorkingCopy();

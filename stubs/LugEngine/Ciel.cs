@@ -124,7 +124,14 @@ namespace LugEngine
             NativeHeap.Alloc(cursor);
             if (master?.Cursor != null && !string.IsNullOrEmpty(ownerSetAttriplex))
             {
-                cursor.Attach(master.Cursor.Set(Normalize(ownerSetAttriplex), "OMOwnerSet"));
+                // The set is the master's, else that of the nearest of its owners whose class has it.
+                var setPath = Normalize(ownerSetAttriplex);
+                Aggregate owner = master.Cursor;
+                while (owner.Owner != null && Schema.Current.Resolve(owner.RecordClass, owner.Prefix + setPath)?.Kind != "Set")
+                {
+                    owner = owner.Owner;
+                }
+                cursor.Attach(owner.Set(setPath, "OMOwnerSet"));
             }
             target.Cursor = cursor;
             return Code(cursor.SelectFilter(Keys.ObjectIdKey, filter, Position.First));

@@ -176,6 +176,12 @@ namespace LugEngine
 
         public bool Required { get; set; }
 
+        /// <summary>The stored value a new record starts with; none when null.</summary>
+        public string Default { get; set; }
+
+        /// <summary>A counter: a new record that has none gets the next number of its list when it is saved.</summary>
+        public bool Counter { get; set; }
+
         /// <summary>A reference's attributes of the referenced class that the metadata names, with their field ids.</summary>
         public List<AttributeDef> Attributes { get; set; } = new List<AttributeDef>();
     }

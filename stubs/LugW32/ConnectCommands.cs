@@ -3,7 +3,8 @@
  * plug-in's assemblies, builds its PlugIn through the work item (which injects the engine environment that
  * offers itself as a [Service]) and connects it once. A request is routed by the operations' [OperationContract]
  * routes; its path becomes the chain of resources ([RestResourceObject] segments, each with the id that follows
- * it and the one before as parent), a body is read into the last of them. The operation, the request, its
+ * it and the one before as parent), a body is read into the last of them (its id from the path, else its own); of two
+ * operations on one route, the one of the request's API version serves it. The operation, the request, its
  * parameter and the chain go into the request's repository; then the operation's steps run by their [WorkItem]
  * names: the host's own productivity step (the client GUID's data path, consultant and client number, from the
  * engine data of the config database's data paths), local steps, and remote steps through the crosscut service
@@ -79,7 +80,10 @@ namespace LugW32
 
             string domain = segments[0], version = segments[1];
             var route = segments.Skip(2).ToArray();
-            var operationType = Types.Value.FirstOrDefault(t => t.GetCustomAttributes<OperationContractAttribute>().Any(a => a.Method == method && a.Domain == domain && a.Version == version && Matches(a.Route, route)));
+            // Of two operations on one route, the one of the version's API ([ApiVersion]) serves it.
+            var operationType = Types.Value.Where(t => t.GetCustomAttributes<OperationContractAttribute>().Any(a => a.Method == method && a.Domain == domain && a.Version == version && Matches(a.Route, route)))
+                                     .OrderByDescending(t => t.GetCustomAttributes().Any(a => a.GetType().Name == "ApiVersionAttribute" && "v" + a.GetType().GetProperty("Version").GetValue(a) == version))
+                                     .FirstOrDefault();
             if (operationType == null)
             {
                 return Answer("NotFound", null, "No operation serves " + method.ToString().ToUpperInvariant() + " " + path + ".");

@@ -23,10 +23,22 @@ namespace Lug.Tests
         private const string Client = "hr/v1/clients/6b1b6c1e-2f6a-4b8e-9d7a-0c1e2f3a4b5c";
         private const string ClientV2 = "hr/v2/clients/6b1b6c1e-2f6a-4b8e-9d7a-0c1e2f3a4b5c";
 
-        /// <summary>Runs the requests in one host run; their answers.</summary>
+        /// <summary>Runs the requests (a path to GET, or "METHOD path [JSON body]") in one host run; their answers.</summary>
         private static List<JObject> ConnectWith(string configDb, params string[] requests)
         {
-            var output = Programs.Run("LugW32.exe", string.Empty, string.Join("\n", requests.Select(r => "connect GET " + r)) + "\n", configDb).Output;
+            var commands = requests.Select(r =>
+            {
+                var parts = r.Split(new[] { ' ' }, 3);
+                if (parts.Length < 3)
+                {
+                    return parts.Length == 1 ? "connect GET " + r : "connect " + r;
+                }
+
+                var body = Path.Combine(Path.GetDirectoryName(configDb), Guid.NewGuid().ToString("N") + ".json");
+                File.WriteAllText(body, parts[2]);
+                return "connect " + parts[0] + " " + parts[1] + " " + body;
+            });
+            var output = Programs.Run("LugW32.exe", string.Empty, string.Join("\n", commands) + "\n", configDb).Output;
             var answers = new List<JObject>();
             using (var reader = new JsonTextReader(new StringReader(string.Join("\n", output.Split('\n').Where(l => !l.StartsWith("plug-in", StringComparison.Ordinal))))) { SupportMultipleContent = true })
             {
@@ -178,6 +190,168 @@ namespace Lug.Tests
             var answers = Connect(Client + "/employees/00042/gross-payments?reference-date=2024-02-01", Client + "/employees/00042/gross-payments?reference-date=2023-12-01");
             Assert.Equal("1", (string)Result(answers[0]).Single()["id"]);
             Assert.Equal("LN22621", (string)answers[1]["messages"].Single()["id"]);
+        }
+
+        private const string Employee = Client + "/employees/00042";
+        private const string August = "?reference-date=2024-08-01";
+
+        [Fact]
+        public void TheClientAndAnEmployeesDataAreUpdated()
+        {
+            var answers = Connect(
+                "PATCH " + Client + August + " {\"name\":\"Muster AG\"}",
+                "PATCH " + Employee + "/address" + August + " {\"id\":\"00042\",\"street\":\"Ringstr.\",\"house_number\":\"7\"}",
+                "PATCH " + Employee + "/account" + August + " {\"id\":\"00042\",\"iban\":\"DE89370400440532013000\"}",
+                "PATCH " + Employee + "/activity" + August + " {\"id\":\"00042\",\"job_title\":\"Teamleiter\",\"highest_level_of_education\":\"mittlere_reife_oder_gleichwertiger_abschluss\",\"individual_cost_center_id\":\"200\"}",
+                "PATCH " + Employee + "/personal-data" + August + " {\"id\":\"00042\",\"surname\":\"Muster-Meier\",\"social_security_number\":\"12170580M013\"}",
+                "PATCH " + Employee + "/social-insurance" + August + " {\"id\":\"00042\",\"contribution_class_health_insurance\":\"ermaessigter_beitrag\",\"legal_treatment\":\"anwendung_der_sv_bestimmungen_ost\",\"company_number_of_health_insurer\":7654321}",
+                "PATCH " + Employee + "/taxation" + August + " {\"id\":\"00042\",\"employment_type\":\"nebenarbeitgeber\",\"is_two_percent_flat_rate_taxation\":true}",
+                Client,
+                Employee + "/address",
+                Employee + "/activity" + August,
+                Employee + "/activity?reference-date=2024-07-01");
+            var social = Result(answers[5]);
+            Assert.Equal("anwendung_der_sv_bestimmungen_ost", (string)social["legal_treatment"]);
+            Assert.Equal(7654321, (int)social["company_number_of_health_insurer"]);
+            Assert.True((bool)Result(answers[6])["is_two_percent_flat_rate_taxation"]);
+            Assert.Equal("12170580M013", (string)Result(answers[4])["social_security_number"]);
+            Assert.Equal("Muster AG", (string)Result(answers[7])["name"]);
+            Assert.Equal("Ringstr.", (string)Result(answers[8])["street"]);
+            Assert.Equal("Nürnberg", (string)Result(answers[8])["city"]);
+            Assert.Equal("200", (string)Result(answers[9])["individual_cost_center_id"]);
+            Assert.Equal("mittlere_reife_oder_gleichwertiger_abschluss", (string)Result(answers[9])["highest_level_of_education"]);
+
+            // History entries are written from the reference month on; July keeps the earlier ones.
+            Assert.Equal("100", (string)Result(answers[10])["individual_cost_center_id"]);
+            Assert.Equal("abitur_fachabitur", (string)Result(answers[10])["highest_level_of_education"]);
+        }
+
+        [Fact]
+        public void AnUpdateWithoutAReferenceDateMustNameEveryField()
+        {
+            var answers = Connect("PATCH " + Client + " {\"name\":\"Muster AG\"}", "PATCH " + Client + " {\"name\":\"Muster AG\",\"number\":12,\"consultant_number\":4711}", Client);
+            Assert.Equal("LN22618", (string)answers[0]["messages"].Single()["id"]);
+            Assert.Equal("Muster AG", (string)Result(answers[2])["name"]);
+        }
+
+        [Fact]
+        public void CalendarAndMonthRecordsAreCreatedUpdatedAndDeleted()
+        {
+            var answers = Connect(
+                "POST " + Client + "/calendar-records {\"personnel_number\":\"00042\",\"date_of_emergence\":\"2024-07-22\",\"reason_for_absence_id\":\"U\",\"hours\":8,\"days\":1}",
+                "PATCH " + Client + "/calendar-records/1" + August + " {\"id\":\"1\",\"personnel_number\":\"00042\",\"date_of_emergence\":\"2024-07-15\",\"hours\":4}",
+                "DELETE " + Client + "/calendar-records/2 {\"personnel_number\":\"00042\"}",
+                "POST " + Client + "/month-records {\"personnel_number\":\"00042\",\"month_of_emergence\":\"2024-07\",\"salary_type_id\":2000,\"value\":99.5}",
+                "PATCH " + Client + "/month-records/1" + August + " {\"id\":\"1\",\"personnel_number\":\"00042\",\"month_of_emergence\":\"2024-07\",\"value\":175}",
+                "DELETE " + Client + "/month-records/1 {\"personnel_number\":\"00042\"}",
+                Client + "/calendar-records",
+                Client + "/month-records");
+            Assert.Equal("3", (string)Result(answers[0])["id"]);
+            Assert.Equal(175.0, (double)Result(answers[4])["value"]);
+            var calendar = Result(answers[6]);
+            Assert.Equal(new[] { "1", "3" }, calendar.Select(c => (string)c["id"]));
+            Assert.Equal(4.0, (double)calendar.First()["hours"]);
+            var month = Result(answers[7]).Single();
+            Assert.Equal(new object[] { "2", 99.5, "torderel_connect" }, new object[] { (string)month["id"], (double)month["value"], (string)month["origin"] });
+        }
+
+        [Fact]
+        public void BatchesWriteEachItemAndAnswerWithItsResult()
+        {
+            var items = "[{\"personnel_number\":\"00042\",\"date_of_emergence\":\"2024-07-23\",\"reason_for_absence_id\":\"U\",\"hours\":8,\"days\":1},"
+                        + "{\"personnel_number\":\"00099\",\"date_of_emergence\":\"2024-07-24\",\"reason_for_absence_id\":\"U\",\"hours\":8,\"days\":1}]";
+            var answers = Connect(
+                "POST " + Client + "/calendar-records-list {\"batch_list\":" + items + "}",
+                "POST " + Client + "/month-records-list {\"batch_list\":[{\"personnel_number\":\"00044\",\"month_of_emergence\":\"2024-07\",\"salary_type_id\":2100,\"value\":20}]}",
+                "POST " + ClientV2 + "/calendar-records-batch {\"batch_list\":" + items + "}",
+                "PATCH " + ClientV2 + "/calendar-records-batch/1" + August + " {\"batch_list\":[{\"id\":\"1\",\"personnel_number\":\"00042\",\"date_of_emergence\":\"2024-07-15\",\"hours\":2}]}",
+                Client + "/calendar-records",
+                Client + "/month-records");
+            Assert.Equal("00042", (string)Result(answers[0])["batch_list"].Single()["personnel_number"]);
+            Assert.Equal("[#2] Could not find object of type Employee with id 00099.", (string)answers[0]["messages"].Single()["description"]);
+            var response = Result(answers[2]);
+            Assert.Equal(1, (int)response["succeeded"].Single()["index"]);
+            Assert.Equal(2, (int)response["failed"].Single()["index"]);
+            Assert.Equal("LN22622", (string)response["failed"].Single()["reason"]["messages"].Single()["id"]);
+            Assert.Equal("1", (string)Result(answers[3])["succeeded"].Single()["id"]);
+            Assert.Equal(new[] { 2.0, 8.0, 8.0, 8.0 }, Result(answers[4]).Select(c => (double)c["hours"]));
+            Assert.Equal("00044", (string)Result(answers[5]).Last()["personnel_number"]);
+        }
+
+        [Fact]
+        public void AnEmployeesPeriodsPaymentsTrainingsAndHourlyWagesAreWritten()
+        {
+            var answers = Connect(
+                "POST " + Employee + "/employment-periods {\"date_of_commencement_of_employment\":\"2024-08-01\"}",
+                "PATCH " + Employee + "/employment-periods/102 {\"id\":\"102\",\"date_of_commencement_of_employment\":\"2023-02-01\",\"date_of_termination_of_employment\":\"2024-06-30\"}",
+                "DELETE " + Employee + "/employment-periods/101",
+                "POST " + Employee + "/gross-payments" + August + " {\"salary_type_id\":2000,\"amount\":100,\"reduction\":\"teilmonat_kuerzen_ausfallmonat_kuerzen\"}",
+                "PATCH " + Employee + "/gross-payments/1" + August + " {\"id\":\"1\",\"amount\":3400}",
+                "DELETE " + Employee + "/gross-payments/2" + August,
+                "POST " + Employee + "/vocational-trainings {\"start\":\"2024-09-01\",\"expected_end\":\"2027-08-31\"}",
+                "PATCH " + Employee + "/vocational-trainings/111" + August + " {\"id\":\"111\",\"actual_end\":\"2020-04-15\"}",
+                "PUT " + Employee + "/hourly-wages/3" + August + " {\"id\":\"3\",\"amount\":25.5}",
+                "DELETE " + Employee + "/hourly-wages/1" + August,
+                Employee + "/employment-periods",
+                Employee + "/gross-payments" + August,
+                Employee + "/gross-payments?reference-date=2024-07-01",
+                Employee + "/vocational-trainings",
+                Employee + "/hourly-wages" + August);
+            Assert.Equal(new[] { "102", "1000" }, Result(answers[10]).Select(p => (string)p["id"]));
+            Assert.Equal("2024-06-30", (string)Result(answers[10]).First()["date_of_termination_of_employment"]);
+            Assert.Equal(new[] { 3400.0, 100.0 }, Result(answers[11]).Select(p => (double)p["amount"]));
+            Assert.Equal(3250.0, (double)Result(answers[12]).First()["amount"]);
+            Assert.Equal(new[] { "2020-04-15", null }, Result(answers[13]).Select(t => (string)t["actual_end"]));
+            Assert.Equal(new[] { "2", "3" }, Result(answers[14]).Select(w => (string)w["id"]));
+        }
+
+        [Fact]
+        public void CostCentersCostUnitsAndEmployeeGroupsAreWritten()
+        {
+            var answers = Connect(
+                "PUT " + Client + "/cost-units/K1" + August + " {\"id\":\"K1\",\"name\":\"Projekt Süd\"}",
+                "PATCH " + Client + "/cost-units/K1" + August + " {\"id\":\"K1\",\"name\":\"Projekt Ost\"}",
+                "PUT " + ClientV2 + "/cost-units/K2 {\"id\":\"K2\",\"name\":\"Projekt West\"}",
+                "PUT " + ClientV2 + "/cost-centers/300 {\"id\":\"300\",\"name\":\"Lager\"}",
+                "DELETE " + ClientV2 + "/cost-centers/200",
+                "DELETE " + ClientV2 + "/cost-units/K1",
+                "PATCH " + Client + "/employee-groups/Angestellte" + August + " {\"id\":\"Angestellte\",\"clearing_account_id\":4130}",
+                Client + "/cost-centers",
+                Client + "/cost-units",
+                Client + "/employee-groups");
+            Assert.Equal("Projekt Ost", (string)Result(answers[1])["name"]);
+            Assert.Equal(new[] { "100", "300" }, Result(answers[7]).Select(c => (string)c["id"]));
+            Assert.Equal("Projekt West", (string)Result(answers[8]).Single()["name"]);
+            Assert.Equal(4130, (int)Result(answers[9]).Single()["clearing_account_id"]);
+        }
+
+        [Fact]
+        public void ANewEmployeeIsCreatedByTheBusinessAction()
+        {
+            var answers = Connect(
+                "POST " + ClientV2 + "/new-employee {\"surname\":\"Neumann\",\"first_name\":\"Nora\",\"personnel_number\":\"00050\",\"first_accounting_month\":\"2024-08\",\"date_of_commencement_of_employment\":\"2024-08-01\"}",
+                "POST " + ClientV2 + "/new-employee {\"surname\":\"Zweit\",\"first_name\":\"Zora\",\"personnel_number\":\"00042\",\"first_accounting_month\":\"2024-08\",\"date_of_commencement_of_employment\":\"2024-08-01\"}",
+                Client + "/employees");
+            Assert.Equal("00050", (string)Result(answers[0])["id"]);
+            Assert.NotEqual("Processing", (string)answers[1]["state"]);
+            Assert.Equal("Neumann", (string)Result(answers[2]).Single(e => (string)e["id"] == "00050")["surname"]);
+        }
+
+        [Fact]
+        public void RefusedValuesAnswerWithTheMessagesAndSaveNothing()
+        {
+            var configDb = ConfigDb(true);
+            var data = Path.Combine(Path.GetDirectoryName(configDb), "data", "LugEngine.json");
+            var before = File.ReadAllText(data);
+            var answers = ConnectWith(
+                configDb,
+                "PATCH " + Employee + "/address" + August + " {\"id\":\"00042\",\"street\":\"Ringstr.\",\"house_number\":\"1234567890\"}",
+                "POST " + Employee + "/employment-periods {\"date_of_commencement_of_employment\":\"1850-01-01\"}",
+                "PATCH " + Client + "/calendar-records/1" + August + " {\"id\":\"1\",\"personnel_number\":\"00042\",\"date_of_emergence\":\"2024-07-15\",\"accounting_month\":\"2024-07\"}");
+            Assert.Equal(new[] { "LN22616" }, answers[0]["messages"].Select(m => (string)m["id"]));
+            Assert.Equal(new[] { "LN00313", "LN22616" }, answers[1]["messages"].Select(m => (string)m["id"]));
+            Assert.Equal(new[] { "LN22604" }, answers[2]["messages"].Select(m => (string)m["id"]));
+            Assert.Equal(before, File.ReadAllText(data));
         }
 
         [Fact]

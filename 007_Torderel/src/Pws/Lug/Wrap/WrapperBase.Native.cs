@@ -56,9 +56,19 @@ namespace Torderel.Pws.Lug.Wrap
             RegisterWrapper(this.GetType().FullName, nativeInst, this);
             foreach (FieldInfo link in BaseLinks(this.GetType()))
             {
+                if (GetRegisteredWrapper(link.FieldType.FullName, nativeInst) != null)
+                {
+                    this.borrowedLinks.Add(link);
+                }
                 link.SetValue(this, getOrCreateWrapper.MakeGenericMethod(link.FieldType).Invoke(null, new object[] { link.FieldType.FullName, nativeInst, false }));
             }
         }
+
+        /// <summary>
+        /// The base links that hold a wrapper of somebody else (one that was there before this wrapper, as the
+        /// handle a cast is made of): releasing this wrapper leaves them alone.
+        /// </summary>
+        private readonly List<FieldInfo> borrowedLinks = new List<FieldInfo>();
 
         protected void ReleaseWrappee(IntPtr nativeInst)
         {
@@ -67,6 +77,10 @@ namespace Torderel.Pws.Lug.Wrap
                 return;
             }
             UnregisterWrapper(this.GetType().FullName, nativeInst);
+            foreach (FieldInfo link in this.borrowedLinks)
+            {
+                link.SetValue(this, null);
+            }
             this.DisposeBaseTypes();
             this.FreeAllRegisteredPChars();
             if (this.IsManagingWrappeeLifetime())
