@@ -175,7 +175,13 @@ namespace Torderel.ConfigDB
         {
             var directory = this.Root.Elements("Component").Elements("DataCategory").Elements("Directory")
                                 .FirstOrDefault(d => string.Equals((string)d.Attribute("guid"), id, StringComparison.OrdinalIgnoreCase) || string.Equals((string)d.Attribute("id"), id, StringComparison.OrdinalIgnoreCase));
-            return directory == null ? null : new ConfigAvailableDirectory((string)directory.Attribute("id") ?? (string)directory.Attribute("path"), this.FullPath(directory.Attribute("path")));
+            return directory == null ? null : this.Directory(directory);
+        }
+
+        /// <summary>A directory entry: its id (by default its path) and its full path.</summary>
+        internal IConfigAvailableDirectory Directory(XElement directory)
+        {
+            return new ConfigAvailableDirectory((string)directory.Attribute("id") ?? (string)directory.Attribute("path"), this.FullPath(directory.Attribute("path")));
         }
 
         internal string FullPath(XAttribute attribute)
@@ -236,7 +242,7 @@ namespace Torderel.ConfigDB
 
         public IEnumerable<IConfigAvailableDirectory> GetAvailableDirectories()
         {
-            return this.element.Elements("Directory").Select(this.Directory).ToList();
+            return this.element.Elements("Directory").Select(this.database.Directory).ToList();
         }
 
         /// <summary>The directory marked active="true", else the first available one.</summary>
@@ -244,12 +250,7 @@ namespace Torderel.ConfigDB
         {
             var active = this.element.Elements("Directory").FirstOrDefault(d => (bool?)d.Attribute("active") == true)
                          ?? this.element.Elements("Directory").FirstOrDefault();
-            return active == null ? null : this.Directory(active);
-        }
-
-        private IConfigAvailableDirectory Directory(XElement directory)
-        {
-            return new ConfigAvailableDirectory((string)directory.Attribute("id") ?? (string)directory.Attribute("path"), this.database.FullPath(directory.Attribute("path")));
+            return active == null ? null : this.database.Directory(active);
         }
     }
 

@@ -156,22 +156,23 @@ namespace LugW32
         private static void FillProductivities(IRepository repository)
         {
             var initial = repository.GetSingularContent<InitialProductivity>();
-            var directories = XDocument.Load(ConfigDBManager.FilePath).Root.Elements("Component").Elements("DataCategory")
-                                       .Where(c => (string)c.Attribute("name") == "DATABASE").Elements("Directory").Where(d => d.Attribute("guid") != null)
-                                       .Select(d => new { Guid = new Guid((string)d.Attribute("guid")), DflApplication.GlobalRootWorkItem.Services.Get<IConfigDBManager>(true).ConfigDB.GetAvailableDirectory((string)d.Attribute("guid")).Path });
+            var configDb = DflApplication.GlobalRootWorkItem.Services.Get<IConfigDBManager>(true).ConfigDB;
+            var dataPaths = XDocument.Load(ConfigDBManager.FilePath).Root.Elements("Component").Elements("DataCategory")
+                                     .Where(c => (string)c.Attribute("name") == "DATABASE").Elements("Directory").Select(d => (string)d.Attribute("guid")).Where(g => g != null)
+                                     .Select(g => new { Guid = new Guid(g), File = Path.Combine(configDb.GetAvailableDirectory(g).Path, "LugEngine.json") })
+                                     .Select(d => new { d.Guid, Clients = File.Exists(d.File) ? JObject.Parse(File.ReadAllText(d.File))["Records"]?["Mandant"] ?? new JArray() : new JArray() })
+                                     .ToList();
             var found = new List<TargetProductivity>();
             foreach (var target in initial.TargetProductivities)
             {
-                foreach (var directory in directories)
+                foreach (var dataPath in dataPaths)
                 {
-                    var file = Path.Combine(directory.Path, "LugEngine.json");
-                    var clients = File.Exists(file) ? JObject.Parse(File.ReadAllText(file))["Records"]?["Mandant"] ?? new JArray() : new JArray();
-                    foreach (var client in clients.Where(c => target.ClientGuid == Guid.Empty || string.Equals((string)c["Values"]?["ZMSD_Guid"], target.ClientGuid.ToString(), StringComparison.OrdinalIgnoreCase)))
+                    foreach (var client in dataPath.Clients.Where(c => target.ClientGuid == Guid.Empty || string.Equals((string)c["Values"]?["ZMSD_Guid"], target.ClientGuid.ToString(), StringComparison.OrdinalIgnoreCase)))
                     {
                         found.Add(new TargetProductivity(target.ProgramNumber)
                         {
                             ClientGuid = new Guid((string)client["Values"]["ZMSD_Guid"]),
-                            DataPathGuid = directory.Guid,
+                            DataPathGuid = dataPath.Guid,
                             ConsultantNumber = (int)client["Values"]["Beraternr"],
                             ClientNumber = (int)client["Values"]["MDT_Nr"],
                         });

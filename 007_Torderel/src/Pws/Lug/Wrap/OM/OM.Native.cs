@@ -338,11 +338,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
             { return true; }
 
         internal static OMKeyId NewKey(int key)
-        {
-            global::LugEngine.Value value = new global::LugEngine.Value(WrapperBase.TypeChain(typeof(OMKeyId)));
-            value.SetNumber(key);
-            return WrapperBase.Own<OMKeyId>(value);
-        }
+            { return WrapperBase.Number<OMKeyId>(key); }
 
         private static int KeyOf(OMKeyId keyNr)
         {
