@@ -4,9 +4,10 @@
  * prefix, or a free record (a history entry not yet added). A Cursor moves over the records of one class: the
  * root list of the class, or the owner set it is attached to. It holds a working copy of its current record;
  * Save writes the copy back (or adds a new record to the list). SelectFilter takes the engine's filter text:
- * comparisons "Attribute = "value"" (also ', =, <>, <, <=, >, >=) joined by "und"/"oder", compared as the
- * attribute's kind. Status codes: 0 ok, 9 end of the list, 4 nothing found, 1 no data path open. A cursor
- * that stands on no record takes a new one at the first value assigned to it, which Save adds.
+ * comparisons "Attribute = "value"" (also ', =, <>, <, <=, >, >=) joined by "und"/"oder" ("und" binds first)
+ * and grouped by brackets, compared as the attribute's kind. Status codes: 0 ok, 9 end of the list, 4 nothing
+ * found, 1 no data path open. A cursor that stands on no record takes a new one at the first value assigned to
+ * it, which Save adds.
  */
 using System;
 using System.Collections.Generic;
@@ -208,7 +209,7 @@ namespace LugEngine
             }
             var entries = current.Set(this.Prefix + path);
             entries.RemoveAll(e => e.Values.TryGetValue(Record.ValidFrom, out var from) && from == month);
-            entries.Add(new Record { Id = entry.Record.Id != 0 ? entry.Record.Id : Database.Current?.NewId() ?? 0, Class = entry.Record.Class, Values = new SortedDictionary<string, string>(entry.Record.Values, StringComparer.Ordinal) });
+            entries.Add(new Record { Id = entry.Record.Id != 0 ? entry.Record.Id : Database.Current?.NewId(current) ?? 0, Class = entry.Record.Class, Values = new SortedDictionary<string, string>(entry.Record.Values, StringComparer.Ordinal) });
             return true;
         }
     }
@@ -460,7 +461,7 @@ namespace LugEngine
                 return false;
             }
             this.stored = null;
-            this.working = new Record { Id = database.NewId(this.ClientNumber()), Class = this.ClassOfNew() };
+            this.working = new Record { Id = database.NewId(this.Owner?.Record), Class = this.ClassOfNew() };
             foreach (var attribute in Schema.Current.Class(this.working.Class)?.Attributes.Where(a => a.Default != null) ?? Enumerable.Empty<AttributeDef>())
             {
                 this.working.Values[attribute.Name] = attribute.Default;
@@ -488,7 +489,7 @@ namespace LugEngine
                 {
                     return NotFound;
                 }
-                this.working.Id = this.working.Id != 0 ? this.working.Id : database.NewId(this.ClientNumber());
+                this.working.Id = this.working.Id != 0 ? this.working.Id : database.NewId(this.Owner?.Record);
                 foreach (var counter in Schema.Current.Class(this.working.Class)?.Attributes.Where(a => a.Counter && !this.working.Values.ContainsKey(a.Name)) ?? Enumerable.Empty<AttributeDef>())
                 {
                     this.working.Values[counter.Name] = (list.Select(r => r.Values.TryGetValue(counter.Name, out var number) ? long.Parse(number, CultureInfo.InvariantCulture) : 0).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
@@ -539,27 +540,77 @@ namespace LugEngine
             return true;
         }
 
-        /// <summary>Whether the filter text holds for the record.</summary>
+        /// <summary>
+        /// Whether the filter text holds for the record: conditions joined by "und" and "oder" ("und" binds first),
+        /// grouped by brackets; a quoted literal is one value, whatever it holds.
+        /// </summary>
         public static bool Matches(string className, Record record, string filterText)
         {
             if (string.IsNullOrWhiteSpace(filterText))
             {
                 return true;
             }
-            var orParts = Regex.Split(filterText, @"\s+(?:oder|or|OR|ODER|\|\|)\s+");
-            return orParts.Any(part => Regex.Split(part, @"\s+(?:und|and|AND|UND|&&)\s+").All(condition => MatchesCondition(className, record, condition)));
+            var tokens = Regex.Matches(filterText, @"""[^""]*""|'(?:[^']|'')*'|[()]|<=|>=|<>|!=|=|<|>|[^\s()<>=!'""]+").Cast<Match>().Select(m => m.Value).ToList();
+            var position = 0;
+            return MatchesAny(className, record, tokens, ref position) && position == tokens.Count;
+        }
+
+        /// <summary>Alternatives joined by "oder", each a run of conditions joined by "und".</summary>
+        private static bool MatchesAny(string className, Record record, List<string> tokens, ref int position)
+        {
+            var any = MatchesAll(className, record, tokens, ref position);
+            while (position < tokens.Count && Regex.IsMatch(tokens[position], @"^(?:oder|or|\|\|)$", RegexOptions.IgnoreCase))
+            {
+                position++;
+                any |= MatchesAll(className, record, tokens, ref position);
+            }
+            return any;
+        }
+
+        private static bool MatchesAll(string className, Record record, List<string> tokens, ref int position)
+        {
+            var all = MatchesTerm(className, record, tokens, ref position);
+            while (position < tokens.Count && Regex.IsMatch(tokens[position], @"^(?:und|and|&&)$", RegexOptions.IgnoreCase))
+            {
+                position++;
+                all &= MatchesTerm(className, record, tokens, ref position);
+            }
+            return all;
+        }
+
+        /// <summary>A bracketed filter or one comparison "Attribute op literal"; false for a malformed one.</summary>
+        private static bool MatchesTerm(string className, Record record, List<string> tokens, ref int position)
+        {
+            if (position < tokens.Count && tokens[position] == "(")
+            {
+                position++;
+                var inner = MatchesAny(className, record, tokens, ref position);
+                if (position < tokens.Count && tokens[position] == ")")
+                {
+                    position++;
+                }
+                return inner;
+            }
+            if (position + 3 > tokens.Count)
+            {
+                position = tokens.Count;
+                return false;
+            }
+            var condition = string.Join(" ", tokens.Skip(position).Take(3));
+            position += 3;
+            return MatchesCondition(className, record, condition);
         }
 
         private static bool MatchesCondition(string className, Record record, string condition)
         {
-            var match = Regex.Match(condition.Trim().Trim('(', ')').Trim(), @"^([\w.]+)\s*(<=|>=|<>|!=|=|<|>)\s*(?:""([^""]*)""|'([^']*)'|(\S+))$");
+            var match = Regex.Match(condition, @"^([\w.]+)\s*(<=|>=|<>|!=|=|<|>)\s*(?:""([^""]*)""|'((?:[^']|'')*)'|(\S+))$");
             if (!match.Success)
             {
                 return false;
             }
             var path = match.Groups[1].Value;
             var op = match.Groups[2].Value;
-            var literal = match.Groups[3].Success ? match.Groups[3].Value : match.Groups[4].Success ? match.Groups[4].Value : match.Groups[5].Value;
+            var literal = match.Groups[3].Success ? match.Groups[3].Value : match.Groups[4].Success ? match.Groups[4].Value.Replace("''", "'") : match.Groups[5].Value;
             string stored;
             if (string.Equals(path, "ObjectId", StringComparison.OrdinalIgnoreCase))
             {
@@ -567,7 +618,7 @@ namespace LugEngine
             }
             else
             {
-                record.Values.TryGetValue(path, out stored);
+                record.Values.TryGetValue(Schema.Current.Resolve(className, path)?.Path ?? path, out stored);
             }
             var comparison = Compare(className, path, stored, literal);
             switch (op)
@@ -625,18 +676,6 @@ namespace LugEngine
                 default:
                     return stored == null ? -1 : double.Parse(stored, CultureInfo.InvariantCulture).CompareTo(double.TryParse(parsed, NumberStyles.Float, CultureInfo.InvariantCulture, out var number) ? number : 0);
             }
-        }
-
-        /// <summary>The number (MDT_Nr) of the client whose records the cursor moves over; 0 outside a client.</summary>
-        private long ClientNumber()
-        {
-            var top = this.Owner;
-            while (top?.Owner != null)
-            {
-                top = top.Owner;
-            }
-
-            return top?.Record != null && top.Record.Values.TryGetValue("MDT_Nr", out var number) ? long.Parse(number, CultureInfo.InvariantCulture) : 0;
         }
 
         private string ClassOfNew()

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the native payroll engine: its generic data service (CIEL). A handle holds a cursor over the
  * records of one class, made by CreateNewPersAgg from a class id, a filter and, for an owner set, the handle of
- * the master and the set's attriplex. Attributes are named by attriplex: "Nachname von Name von
- * MA_Allgemeine_Daten" or "MA_Allgemeine_Daten.Name.Nachname"; a path through a reference goes on in the
+ * the master and the set's attriplex. Attributes are named by attriplex: "Familienname von Name von
+ * MA_Allgemeine_Daten" or "MA_Allgemeine_Daten.Name.Familienname"; a path through a reference goes on in the
  * referenced record. A history array's entries carry the month they are valid from in Gueltig_ab. Results are
  * the engine's CIEL codes (1 ok, 2 end of the list, ...).
  */
@@ -137,9 +137,10 @@ namespace LugEngine
             return Code(cursor.SelectFilter(Keys.ObjectIdKey, filter, Position.First));
         }
 
+        /// <summary>Selects the records the filter lets through; the handle keeps its record when it is among them, else takes the first.</summary>
         public int SelectFilter(CielHandle handle, string filter)
         {
-            return handle?.Cursor == null ? InvalidHandle : Code(handle.Cursor.SelectFilter(Keys.ObjectIdKey, filter, Position.First));
+            return handle?.Cursor == null ? InvalidHandle : Code(handle.Cursor.SelectFilter(Keys.ObjectIdKey, filter, Position.Keep));
         }
 
         public int SelectNext(CielHandle handle)
@@ -269,7 +270,7 @@ namespace LugEngine
             var entryClass = Schema.Current.Resolve(owner.Class, histPath)?.Type ?? histPath;
             var monthText = Value.Store(ValueKind.Month, month);
             var valid = Record.ValidAt(entries, month);
-            var changed = new Record { Id = Database.Current?.NewId() ?? 0, Class = entryClass, Values = new SortedDictionary<string, string>(valid?.Values ?? new SortedDictionary<string, string>(), StringComparer.Ordinal) };
+            var changed = new Record { Id = Database.Current?.NewId(owner) ?? 0, Class = entryClass, Values = new SortedDictionary<string, string>(valid?.Values ?? new SortedDictionary<string, string>(), StringComparer.Ordinal) };
             changed.Values[Record.ValidFrom] = monthText;
             var entry = new Aggregate(changed, new[] { entryClass, "OMAggregate" });
             foreach (var info in values)
@@ -458,10 +459,10 @@ namespace LugEngine
             var fields = new[]
             {
                 new[] { "Mitarbeiternummer", personnelNumber },
-                new[] { "MA_Allgemeine_Daten.Name.Nachname", lastName },
+                new[] { "MA_Allgemeine_Daten.Name.Familienname", lastName },
                 new[] { "MA_Allgemeine_Daten.Name.Vorname", firstName },
-                new[] { "Eintritt", entryDate },
-                new[] { "Erster_Abrechnungsmonat", firstMonth },
+                new[] { "MA_Kal.MA_KalVw.MTB_Erst_Eintritt_Datum", entryDate },
+                new[] { "MA_Verarbeitungsstand.M_ErsterAbzurechnMonat", firstMonth },
             };
             foreach (var field in fields.Where(f => !string.IsNullOrEmpty(f[1])))
             {
@@ -570,7 +571,7 @@ namespace LugEngine
                     prefix = string.Empty;
                     continue;
                 }
-                prefix = name + ".";
+                prefix = (attribute?.Path != null ? prefix + attribute.Path : name) + ".";
             }
             leaf = prefix.TrimEnd('.');
             return attribute != null || record.Values.ContainsKey(leaf) || record.Sets.ContainsKey(leaf);

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native payroll engine: its schema metadata as the MOFL records (StimMeta) give it out, built
  * from the schema. A group holds one persistent aggregate record per class and, for each, its attributes: the
- * values of the class and of its embedded parts under their full attriplex ("Nachname von Name von
+ * values of the class and of its embedded parts under their full attriplex ("Familienname von Name von
  * MA_Allgemeine_Daten"), and for a history array or a reference an owner attribute whose sub-attributes are
  * named relative to the entry or the referenced record (a history entry's attributes have the aggregate as their
  * attriplex root, a referenced record's none). Each record keeps its fields in its block at the offsets

@@ -2,7 +2,8 @@
  * Stand-in for the native payroll engine: its schema metadata, read from LugEngine.Schema.json beside this
  * assembly. Data types carry their class id, kind, length and enumeration values; classes carry their class id,
  * attributes (a value of a data type, an embedded part, an owner set, a history array or a reference to another
- * class), key segments and sort keys. Field ids tie attributes to the fields the callers name.
+ * class; a value may show one stored at another path), key segments and sort keys. Field ids tie attributes to the
+ * fields the callers name.
  */
 using System;
 using System.Collections.Generic;
@@ -168,6 +169,9 @@ namespace LugEngine
         public string Kind { get; set; } = "Value";
 
         public int FieldId { get; set; } = -1;
+
+        /// <summary>The path of the stored value that the attribute shows under its own name (an employee's entry and exit as the selection view names them); null for its own.</summary>
+        public string Path { get; set; }
 
         /// <summary>The field id of the enumeration's short text; -1 for none.</summary>
         public int EnumShortFieldId { get; set; } = -1;

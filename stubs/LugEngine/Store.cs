@@ -125,9 +125,14 @@ namespace LugEngine
         /// <summary>The object ids of a client's records lie in a range of their own: the client number times this.</summary>
         public const long ClientIdRange = 1000000000000;
 
-        /// <summary>A new object id in the range of the client with the number (0: of no client).</summary>
-        public long NewId(long clientNumber = 0)
+        /// <summary>
+        /// A new object id for a record below the owner, in the range of the owner's client (MDT_Nr): the client whose
+        /// records hold the owner, else the range of the owner's own id; no owner: of no client.
+        /// </summary>
+        public long NewId(Record owner = null)
         {
+            var client = owner == null || owner.Id == 0 ? null : this.Root("Mandant").FirstOrDefault(c => Find(new List<Record> { c }, owner.Id, out _) != null);
+            var clientNumber = client == null ? (owner?.Id ?? 0) / ClientIdRange : client.Values.TryGetValue("MDT_Nr", out var number) ? long.Parse(number, CultureInfo.InvariantCulture) : 0;
             return clientNumber * ClientIdRange + this.NextId++;
         }
 

@@ -24,7 +24,7 @@ namespace LugEngine
         {
             { "m_PersNr", "Mitarbeiternummer" },
             { "m_Vorname", "MA_Allgemeine_Daten.Name.Vorname" },
-            { "m_Familienname", "MA_Allgemeine_Daten.Name.Nachname" },
+            { "m_Familienname", "MA_Allgemeine_Daten.Name.Familienname" },
             { "m_Eintritt", "MA_Kal.MA_KalVw.MTB_Erst_Eintritt_Datum" },
             { "m_ErsterAbzurechnMonat", "MA_Verarbeitungsstand.M_ErsterAbzurechnMonat" },
             { "m_StrasseWohnort", "MA_Allgemeine_Daten.Adresse.MA_Strasse" },
@@ -43,7 +43,7 @@ namespace LugEngine
         private static readonly Dictionary<string, string> RegistrationFields = new Dictionary<string, string>
         {
             { "m_Vorname", "MA_Allgemeine_Daten.Name.Vorname" },
-            { "m_Nachname", "MA_Allgemeine_Daten.Name.Nachname" },
+            { "m_Nachname", "MA_Allgemeine_Daten.Name.Familienname" },
             { "m_Titel", "MA_Allgemeine_Daten.Name.Akademischer_Titel" },
             { "m_Vorsatzwort", "MA_Allgemeine_Daten.Name.Vorsatz" },
             { "m_Namenszusatz", "MA_Allgemeine_Daten.Name.Zusatz" },
@@ -72,7 +72,7 @@ namespace LugEngine
                 process.Error(string.Format(CultureInfo.InvariantCulture, "Die Personalnummer {0} ist bereits vergeben oder fehlt.", number));
                 return;
             }
-            var employee = new Record { Id = Database.Current.NewId(), Class = "Mitarbeiter" };
+            var employee = new Record { Id = Database.Current.NewId(client), Class = "Mitarbeiter" };
             var month = input.GetText(NewEmployee + "m_ErsterAbzurechnMonat") ?? input.GetText(NewEmployee + "m_AktuellerMonat");
             Copy(input, NewEmployee, NewEmployeeFields, employee);
             if (!SetBusinessUnit(process, client, employee, input.GetText(NewEmployee + "m_BetriebsstaettenNr"), month)
@@ -186,7 +186,7 @@ namespace LugEngine
         /// <summary>Adds an entry valid from the month (attribute, value, ...) in place of one valid from the same month.</summary>
         private static void AddEntry(Record owner, string path, string month, string className, params string[] values)
         {
-            var entry = new Record { Id = Database.Current.NewId(), Class = className };
+            var entry = new Record { Id = Database.Current.NewId(owner), Class = className };
             entry.Values[Record.ValidFrom] = month;
             for (var i = 0; i < values.Length; i += 2)
             {

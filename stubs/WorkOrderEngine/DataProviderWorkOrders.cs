@@ -21,7 +21,8 @@ namespace Torderel.Pws.LugW32Pro.WorkOrderModel
         private const string Remark = "Bemerkung";
         private const string RemarkReadOnly = "Bemerkung_schreibgeschuetzt";
         private const string PayForm = "Entlohnungsform";
-        private const string Exit = "Austritt";
+        private const string Entry = "MA_Kal.MA_KalVw.MTB_Erst_Eintritt_Datum";
+        private const string Exit = "MA_Kal.MA_KalVw.MTB_Austritt_Datum";
 
         /// <summary>
         /// Runs a work order of the data provider and puts its serialised output into the result; other work
@@ -85,8 +86,8 @@ namespace Torderel.Pws.LugW32Pro.WorkOrderModel
                     PersNr = (int)Attribute(e, "Mitarbeiternummer").GetNumber(),
                     BetrPersNr = Attribute(e, "Betr_PersNr").Text,
                     Vorname = Attribute(e, "MA_Allgemeine_Daten.Name.Vorname").Text,
-                    Nachname = Attribute(e, "MA_Allgemeine_Daten.Name.Nachname").Text,
-                    Eintritt = Attribute(e, "Eintritt").GetDate(),
+                    Nachname = Attribute(e, "MA_Allgemeine_Daten.Name.Familienname").Text,
+                    Eintritt = Attribute(e, Entry).GetDate(),
                     Austritt = Date(Attribute(e, Exit)),
                     AbteilungsBezeichnung = Attribute(e, "Abteilung").Text
                 }).ToList();

@@ -125,6 +125,19 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void AnAccountableEmployeeIsFoundByNumberAmongThoseWhoLeaveLater()
+        {
+            // 00043 leaves after the client's processing month (07/2024) and stays accountable, but is no other number's match.
+            var configDb = ConfigDb(true);
+            var data = Path.Combine(Path.GetDirectoryName(configDb), "data", "LugEngine.json");
+            File.WriteAllText(data, File.ReadAllText(data).Replace("\"2023-06-30\"", "\"2024-09-30\""));
+            var answers = ConnectWith(configDb, Client + "/accountable-employees/00044", Client + "/accountable-employees/00999", Client + "/accountable-employees");
+            Assert.Equal("00044", (string)Result(answers[0])["personnel_number"]);
+            Assert.Equal("LN22622", (string)answers[1]["messages"].Single()["id"]);
+            Assert.Equal(new[] { "00042", "00043", "00044" }, Result(answers[2]).Select(e => (string)e["personnel_number"]));
+        }
+
+        [Fact]
         public void TheClientsListsAreRead()
         {
             var answers = Connect(Client + "/departments", Client + "/salary-types", Client + "/reasons-for-absence", Client + "/employee-groups", Client + "/cost-centers", Client + "/cost-units");
@@ -227,6 +240,22 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void ClientSettingsAndTheVacationEntitlementAreWritten()
+        {
+            // "wie_mandanteneinstellung" is stored as the employee's marker and answered with the client's setting.
+            var answers = Connect(
+                "PATCH " + Employee + "/social-insurance" + August + " {\"id\":\"00042\",\"allocation_method\":\"wie_mandanteneinstellung\"}",
+                "PATCH " + Employee + "/activity" + August + " {\"id\":\"00042\",\"personnel_leasing\":\"wie_mandanteneinstellung\"}",
+                Employee + "/activity" + August,
+                "PATCH " + Employee + "/vacation-entitlement" + August + " {\"id\":\"00042\",\"basic_vacation_entitlement\":30,\"current_year_vacation_entitlement\":28,\"remaining_days_of_vacation_previous_year\":2.5}");
+            Assert.Equal("umlage_1_und_2", (string)Result(answers[0])["allocation_method"]);
+            Assert.Equal("nein", (string)Result(answers[1])["personnel_leasing"]);
+            Assert.Equal("nein", (string)Result(answers[2])["personnel_leasing"]);
+            var vacation = Result(answers[3]);
+            Assert.Equal(new[] { 30.0, 28.0, 2.5 }, new[] { (double)vacation["basic_vacation_entitlement"], (double)vacation["current_year_vacation_entitlement"], (double)vacation["remaining_days_of_vacation_previous_year"] });
+        }
+
+        [Fact]
         public void AnUpdateWithoutAReferenceDateMustNameEveryField()
         {
             var answers = Connect("PATCH " + Client + " {\"name\":\"Muster AG\"}", "PATCH " + Client + " {\"name\":\"Muster AG\",\"number\":12,\"consultant_number\":4711}", Client);
@@ -247,6 +276,9 @@ namespace Lug.Tests
                 Client + "/calendar-records",
                 Client + "/month-records");
             Assert.Equal("3", (string)Result(answers[0])["id"]);
+
+            // The new month record answers itself, not yet accounted.
+            Assert.Equal(new object[] { "2", 99.5, null }, new object[] { (string)Result(answers[3])["id"], (double)Result(answers[3])["value"], (string)Result(answers[3])["accounting_month"] });
             Assert.Equal(175.0, (double)Result(answers[4])["value"]);
             var calendar = Result(answers[6]);
             Assert.Equal(new[] { "1", "3" }, calendar.Select(c => (string)c["id"]));
@@ -268,6 +300,7 @@ namespace Lug.Tests
                 Client + "/calendar-records",
                 Client + "/month-records");
             Assert.Equal("00042", (string)Result(answers[0])["batch_list"].Single()["personnel_number"]);
+            Assert.Equal("00044", (string)Result(answers[1])["batch_list"].Single()["personnel_number"]);
             Assert.Equal("[#2] Could not find object of type Employee with id 00099.", (string)answers[0]["messages"].Single()["description"]);
             var response = Result(answers[2]);
             Assert.Equal(1, (int)response["succeeded"].Single()["index"]);
@@ -328,13 +361,20 @@ namespace Lug.Tests
         [Fact]
         public void ANewEmployeeIsCreatedByTheBusinessAction()
         {
-            var answers = Connect(
+            var configDb = ConfigDb(true);
+            var answers = ConnectWith(
+                configDb,
                 "POST " + ClientV2 + "/new-employee {\"surname\":\"Neumann\",\"first_name\":\"Nora\",\"personnel_number\":\"00050\",\"first_accounting_month\":\"2024-08\",\"date_of_commencement_of_employment\":\"2024-08-01\"}",
                 "POST " + ClientV2 + "/new-employee {\"surname\":\"Zweit\",\"first_name\":\"Zora\",\"personnel_number\":\"00042\",\"first_accounting_month\":\"2024-08\",\"date_of_commencement_of_employment\":\"2024-08-01\"}",
                 Client + "/employees");
-            Assert.Equal("00050", (string)Result(answers[0])["id"]);
+            Assert.Equal(new[] { "00050", "Neumann" }, new[] { (string)Result(answers[0])["id"], (string)Result(answers[0])["surname"] });
             Assert.NotEqual("Processing", (string)answers[1]["state"]);
             Assert.Equal("Neumann", (string)Result(answers[2]).Single(e => (string)e["id"] == "00050")["surname"]);
+
+            // The engine keeps its first month as a month, and its object id in the client's range.
+            var nora = JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(configDb), "data", "LugEngine.json"))).SelectToken("$..Arbeitnehmer[?(@.Values.Mitarbeiternummer == '00050')]");
+            Assert.Equal("2024-08", (string)nora["Values"]["MA_Verarbeitungsstand.M_ErsterAbzurechnMonat"]);
+            Assert.Equal(12, (long)nora["Id"] / LugEngine.Database.ClientIdRange);
         }
 
         [Fact]

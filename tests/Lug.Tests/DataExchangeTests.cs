@@ -131,7 +131,7 @@ namespace Lug.Tests
             Assert.Equal(JTokenType.Null, Content(this.Write(e => { }), RequestResultCode.Successful).Type);
 
             var max = this.Employee("1");
-            Assert.Equal("Mustermann", max.Values["MA_Allgemeine_Daten.Name.Nachname"]);
+            Assert.Equal("Mustermann", max.Values["MA_Allgemeine_Daten.Name.Familienname"]);
             Assert.Equal("DE02370501980001802057", max.Values["MA_Allgemeine_Daten.Girokonto.IBAN"]);
             Assert.Equal("Controller", max.Values["MA_Beschaeftigung.Berufsbezeichnung"]);
             Assert.Equal("98765432109", max.Values["MA_Statistik.MA_Steuer.IdentifikationsNr"]);
@@ -140,6 +140,9 @@ namespace Lug.Tests
             var nina = this.Employee("4");
             Assert.Equal(NewGuid, nina.Values["MA_LOVIGuid"]);
             Assert.Equal("4711001", nina.Sets["Sofortmeldungen"].Single().Values["RZID"]);
+
+            // The new employee and its entries have object ids in the client's range.
+            Assert.All(nina.Sets.Values.SelectMany(s => s).Append(nina), r => Assert.Equal(12, r.Id / Database.ClientIdRange));
             var employees = Content(this.Read("client", "employee", "address"), RequestResultCode.Successful)["client"]["employees"];
             Assert.Equal(new[] { "Ringstr.", string.Empty, "Domplatz" }, employees.Select(e => (string)e["address"]["street"]));
         }
@@ -155,7 +158,7 @@ namespace Lug.Tests
             Assert.Equal("DX10002", (string)error["additional_messages"][0]["id"]);
             Assert.Equal("/client/employees/1/personnel_number", (string)error["additional_messages"][0]["affected_fields"][0]);
             Assert.Equal(before, File.ReadAllText(this.dataFile));
-            Assert.Equal("Muster", this.Employee("1").Values["MA_Allgemeine_Daten.Name.Nachname"]);
+            Assert.Equal("Muster", this.Employee("1").Values["MA_Allgemeine_Daten.Name.Familienname"]);
             Assert.Equal(RequestResultCode.Failed, this.Write(e => { }, "employee").StatusCode);
             Assert.Equal(before, File.ReadAllText(this.dataFile));
         }

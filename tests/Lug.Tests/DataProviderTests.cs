@@ -20,8 +20,8 @@ namespace Lug.Tests
               ""MDTVerarbeitungsstand.M_AktAbrDatum"": ""2024-05"", ""Bemerkung"": ""a\nb"", ""Ansprechpartner_Lohn.Anrede"": ""2"", ""Ansprechpartner_Lohn.Name"": ""Berta Lohn"" },
               ""Sets"": { ""Arbeitnehmer"": [
                 { ""Id"": 2, ""Class"": ""Mitarbeiter"", ""Values"": { ""Mitarbeiternummer"": ""1"", ""Betr_PersNr"": ""A-01"", ""MA_Allgemeine_Daten.Name.Vorname"": ""Erika"",
-                  ""MA_Allgemeine_Daten.Name.Nachname"": ""Muster"", ""Eintritt"": ""2020-04-01"", ""Abteilung"": ""Versand"", ""Entlohnungsform"": ""1"" } },
-                { ""Id"": 3, ""Class"": ""Mitarbeiter"", ""Values"": { ""Mitarbeiternummer"": ""2"", ""Eintritt"": ""2021-01-01"", ""Austritt"": ""2024-03-31"", ""Entlohnungsform"": ""0"" } } ] } },
+                  ""MA_Allgemeine_Daten.Name.Familienname"": ""Muster"", ""MA_Kal.MA_KalVw.MTB_Erst_Eintritt_Datum"": ""2020-04-01"", ""Abteilung"": ""Versand"", ""Entlohnungsform"": ""1"" } },
+                { ""Id"": 3, ""Class"": ""Mitarbeiter"", ""Values"": { ""Mitarbeiternummer"": ""2"", ""MA_Kal.MA_KalVw.MTB_Erst_Eintritt_Datum"": ""2021-01-01"", ""MA_Kal.MA_KalVw.MTB_Austritt_Datum"": ""2024-03-31"", ""Entlohnungsform"": ""0"" } } ] } },
             { ""Id"": 4, ""Class"": ""Mandant"", ""Values"": { ""Beraternr"": ""4711"", ""Mandant_ZMSD_Nr"": ""13"", ""Langzeitbenutzersperre"": ""1"" } },
             { ""Id"": 5, ""Class"": ""Mandant"", ""Values"": { ""Beraternr"": ""4711"", ""Mandant_ZMSD_Nr"": ""14"", ""Bemerkung"": ""fest"", ""Bemerkung_schreibgeschuetzt"": ""1"" } } ] } }";
 

@@ -69,7 +69,7 @@ namespace Lug.Tests
                     mitarbeiter.Attach(mandant.Arbeitnehmer);
                     Assert.True(((OMPersAgg)mitarbeiter).SelectNew());
                     mitarbeiter.Mitarbeiternummer.Assign(number);
-                    mitarbeiter.MA_Allgemeine_Daten.Name.Nachname.Assign("Muster" + number);
+                    mitarbeiter.MA_Allgemeine_Daten.Name.Familienname.Assign("Muster" + number);
                     mitarbeiter.MA_Allgemeine_Daten.Geburtstag.Assign(new DateTime(1980, 5, 17));
                     mitarbeiter.MA_Allgemeine_Daten.Adresse.MA_Strasse.Assign("Hauptstr.");
                     foreach (var (month, taxClass) in new[] { (1, (short)3), (7, (short)1) })
@@ -98,7 +98,7 @@ namespace Lug.Tests
             var mitarbeiter = Mitarbeiter.CreateInstance();
             mitarbeiter.Attach(mandant.Arbeitnehmer);
             Assert.Equal(TLRV.DB_EOK, mitarbeiter.SelectFilter(OMPersAgg.ObjectIdKey, "Mitarbeiternummer = \"2\"", EPosition.position_First, true));
-            Assert.Equal("Muster2", mitarbeiter.MA_Allgemeine_Daten.Name.Nachname.Value());
+            Assert.Equal("Muster2", mitarbeiter.MA_Allgemeine_Daten.Name.Familienname.Value());
             Assert.Equal(new DateTime(1980, 5, 17), mitarbeiter.MA_Allgemeine_Daten.Geburtstag.Value());
             Assert.Equal("Hauptstr.", mitarbeiter.MA_Allgemeine_Daten.Adresse.MA_Strasse.Value());
             var entry = Hist_StKl_KFB.CreateInstance();
@@ -133,7 +133,7 @@ namespace Lug.Tests
             Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.CreateNewPersAgg(550, null, client, "Arbeitnehmer", null, employee));
             Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.SelectNew(employee));
             Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.SetAttribute(employee, "Mitarbeiternummer", "3", null));
-            Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.SetAttribute(employee, "Nachname von Name von MA_Allgemeine_Daten", "Schmidt", null));
+            Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.SetAttribute(employee, "Familienname von Name von MA_Allgemeine_Daten", "Schmidt", null));
             Assert.Equal(CIELDefines.WRAP_CIEL_OK, ciel.SetAttribute(employee, "Geburtstag von MA_Allgemeine_Daten", "28.02.1990", null));
             var values = CIEL_AttributeInfoList.CreateInstance();
             values.AddTail(CDLCIEL_UpdateInfo.CreateInstance("St_Klasse", "4"));
@@ -155,7 +155,7 @@ namespace Lug.Tests
 
             var schema = StimMetaGroup.CreateAllStimMeta();
             var surname = schema.FindAttributeByFieldId(5738);
-            Assert.Equal("Nachname von Name von MA_Allgemeine_Daten", surname.Attriplex);
+            Assert.Equal("Familienname von Name von MA_Allgemeine_Daten", surname.Attriplex);
             Assert.Equal("Mitarbeiter", surname.AttriplexRoot);
             Assert.Equal((ushort)6011, surname.AttributeClassId);
             Assert.Equal(StimMetaAttribute.EAttributeType.eHist, schema.FindAttributeByFieldId(5998).GetOwnerAttribute().AttributeType);
@@ -194,7 +194,7 @@ namespace Lug.Tests
             var mitarbeiter = Mitarbeiter.CreateInstance();
             mitarbeiter.Attach(SelectClient().Arbeitnehmer);
             Assert.Equal(TLRV.DB_NOTFOUND, mitarbeiter.SelectFilter(OMPersAgg.ObjectIdKey, "Mitarbeiternummer = \"9\"", EPosition.position_First, true));
-            Assert.False(((OMDataType)mitarbeiter.MA_Allgemeine_Daten.Name.Nachname).IsDefined());
+            Assert.False(((OMDataType)mitarbeiter.MA_Allgemeine_Daten.Name.Familienname).IsDefined());
             Assert.Equal(TLRV.DB_EOK, mitarbeiter.SelectPosition(EPosition.Last, OMPersAgg.ObjectIdKey, false));
             Assert.Equal(TLRV.DB_EOF, mitarbeiter.SelectStep(EPosition.position_Next));
             Assert.Equal(TLRV.DB_EOK, mitarbeiter.SelectPosition(EPosition.Second, OMPersAgg.ObjectIdKey, false));

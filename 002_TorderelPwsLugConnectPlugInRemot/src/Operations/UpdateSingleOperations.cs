@@ -570,8 +570,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Operations
     /// VacationEntitlement.
     /// </summary>
     [CLSCompliant(false)]
-    [OperationContract(OperationMethod.Get, "hr", "v1", "clients/{client-id}/employees/{employee-id}/vacation-entitlement")]
-    [OperationContract(OperationMethod.Get, "hr", "v2", "clients/{client-id}/employees/{employee-id}/vacation-entitlement")]
+    [OperationContract(OperationMethod.Patch, "hr", "v1", "clients/{client-id}/employees/{employee-id}/vacation-entitlement")]
+    [OperationContract(OperationMethod.Patch, "hr", "v2", "clients/{client-id}/employees/{employee-id}/vacation-entitlement")]
     public sealed class UpdateSingleVacationOperation : SingleResourceOperation
     {
         public override bool ShouldWriteObjectOfExpectedTypeToResponse

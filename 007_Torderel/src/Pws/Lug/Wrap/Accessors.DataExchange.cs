@@ -179,7 +179,7 @@ namespace Torderel.Pws.Lug.Wrap
     public partial class PersonennameNativeBase
     {
         public DT.Nachnamen Familienname
-            { get { return Own<DT.Nachnamen>(Native<Aggregate>().Member("Nachname", TypeChain(typeof(DT.Nachnamen)))); } }
+            { get { return Own<DT.Nachnamen>(Native<Aggregate>().Member("Familienname", TypeChain(typeof(DT.Nachnamen)))); } }
         public DT.Akademischer_Grad Akademischer_Titel
             { get { return Own<DT.Akademischer_Grad>(Native<Aggregate>().Member("Akademischer_Titel", TypeChain(typeof(DT.Akademischer_Grad)))); } }
         public DT.Nachnamen Geburtsname

@@ -51,8 +51,6 @@ namespace Torderel.Pws.Lug.Wrap
 
     public partial class PersonennameNativeBase
     {
-        public DT.Nachnamen Nachname
-            { get { return Own<DT.Nachnamen>(Native<Aggregate>().Member("Nachname", TypeChain(typeof(DT.Nachnamen)))); } }
         public DT.Vornamen Vorname
             { get { return Own<DT.Vornamen>(Native<Aggregate>().Member("Vorname", TypeChain(typeof(DT.Vornamen)))); } }
     }
