@@ -4,8 +4,8 @@
  * - export: name, folder, description and password (twice) of the new shuttle file; the behaviour gives the
  *   title and the proposed values; the file is <folder>/<escaped name>.shf;
  * - import: the file (shuttle file or DMT job), the data path of the data category, the file's
- *   productivities that the behaviour's predicate lets through (checked), and the password of an encrypted
- *   file, which must open it;
+ *   productivities that the behaviour's predicate lets through (checked; a DMT job's with the client names its
+ *   analyzer found, as the module's client decoration), and the password of an encrypted file, which must open it;
  * - data path: the directories that the behaviour offers, for the productivities named by its client name
  *   provider; help raises HelpTopicRequested.
  * The default behaviours read the component's data category ("Database") from the config database.
@@ -343,6 +343,9 @@ namespace Torderel.Pws.Basis.Dbm
 
     internal class ImportDialog : IImportDialog
     {
+        /// <summary>The decoration that holds a productivity's client name for the backup module.</summary>
+        private const string ClientNameDecoration = "Torderel.Pws.LugW32.Dbm::META::CLIENT";
+
         private readonly ImportDialogCreationParameters parameters;
         private readonly WorkItem workItem;
 
@@ -444,7 +447,14 @@ namespace Torderel.Pws.Basis.Dbm
                 {
                     FilePath = path,
                     FileType = FileType.Asc,
-                    PwsPublicFileMetaData = new QueryFileMetaDataResult { Productivities = content.DmtProductivityContents.Select(c => c.Productivity).ToList() },
+                    PwsPublicFileMetaData = new QueryFileMetaDataResult
+                    {
+                        Productivities = content.DmtProductivityContents.Select(c =>
+                        {
+                            ProductivityDecorator.Decorate(c.Productivity, ClientNameDecoration, c.ClientName);
+                            return c.Productivity;
+                        }).ToList(),
+                    },
                 };
             }
 

@@ -3,13 +3,14 @@
  * plug-in's assemblies, builds its PlugIn through the work item (which injects the engine environment that
  * offers itself as a [Service]) and connects it once. A request is routed by the operations' [OperationContract]
  * routes; its path becomes the chain of resources ([RestResourceObject] segments, each with the id that follows
- * it and the one before as parent), a body is read into the last of them (its id from the path, else its own); of two
- * operations on one route, the one of the request's API version serves it. The operation, the request, its
- * parameter and the chain go into the request's repository; then the operation's steps run by their [WorkItem]
- * names: the host's own productivity step (the client GUID's data path, consultant and client number, from the
- * engine data of the config database's data paths), local steps, and remote steps through the crosscut service
- * of their key, until a step stops the request. The answer is the request's state, its process messages and, when
- * it was not stopped, the result of the operation's type, as JSON in the API's snake-case names.
+ * it and the one before as parent), a body is read into the last of them (its id from the path, else its own; the
+ * resource's fields it names are the ones to write); of two operations on one route, the one of the request's API
+ * version serves it. The operation, the request, its parameter and the chain go into the request's repository;
+ * then the operation's steps run by their [WorkItem] names: the host's own productivity step (the client GUID's
+ * data path, consultant and client number, from the engine data of the config database's data paths), local
+ * steps, and remote steps through the crosscut service of their key, until a step stops the request (a step that
+ * throws ends it erroneous). The answer is the request's state, its process messages and, when it was not
+ * stopped, the result of the operation's type, as JSON in the API's snake-case names.
  */
 using System;
 using System.Collections;
@@ -110,7 +111,15 @@ namespace LugW32
                     break;
                 }
 
-                RunStep(name, repository, request);
+                try
+                {
+                    RunStep(name, repository, request);
+                }
+                catch (Exception exception)
+                {
+                    // A step that throws ends its request, not the host.
+                    request.SetErroneous(exception.GetBaseException());
+                }
             }
 
             object result = null;
@@ -167,7 +176,8 @@ namespace LugW32
             {
                 foreach (var dataPath in dataPaths)
                 {
-                    foreach (var client in dataPath.Clients.Where(c => target.ClientGuid == Guid.Empty || string.Equals((string)c["Values"]?["ZMSD_Guid"], target.ClientGuid.ToString(), StringComparison.OrdinalIgnoreCase)))
+                    // A client without a central GUID has no productivity; the plug-in reports it when it reads it.
+                    foreach (var client in dataPath.Clients.Where(c => (string)c["Values"]?["ZMSD_Guid"] != null && (target.ClientGuid == Guid.Empty || string.Equals((string)c["Values"]["ZMSD_Guid"], target.ClientGuid.ToString(), StringComparison.OrdinalIgnoreCase))))
                     {
                         found.Add(new TargetProductivity(target.ProgramNumber)
                         {
@@ -197,7 +207,7 @@ namespace LugW32
                 {
                     var json = JObject.Parse(body);
                     resource = (ServiceBusObject)json.ToObject(type, JsonSerializer.Create(JsonSettings));
-                    parameter.PropertiesToWrite = new PropertiesToWrite(type.GetProperties().Where(p => json.Property(StringExtensions.ToSnakeCase(p.Name)) != null).Select(p => p.Name));
+                    parameter.PropertiesToWrite = new PropertiesToWrite(type.GetProperties().Where(p => p.DeclaringType == type && json.Property(StringExtensions.ToSnakeCase(p.Name)) != null).Select(p => p.Name));
                 }
                 else
                 {

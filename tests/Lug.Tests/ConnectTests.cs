@@ -175,6 +175,24 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void EveryRequestIsAnsweredAlsoForAClientWithoutGuidAndAStepThatFails()
+        {
+            // Client 13 has no central GUID: it is reported and left out. The update of an unknown GUID names a number, so its
+            // step finds no data path open and throws; the request ends erroneous and the host answers the next one.
+            var configDb = ConfigDb(true);
+            var data = Path.Combine(Path.GetDirectoryName(configDb), "data", "LugEngine.json");
+            var engine = JObject.Parse(File.ReadAllText(data));
+            ((JArray)engine["Records"]["Mandant"]).Add(JObject.Parse("{\"Id\":13000000000001,\"Class\":\"Mandant\",\"Values\":{\"Beraternr\":\"4711\",\"MDT_Nr\":\"13\",\"Interner_Name\":\"Ohne Guid KG\"}}"));
+            File.WriteAllText(data, engine.ToString());
+            var answers = ConnectWith(configDb, "hr/v1/clients", "PUT hr/v1/clients/00000000-0000-0000-0000-000000000001 {\"number\":12}", Client);
+            Assert.Equal("Muster GmbH", (string)Result(answers[0]).Single()["name"]);
+            Assert.Equal("LN22624", (string)answers[0]["messages"].Single()["id"]);
+            Assert.Equal("Erroneous", (string)answers[1]["state"]);
+            Assert.StartsWith("Active data path could not be retrieved", (string)answers[1]["error"]);
+            Assert.Equal(12, (int)Result(answers[2])["number"]);
+        }
+
+        [Fact]
         public void AClientWhoseApplicationIsNotAllowedIsRefused()
         {
             var answer = ConnectWith(ConfigDb(false), Client + "/employees").Single();
@@ -258,9 +276,15 @@ namespace Lug.Tests
         [Fact]
         public void AnUpdateWithoutAReferenceDateMustNameEveryField()
         {
-            var answers = Connect("PATCH " + Client + " {\"name\":\"Muster AG\"}", "PATCH " + Client + " {\"name\":\"Muster AG\",\"number\":12,\"consultant_number\":4711}", Client);
+            // The body's id is no field of the resource.
+            var answers = Connect(
+                "PATCH " + Client + " {\"name\":\"Muster AG\"}",
+                "PATCH " + Client + " {\"id\":\"6b1b6c1e-2f6a-4b8e-9d7a-0c1e2f3a4b5c\",\"name\":\"Muster AG\",\"number\":12}",
+                "PATCH " + Client + " {\"name\":\"Muster AG\",\"number\":12,\"consultant_number\":4711}",
+                Client);
             Assert.Equal("LN22618", (string)answers[0]["messages"].Single()["id"]);
-            Assert.Equal("Muster AG", (string)Result(answers[2])["name"]);
+            Assert.Equal("LN22618", (string)answers[1]["messages"].Single()["id"]);
+            Assert.Equal("Muster AG", (string)Result(answers[3])["name"]);
         }
 
         [Fact]

@@ -119,6 +119,19 @@ namespace Lug.Tests
 
         private static void Click(Control parent, string buttonName) => ((Button)parent.Controls.Find(buttonName, true).Single()).PerformClick();
 
+        /// <summary>Presses Enter on the control that has the focus, as the keyboard does.</summary>
+        private static void PressEnter(Form form)
+        {
+            Control focused = form;
+            while (focused is ContainerControl container && container.ActiveControl != null)
+            {
+                focused = container.ActiveControl;
+            }
+
+            var message = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            focused.PreProcessMessage(ref message);
+        }
+
         [Fact]
         public void ExportedFileIsAShuttleFileWithItsProductivitiesAndVersion()
         {
@@ -238,7 +251,7 @@ namespace Lug.Tests
                     form.Controls["txtPassword"].Text = form.Controls["txtPasswordRepeat"].Text = "abc";
                     Click(form, "btnOk");
                 }),
-                On(WithMessage, form => Click(form, "btnOk")),
+                On(WithMessage, PressEnter),
                 On(With("txtName"), form =>
                 {
                     repeated = form.Controls["txtDescription"].Text;
@@ -281,6 +294,24 @@ namespace Lug.Tests
             Assert.Equal("CSV", result.PackageContentType);
             Assert.Equal(new[] { "4711/1 Müller GmbH" }, Names(result.Productivities));
             Assert.Equal(PasswordContentType.DbmEncrypted, result.Password.ContentType);
+        }
+
+        [Fact]
+        public void ImportDialogNamesTheProductivitiesOfADmtJob()
+        {
+            var job = DmtJob();
+            ShowImportDialogResult result = null;
+
+            AsUser(
+                () => result = Facade.ShowImportDialog(new ShowImportDialogParameters { ProductivityType = ProductivityType.Client }),
+                On(With("txtFile"), form =>
+                {
+                    form.Controls["txtFile"].Text = job;
+                    Click(form, "btnOk");
+                }));
+
+            Assert.Equal("ASC", result.PackageContentType);
+            Assert.Equal(new[] { "4711/1 M1", "4711/2 M2" }, Names(result.Productivities));
         }
 
         [Fact]

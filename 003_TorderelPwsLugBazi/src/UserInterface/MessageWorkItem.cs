@@ -1,7 +1,8 @@
 /*
  * Shows one of the module's messages (by id, from the shell's message provider, with its title parameters)
- * in a dialog of its own: the text and a button for each answer the message offers. The result is the
- * answer whose button was pressed (None when the window was closed without one).
+ * in a dialog of its own: the text and a button for each answer the message offers (Enter presses OK, else Yes,
+ * as in a message box). The result is the answer whose button was pressed (None when the window was closed
+ * without one).
  */
 using System;
 using System.Drawing;
@@ -10,6 +11,7 @@ using Torderel.Framework.PresentationModel;
 using Torderel.Framework.PresentationModel.SmartParts;
 using Torderel.Framework.PresentationModel.Workspaces;
 using Torderel.Framework.ServiceModel;
+using Torderel.Framework.Windows.Forms;
 using Message = Torderel.Framework.PresentationModel.Message;
 
 namespace Torderel.Pws.Lug.Bazi.UserInterface
@@ -36,6 +38,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
     {
         private readonly Label text = new Label { Location = new Point(16, 16) };
         private readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 40, Padding = new Padding(8) };
+        private Button accept;
 
         public MessageView()
         {
@@ -51,15 +54,23 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
             {
                 if (model.Message.Definition.Buttons.HasFlag(answer))
                 {
-                    var button = new Button { Text = ButtonText(answer), Name = "btn" + answer };
+                    // As in a message box, the last button (OK, else Yes) is the accept button and comes first in the tab order.
+                    var button = new Button { Text = ButtonText(answer), Name = "btn" + answer, TabIndex = 3 - this.buttons.Controls.Count };
                     button.Click += (sender, e) => this.Answer(answer);
                     this.buttons.Controls.Add(button);
+                    this.accept = button;
                 }
             }
 
             this.text.Size = TextRenderer.MeasureText(this.text.Text, this.text.Font, new Size(480, 0), TextFormatFlags.WordBreak);
             this.Size = new Size(Math.Max(320, this.text.Width + 32), this.text.Height + 32 + this.buttons.Height);
             this.UpdateSmartPartInfo();
+        }
+
+        protected override void UpdateSmartPartInfo(WindowSmartPartInfo smartPartInfoForUpdate)
+        {
+            base.UpdateSmartPartInfo(smartPartInfoForUpdate);
+            smartPartInfoForUpdate.AcceptButton = this.accept;
         }
 
         private static string ButtonText(MessageBoxResult answer)
