@@ -119,7 +119,9 @@ namespace LugEngine
                     var entry = Schema.Current.Class(attribute.Type);
                     if (entry != null)
                     {
-                        this.AddAttributes(entry, string.Empty, meta);
+                        // The array may give an entry attribute a field id of its own (one entry class, two arrays).
+                        var entryAttributes = entry.Attributes.Select(e => attribute.Attributes.FirstOrDefault(o => o.Name == e.Name) ?? e).ToList();
+                        this.AddAttributes(new ClassDef { Name = entry.Name, Attributes = entryAttributes }, string.Empty, meta);
                     }
                 }
                 else if (attribute.Kind == "Reference")

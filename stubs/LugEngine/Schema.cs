@@ -186,7 +186,7 @@ namespace LugEngine
         /// <summary>A counter: a new record that has none gets the next number of its list when it is saved.</summary>
         public bool Counter { get; set; }
 
-        /// <summary>A reference's attributes of the referenced class that the metadata names, with their field ids.</summary>
+        /// <summary>A reference's attributes of the referenced class that the metadata names, with their field ids; a history array's entry attributes that take other field ids in it.</summary>
         public List<AttributeDef> Attributes { get; set; } = new List<AttributeDef>();
     }
 

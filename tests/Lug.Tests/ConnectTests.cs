@@ -227,6 +227,40 @@ namespace Lug.Tests
         private const string August = "?reference-date=2024-08-01";
 
         [Fact]
+        public void AnEmployeesTaxCardInsurancesAndVacationEntitlementAreRead()
+        {
+            var answers = Connect(
+                Employee + "/personal-data" + August,
+                Employee + "/taxation" + August,
+                Employee + "/social-insurance" + August,
+                Employee + "/private-insurance" + August,
+                ClientV2 + "/employees/00044/voluntary-insurance" + August,
+                Employee + "/vacation-entitlement" + August,
+                Employee + "/tax-card?reference-date=2024-07-01",
+                ClientV2 + "/employees/00042/tax-card" + August,
+                Client + "/employees/00099/tax-card" + August,
+                Employee + "/tax-card");
+            Assert.Equal("12170580M012", (string)Result(answers[0])["social_security_number"]);
+            Assert.Equal("12345678901", (string)Result(answers[1])["tax_identification_number"]);
+            Assert.Equal(1234567, (int)Result(answers[2])["company_number_of_health_insurer"]);
+            Assert.True((bool)Result(answers[3])["is_private_health_insured"]);
+            Assert.Equal(420.5, (double)Result(answers[3])["monthly_premium_for_private_health_insurance"]);
+            Assert.Equal("hoechstbeitrag_automatisch_berechnet", (string)Result(answers[4])["maximal_premium_for_voluntary_health_insurance"]);
+            Assert.Equal("manuell_mit_betragsangabe", (string)Result(answers[4])["maximal_premium_for_voluntary_nursing_insurance"]);
+            Assert.Equal(new[] { 30.0, 28.0, 2.0 }, new[] { "basic_vacation_entitlement", "current_year_vacation_entitlement", "remaining_days_of_vacation_previous_year" }.Select(f => (double)Result(answers[5])[f]));
+
+            // The tax class entry of 08/2024 follows the one of 01/2024; the denominations and allowances stay.
+            var july = Result(answers[6]);
+            Assert.Equal(new[] { 3.0, 1.0, 1200.0, 100.0 }, new[] { "tax_class", "child_tax_allowances", "annual_tax_allowance", "monthly_tax_allowance" }.Select(f => (double)july[f]));
+            Assert.Equal("rk_roemisch_katholische_kirchensteuer", (string)july["denomination"]);
+            Assert.Equal("ev_evangelische_kirchensteuer", (string)july["spouses_denomination"]);
+            var august = Result(answers[7]);
+            Assert.Equal(new[] { 4.0, 0.5, 0.9, 1200.0 }, new[] { "tax_class", "child_tax_allowances", "factor", "annual_tax_allowance" }.Select(f => (double)august[f]));
+            Assert.Equal("rk_roemisch_katholische_kirchensteuer", (string)august["denomination"]);
+            Assert.Equal(new[] { "LN22622", "LN22613" }, answers.Skip(8).Select(a => (string)a["messages"].Single()["id"]));
+        }
+
+        [Fact]
         public void TheClientAndAnEmployeesDataAreUpdated()
         {
             var answers = Connect(
