@@ -665,7 +665,7 @@ namespace LugEngine
             switch (probe.Kind)
             {
                 case ValueKind.String:
-                    return string.Compare(stored ?? string.Empty, parsed, StringComparison.OrdinalIgnoreCase);
+                    return string.Compare(probe.Parse(stored ?? string.Empty), parsed, StringComparison.OrdinalIgnoreCase);
                 case ValueKind.Char:
                     // A flag that is not set is blank.
                     return string.Compare((stored ?? string.Empty).Trim(), parsed.Trim(), StringComparison.OrdinalIgnoreCase);

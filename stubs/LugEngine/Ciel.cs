@@ -447,7 +447,8 @@ namespace LugEngine
                 return InvalidHandle;
             }
             var cursor = handle.Cursor;
-            if (cursor.Records?.Any(r => r.Values.TryGetValue("Mitarbeiternummer", out var n) && n == personnelNumber) == true)
+            var number = new Value(new[] { "Personalnummer" });
+            if (cursor.Records?.Any(r => r.Values.TryGetValue("Mitarbeiternummer", out var n) && number.Parse(n) == number.Parse(personnelNumber)) == true)
             {
                 MessageList.Error(NumberTakenMessage, string.Format(CultureInfo.InvariantCulture, "Die Personalnummer {0} ist bereits vergeben.", personnelNumber));
                 return NewEmployeeError;

@@ -116,6 +116,9 @@ namespace LugEngine
         /// <summary>The greatest length of a text, the number of digits of a number; 0 for no limit.</summary>
         public int Length { get; set; }
 
+        /// <summary>A text of digits is a number, stored with leading zeros to the length (a personnel number: 42 is 00042).</summary>
+        public bool LeadingZeros { get; set; }
+
         /// <summary>Decimal places of a decimal.</summary>
         public int Decimals { get; set; }
 

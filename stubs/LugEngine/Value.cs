@@ -2,8 +2,9 @@
  * Stand-in for the native payroll engine: a value of a data type (the engine's OMDataType and the DT classes).
  * A value either keeps its own text or stands for an attribute of an aggregate, whose record keeps the text. The
  * record stores each kind in one invariant form (dates yyyy-MM-dd, months yyyy-MM, decimals with a point,
- * enumerations by their code); the output format (OFL) is the natural German form (dd.MM.yyyy, MM.yyyy, decimal
- * comma, an enumeration's short text). A text that does not fit the data type is refused with a message.
+ * enumerations by their code, personnel numbers with leading zeros); the output format (OFL) is the natural German
+ * form (dd.MM.yyyy, MM.yyyy, decimal comma, an enumeration's short text). A text that does not fit the data type
+ * is refused with a message.
  */
 using System;
 using System.Globalization;
@@ -157,7 +158,7 @@ namespace LugEngine
 
         public void SetString(string value)
         {
-            this.Text = value;
+            this.Text = this.Kind == ValueKind.String ? this.Parse(value) : value;
         }
 
         public void SetNumber(long value)
@@ -287,7 +288,7 @@ namespace LugEngine
             switch (this.Kind)
             {
                 case ValueKind.String:
-                    return input;
+                    return this.DataType?.LeadingZeros == true && long.TryParse(trimmed, NumberStyles.None, CultureInfo.InvariantCulture, out var digits) ? digits.ToString(new string('0', this.DataType.Length), CultureInfo.InvariantCulture) : input;
                 case ValueKind.Char:
                     return trimmed.Length == 1 ? trimmed : null;
                 case ValueKind.Long:

@@ -129,7 +129,8 @@ namespace LugEngine
 
         private static Record Employee(Record client, string number)
         {
-            return client.Set("Arbeitnehmer").FirstOrDefault(e => Get(e, "Mitarbeiternummer") == number);
+            var probe = new Value(new[] { "Personalnummer" });
+            return client.Set("Arbeitnehmer").FirstOrDefault(e => probe.Parse(Get(e, "Mitarbeiternummer")) == probe.Parse(number));
         }
 
         /// <summary>The employee works in the client's business unit with the number from the month on.</summary>

@@ -137,7 +137,7 @@ namespace Lug.Tests
             Assert.Equal("98765432109", max.Values["MA_Statistik.MA_Steuer.IdentifikationsNr"]);
             Assert.Contains(max.Sets["MA_Statistik.MA_Festbezuege"], p => p.Values["Betragseingabe"] == "3800");
             Assert.Contains(max.Sets["MA_StdTagesFaktoren.Faktormenge"], f => f.Values.TryGetValue("Wert", out var wert) && wert == "23.5");
-            var nina = this.Employee("4");
+            var nina = this.Employee("00004");
             Assert.Equal(NewGuid, nina.Values["MA_LOVIGuid"]);
             Assert.Equal("4711001", nina.Sets["Sofortmeldungen"].Single().Values["RZID"]);
 
@@ -171,7 +171,24 @@ namespace Lug.Tests
 
             Assert.Equal("DX10005", (string)edited["additional_messages"][0]["id"]);
             Assert.Equal("DX10004", (string)taken["additional_messages"][0]["id"]);
-            Assert.Null(this.Employee("4"));
+            Assert.Null(this.Employee("00004"));
+        }
+
+        [Fact]
+        public void PersonnelNumbersWithLeadingZerosAreTheSameNumbers()
+        {
+            // The REST plug-in keeps five-digit numbers; 011 names them without the leading zeros.
+            File.WriteAllText(this.dataFile, File.ReadAllText(this.dataFile).Replace("\"Mitarbeiternummer\": \"1\"", "\"Mitarbeiternummer\": \"00101\"").Replace("\"Mitarbeiternummer\": \"2\"", "\"Mitarbeiternummer\": \"00104\""));
+            var employees = Content(this.Read("client", "employee", "address", "personal-data"), RequestResultCode.Successful)["client"]["employees"];
+            Assert.Equal(new[] { 101, 104 }, employees.Select(e => (int)e["personnel_number"]));
+            Assert.Equal("Hauptstr.", (string)employees[0]["address"]["street"]);
+            Assert.Equal("12170580M001", (string)employees[0]["personal_data"]["social_security_number"]);
+
+            Assert.Equal(RequestResultCode.Successful, this.Write(e => { e["personnel_number"] = 21; e.Parent[0]["personnel_number"] = 101; }).StatusCode);
+
+            Assert.Equal("Mustermann", this.Employee("00101").Values["MA_Allgemeine_Daten.Name.Familienname"]);
+            Assert.Equal(NewGuid, this.Employee("00021").Values["MA_LOVIGuid"]);
+            Assert.Equal(new[] { 101, 104, 21 }, Content(this.Read("client", "employee"), RequestResultCode.Successful)["client"]["employees"].Select(e => (int)e["personnel_number"]));
         }
 
         [Fact]

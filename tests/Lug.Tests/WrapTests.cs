@@ -119,7 +119,7 @@ namespace Lug.Tests
                 numbers += mitarbeiter.Mitarbeiternummer.Value();
             }
 
-            Assert.Equal("2", numbers);
+            Assert.Equal("00002", numbers);
         }
 
         [Fact]
@@ -199,7 +199,7 @@ namespace Lug.Tests
             Assert.Equal(TLRV.DB_EOF, mitarbeiter.SelectStep(EPosition.position_Next));
             Assert.Equal(TLRV.DB_EOK, mitarbeiter.SelectPosition(EPosition.Second, OMPersAgg.ObjectIdKey, false));
             Assert.Equal(TLRV.DB_EOK, mitarbeiter.SelectStep(EPosition.First));
-            Assert.Equal("2", mitarbeiter.Mitarbeiternummer.Value());
+            Assert.Equal("00002", mitarbeiter.Mitarbeiternummer.Value());
         }
 
         [Fact]
