@@ -447,8 +447,7 @@ namespace LugEngine
                 return InvalidHandle;
             }
             var cursor = handle.Cursor;
-            var number = new Value(new[] { "Personalnummer" });
-            if (cursor.Records?.Any(r => r.Values.TryGetValue("Mitarbeiternummer", out var n) && number.Parse(n) == number.Parse(personnelNumber)) == true)
+            if (cursor.Records?.Any(r => r.Values.TryGetValue("Mitarbeiternummer", out var n) && Value.Same("Personalnummer", n, personnelNumber)) == true)
             {
                 MessageList.Error(NumberTakenMessage, string.Format(CultureInfo.InvariantCulture, "Die Personalnummer {0} ist bereits vergeben.", personnelNumber));
                 return NewEmployeeError;

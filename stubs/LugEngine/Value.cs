@@ -310,6 +310,13 @@ namespace LugEngine
             }
         }
 
+        /// <summary>Whether two texts are one value of the data type (a personnel number with or without leading zeros).</summary>
+        public static bool Same(string dataType, string left, string right)
+        {
+            var probe = new Value(new[] { dataType });
+            return probe.Parse(left) == probe.Parse(right);
+        }
+
         /// <summary>Whether a stored text keeps the data type's length, range and enumeration values.</summary>
         public bool IsValid(string stored)
         {

@@ -129,8 +129,7 @@ namespace LugEngine
 
         private static Record Employee(Record client, string number)
         {
-            var probe = new Value(new[] { "Personalnummer" });
-            return client.Set("Arbeitnehmer").FirstOrDefault(e => probe.Parse(Get(e, "Mitarbeiternummer")) == probe.Parse(number));
+            return client.Set("Arbeitnehmer").FirstOrDefault(e => Value.Same("Personalnummer", Get(e, "Mitarbeiternummer"), number));
         }
 
         /// <summary>The employee works in the client's business unit with the number from the month on.</summary>
