@@ -178,7 +178,7 @@ namespace Lug.Tests
         public void PersonnelNumbersWithLeadingZerosAreTheSameNumbers()
         {
             // The REST plug-in keeps five-digit numbers; 011 names them without the leading zeros.
-            File.WriteAllText(this.dataFile, File.ReadAllText(this.dataFile).Replace("\"Mitarbeiternummer\": \"1\"", "\"Mitarbeiternummer\": \"00101\"").Replace("\"Mitarbeiternummer\": \"2\"", "\"Mitarbeiternummer\": \"00104\""));
+            File.WriteAllText(this.dataFile, File.ReadAllText(this.dataFile).Replace("\"Mitarbeiternummer\": \"1\"", "\"Mitarbeiternummer\": \"00101\"").Replace("\"Mitarbeiternummer\": \"2\"", "\"Mitarbeiternummer\": \"00104\"").Replace("\"Mitarbeiternummer\": \"3\"", "\"Mitarbeiternummer\": \"00001\""));
             var employees = Content(this.Read("client", "employee", "address", "personal-data"), RequestResultCode.Successful)["client"]["employees"];
             Assert.Equal(new[] { 101, 104 }, employees.Select(e => (int)e["personnel_number"]));
             Assert.Equal("Hauptstr.", (string)employees[0]["address"]["street"]);
@@ -189,6 +189,11 @@ namespace Lug.Tests
             Assert.Equal("Mustermann", this.Employee("00101").Values["MA_Allgemeine_Daten.Name.Familienname"]);
             Assert.Equal(NewGuid, this.Employee("00021").Values["MA_LOVIGuid"]);
             Assert.Equal(new[] { 101, 104, 21 }, Content(this.Read("client", "employee"), RequestResultCode.Successful)["client"]["employees"].Select(e => (int)e["personnel_number"]));
+
+            // 00001 (the employee who left) is taken, so an unbound GUID gets 2.
+            var resource = new RequestedResource { Name = "free_personnel_numbers" };
+            resource.AdditionalParameters.Add("1", "11111111-2222-4333-8444-555555555555");
+            Assert.Equal(2, (int)Content(this.service.Read(new ReadRequestParameter { ConsultantNumber = 4711, ClientNumber = 12, Resources = new[] { resource } }), RequestResultCode.Successful)["free_personnel_numbers"][0]["number"]);
         }
 
         [Fact]

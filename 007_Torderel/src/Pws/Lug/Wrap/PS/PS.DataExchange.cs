@@ -19,7 +19,7 @@ namespace Torderel.Pws.Lug.Wrap
         {
             HashSet<string> used = new HashSet<string>((Native<Aggregate>().Record?.Set("Arbeitnehmer") ?? new List<Record>())
                 .Select(r => r.Values.TryGetValue("Mitarbeiternummer", out string number) ? number : null));
-            return Enumerable.Range(1, 99999).Where(n => !used.Contains(n.ToString(CultureInfo.InvariantCulture))).Take(anzahl).ToList();
+            return Enumerable.Range(1, 99999).Where(n => !used.Any(u => Value.Same("Personalnummer", u, n.ToString(CultureInfo.InvariantCulture)))).Take(anzahl).ToList();
         }
 
         /// <summary>
