@@ -7,6 +7,7 @@
 using System.Linq;
 using Torderel.Pws.Lug.Wrap.CIEL;
 using Torderel.Pws.Lug.GenericDataExchange.Contracts;
+using Torderel.Pws.Lug.GenericDataExchange.Contracts.Exceptions;
 
 namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 {
@@ -99,6 +100,11 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
                 }
             }
             while (returncode == CIELDefines.WRAP_CIEL_OK);
+
+            if (returncode != CIELDefines.WRAP_CIEL_EOF)
+            {
+                throw new TechnicalException(GeneralConstants.Messages.CannotReadObject(rootElement.DataType.Name));
+            }
         }
     }
 }
