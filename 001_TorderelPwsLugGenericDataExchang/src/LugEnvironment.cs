@@ -370,8 +370,11 @@ namespace Torderel.Pws.Lug.GenericDataExchange
                     Tracer.Error("LugEnvironment", string.Format(CultureInfo.InvariantCulture, "LuG shutdown failed: {0}", shutdownResultMessage));
                 }
 
-                businessLogicExecutionMutex.Dispose();
-                businessLogicExecutionMutex = null;
+                lock (LockObject)
+                {
+                    businessLogicExecutionMutex?.Dispose();
+                    businessLogicExecutionMutex = null;
+                }
             }
         }
 
