@@ -151,7 +151,7 @@ namespace Torderel.Pws.Lug.Bazi.Config
 
             // When the export element itself is missing, the whole expression is null and both out
             // collections stay empty.
-            var selectorElements = exportConfigElement?.Element("selectors".ToXName()).Elements("selector".ToXName());
+            var selectorElements = exportConfigElement?.Element("selectors".ToXName())?.Elements("selector".ToXName());
             if (selectorElements == null)
             {
                 return;
