@@ -164,6 +164,11 @@ namespace Torderel.Pws.Lug.Bazi.Data
                     }
 
                     connection = this.Create(databaseFilePath);
+                    if (connection == null)
+                    {
+                        return false;
+                    }
+
                     if (connection.State != ConnectionState.Open)
                     {
                         connection.Open();
