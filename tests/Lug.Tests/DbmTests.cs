@@ -551,7 +551,7 @@ namespace Lug.Tests
             Assert.Equal(CompositePackageType.ChanceryData, Parse("k323__Kanzlei").PackageType);
             Assert.Equal(CompositePackageType.Unknown, Parse("k323").PackageType);
             Assert.Equal("k323__Mandant", new CompositePackage("k323", CompositePackageType.ClientData).CreateShuttleFilePackageName());
-            Assert.Throws<NotImplementedException>(() => Parse("k323__mandant"));
+            Assert.Null(Parse("k323__mandant"));
             Assert.Throws<ArgumentNullException>(() => Parse(null));
         }
 

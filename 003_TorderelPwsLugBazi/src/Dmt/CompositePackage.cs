@@ -6,7 +6,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using Torderel.Framework.Diagnostics;
 
 namespace Torderel.Pws.Lug.Bazi.Dmt
@@ -44,8 +43,8 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
         #endregion Construction
 
         /// <summary>
-        /// Parsing splits at the first occurrence, so a name that itself contains "__" is cut short
-        /// and the remainder is treated as the type label.
+        /// Parsing splits at the last occurrence, so a name that itself contains "__" keeps it and
+        /// only the final part is treated as the type label.
         /// </summary>
         private const string PackageNameAndTypeSeperator = @"__";
 
@@ -98,14 +97,14 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
         /// <summary>
         /// Parses the name of a package how it is represented within a .shf file.
         /// </summary>
-        /// <returns>Always <c>true</c>; an unknown package type display name throws.</returns>
+        /// <returns><c>true</c> on success; <c>false</c> for an unknown package type display name.</returns>
         public static bool TryParse(string shuttleFilePackageName, out CompositePackage compositePackage)
         {
             // Null or empty input throws here instead of returning false.
             Guard.ArgumentNotNullOrEmptyString(shuttleFilePackageName, nameof(shuttleFilePackageName));
             
             var packageNameSeperatorPosition =
-                shuttleFilePackageName.IndexOf(PackageNameAndTypeSeperator, StringComparison.OrdinalIgnoreCase);
+                shuttleFilePackageName.LastIndexOf(PackageNameAndTypeSeperator, StringComparison.OrdinalIgnoreCase);
 
             string packageName;
             // This stays Unknown when the input has no separator, which matches what
@@ -138,14 +137,9 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
                     }
 
                     // An unrecognised label, including an empty one from input that ends with
-                    // "__", is traced as critical and ends the parse with this exception.
-                    throw new NotImplementedException(
-                        string.Format(
-                            CultureInfo.InvariantCulture,
-                            @"PackageTypeDisplayName of ""{0}"" in in shuttle file package name ""{1}"" is not an actual {2} enumeration member.",
-                            packageTypeDisplayName,
-                            shuttleFilePackageName,
-                            nameof(CompositePackageType)));
+                    // "__", is traced as critical and ends the parse with a false result.
+                    compositePackage = null;
+                    return false;
                 }
             }
             else
