@@ -105,7 +105,7 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
             // Splits one productivity's slice over the logical packages and halves it for the
             // client and chancery stream of each. With a 0.25 slice and 5 packages, each stream
             // adds 0.25 / 5 / 2 = 0.025.
-            this.ProgressPerPackage = this.ProgressPerProductivity / Math.Max(1.0f, (float)this.BusinessProviderComponent?.Parameters?.Packages.Count) / 2; // there are two physical packages per logical one
+            this.ProgressPerPackage = this.ProgressPerProductivity / Math.Max(1.0f, (float)(this.BusinessProviderComponent?.Parameters?.Packages?.Count ?? 0)) / 2; // there are two physical packages per logical one
             this.CurrentProgress = 0;
         }
 
