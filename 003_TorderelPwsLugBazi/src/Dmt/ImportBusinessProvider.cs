@@ -5,7 +5,8 @@
  * split. They are then handed to a version-specific streaming routine over a SQL connection found
  * by database file name. Before a table is written, its contents are cleared at most once per
  * parameters object, and the cleared entities are tracked in a dictionary guarded by SyncRoot.
- * Every skipped or failed package is traced rather than thrown.
+ * Every skipped or failed package is traced rather than thrown, except a failed table clear,
+ * which is traced and rethrown.
  */
 using System;
 using System.Collections.Generic;
@@ -329,8 +330,8 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
 
 		/// <summary>
 		/// Clears one database entity at most once per parameters object. Any exception, from
-		/// command generation or execution, is traced and swallowed, so the import goes on with the
-		/// old rows in place.
+		/// command generation or execution, is traced and rethrown, so the import does not go on
+		/// with the old rows in place.
 		/// </summary>
 		private void DeleteDatabaseContent(ImportParameters importParameters, string logicalName, string databaseEntityName, SqlConnection sqlConnection)
 		{
@@ -383,6 +384,8 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
 						Tracer.Error(TraceCategories.Error, "Failed to delete table contents.");
 						Tracer.ErrorException(TraceCategories.Error, e);
 					}
+
+					throw;
 				}
 			}
 		}
