@@ -144,7 +144,7 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
                 {
                     foreach (ImportPackageConfiguration packageConfiguration in importConfiguration.Packages)
                     {
-                        if (packageConfiguration != null)
+                        if (packageConfiguration?.LogicalName != null)
                         {
                             result[CreateKeyForImportConfigurationLookup(packageConfiguration?.LogicalName)] = packageConfiguration;
                         }
