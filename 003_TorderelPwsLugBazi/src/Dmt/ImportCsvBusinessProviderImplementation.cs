@@ -42,54 +42,59 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
             DataStreamContent content)
         {
             Stream contentStream = content.CreateReadableStream();
-            using (DataReader2StreamBase dataReader = new DataReader2StreamBase())
+            try
             {
-                // Applies only when the logical name starts with "K1002" (compared upper-cased),
-                // DatabaseVersion parses as 882 or more, and the metadata is below 3.1. In that
-                // case column index 20 of every row is set to null after it is read. A non-numeric
-                // DatabaseVersion fails TryParse and leaves rows unchanged.
-                if (packageMetadata.PackageDescription.LogicalName.ToUpperInvariant().StartsWith("K1002") &&
-                    int.TryParse(packageMetadata.DatabaseVersion, out int databaseVersion) &&
-                    databaseVersion >= 882 &&
-                    packageMetadata.MetadataVersion.IsVersionGreaterThanOrEquals("3.1") == false)
+                using (DataReader2StreamBase dataReader = new DataReader2StreamBase())
                 {
-                    dataReader.PostReadRowHandler = (IDictionary<int, object> row) => row[20] = null;
-                }
-
-                // This is a trace entry only; reading is the same for versions below 2.0.
-                if (packageMetadata.MetadataVersion.IsVersionGreaterThanOrEquals("2.0") == false && Tracer.ShouldTrace(Level.Verbose, "Torderel.Pws.LugW32.Dbm"))
-                {
-                    Tracer.Verbose(
-                        "Torderel.Pws.LugW32.Dbm",
-                        "Using NO headline for import");
-                }
-
-                using (IDataReader ioDataReader = dataReader.ReadCsv(contentStream, connection, null, connection.Database, schema, tableName))
-                {
-                    // TableLock makes SqlBulkCopy take a bulk update lock on the destination table
-                    // for the duration of the copy.
-                    using (var sqlBulkCopy = DatabaseUtilities.CreateBulkCopy(runtimeConfiguration?.Bulk, connection, SqlBulkCopyOptions.TableLock, null))
+                    // Applies only when the logical name starts with "K1002" (compared upper-cased),
+                    // DatabaseVersion parses as 882 or more, and the metadata is below 3.1. In that
+                    // case column index 20 of every row is set to null after it is read. A non-numeric
+                    // DatabaseVersion fails TryParse and leaves rows unchanged.
+                    if (packageMetadata.PackageDescription.LogicalName.ToUpperInvariant().StartsWith("K1002") &&
+                        int.TryParse(packageMetadata.DatabaseVersion, out int databaseVersion) &&
+                        databaseVersion >= 882 &&
+                        packageMetadata.MetadataVersion.IsVersionGreaterThanOrEquals("3.1") == false)
                     {
-                        // RowsCopied is a running total, which the progress text shows directly.
-                        // SqlBulkCopy raises this event only when its NotifyAfter is above zero.
-                        sqlBulkCopy.SqlRowsCopied +=
-                            (sender, e) =>
-                            {
-                                onRowsStreamedCallback?.Invoke(e.RowsCopied);
-                            };
+                        dataReader.PostReadRowHandler = (IDictionary<int, object> row) => row[20] = null;
+                    }
 
-                        // The destination is the generated database entity name, not the raw
-                        // schema and table pair given to the reader.
-                        sqlBulkCopy.DestinationTableName = databaseEntityName;
-                        sqlBulkCopy.WriteToServer(ioDataReader);
-                        sqlBulkCopy.Close();
+                    // This is a trace entry only; reading is the same for versions below 2.0.
+                    if (packageMetadata.MetadataVersion.IsVersionGreaterThanOrEquals("2.0") == false && Tracer.ShouldTrace(Level.Verbose, "Torderel.Pws.LugW32.Dbm"))
+                    {
+                        Tracer.Verbose(
+                            "Torderel.Pws.LugW32.Dbm",
+                            "Using NO headline for import");
+                    }
+
+                    using (IDataReader ioDataReader = dataReader.ReadCsv(contentStream, connection, null, connection.Database, schema, tableName))
+                    {
+                        // TableLock makes SqlBulkCopy take a bulk update lock on the destination table
+                        // for the duration of the copy.
+                        using (var sqlBulkCopy = DatabaseUtilities.CreateBulkCopy(runtimeConfiguration?.Bulk, connection, SqlBulkCopyOptions.TableLock, null))
+                        {
+                            // RowsCopied is a running total, which the progress text shows directly.
+                            // SqlBulkCopy raises this event only when its NotifyAfter is above zero.
+                            sqlBulkCopy.SqlRowsCopied +=
+                                (sender, e) =>
+                                {
+                                    onRowsStreamedCallback?.Invoke(e.RowsCopied);
+                                };
+
+                            // The destination is the generated database entity name, not the raw
+                            // schema and table pair given to the reader.
+                            sqlBulkCopy.DestinationTableName = databaseEntityName;
+                            sqlBulkCopy.WriteToServer(ioDataReader);
+                            sqlBulkCopy.Close();
+                        }
                     }
                 }
             }
-
-            // The stream is released only after the reader and bulk copy that consume it have been
-            // disposed.
-            contentStream.SafeDispose();
+            finally
+            {
+                // The stream is released only after the reader and bulk copy that consume it have been
+                // disposed.
+                contentStream.SafeDispose();
+            }
         }
 
         /// <summary>
