@@ -212,14 +212,16 @@ namespace Lug.Tests
             Assert.Equal("MANDANT 1", File.ReadAllText(Path.Combine(content, "M1.asc")));
         }
 
-        /// <summary>A DMT job of LuG: the data directory's file, the chancery with its file and two clients (the second with the dummy file).</summary>
-        private static string DmtJob()
+        /// <summary>A DMT job of LuG: the data directory's file, the chancery with its file and two clients (the second with the dummy file);
+        /// a second data directory, without a file of its own, holds client 3.</summary>
+        private static string DmtJob(bool secondDataDirectory = false)
         {
             var folder = Programs.NewFolder();
             File.WriteAllText(Path.Combine(folder, "LUGDIR.asc"), "DATENPFAD");
             File.WriteAllText(Path.Combine(folder, "KANZLEI.asc"), "KANZLEI");
             File.WriteAllText(Path.Combine(folder, "M1.asc"), "MANDANT 1");
             File.WriteAllText(Path.Combine(folder, "dmdummy.asc"), "-");
+            File.WriteAllText(Path.Combine(folder, "M3.asc"), "MANDANT 3");
             string Category(string name, string internalName, string freeText, string file, params string[] children) =>
                 "<Kategorie name=\"" + name + "\" internalName=\"" + internalName + "\" info=\"" + internalName + "\"><FreeText>" + freeText + "</FreeText>"
                 + (file == null ? string.Empty : "<Datei name=\"" + file + "\" path=\"" + file + "\" />") + string.Concat(children) + "</Kategorie>";
@@ -230,8 +232,22 @@ namespace Lug.Tests
             File.WriteAllText(job, "<DmtAuftrag>" + Category("KaLo", "KALO", "katart=APP", null,
                 Category("LuG", "LUG", Version, null,
                     Category("Daten", "DIR", Version + "servertyp=MSSQL\nservername=X\nmssql-server version=11", "LUGDIR.asc",
-                        Category("Kanzlei", "Kanzlei", "katart=DAT", "KANZLEI.asc", Client(1, "M1.asc"), Client(2, "dmdummy.asc"))))) + "</DmtAuftrag>");
+                        Category("Kanzlei", "Kanzlei", "katart=DAT", "KANZLEI.asc", Client(1, "M1.asc"), Client(2, "dmdummy.asc"))),
+                    secondDataDirectory ? Category("Daten", "DIR", Version + "servertyp=MSSQL\nservername=Y\nmssql-server version=11", null,
+                        Category("Daten", "DAT", "katart=DAT", null, Client(3, "M3.asc"))) : string.Empty)) + "</DmtAuftrag>");
             return job;
+        }
+
+        [Fact]
+        public void ClientsOfASecondDataDirectoryGetNoFileOfTheFirst()
+        {
+            var content = Path.Combine(Programs.NewFolder(), "content");
+            var parameters = new ImportParameters { Source = DmtJob(true), DatabaseFileName = "LUG.mdf", EntityTypeToImport = "Productive", ContentDirectory = content };
+            parameters.Productivities.Add(4711, 3, string.Empty);
+
+            Facade.Import(parameters);
+
+            Assert.Equal(new[] { "M3.asc" }, Directory.GetFiles(content).Select(Path.GetFileName));
         }
 
         [Fact]

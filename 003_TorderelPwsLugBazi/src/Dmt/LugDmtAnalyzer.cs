@@ -116,47 +116,49 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
 
             dmtAppAuftrag.ReadFromFile(3);
             dmtAppAuftrag.LockFile();
-
-            DmtAPP.DMTAPPKategorie categoryApp = dmtAppAuftrag.GetRootKategorie();
-
-            // Starts at depth 0 with the root category. The whole walk fills
-            // tableOfContent.DmtProductivityContents through the context.
-            this.AnalyzeCategory(context, categoryApp, 0); // recursion
-
-            tableOfContent.ComponentId = Facade.GetComponentId();
-            tableOfContent.ProgramNr = Facade.GetProgramNumber();
-            tableOfContent.MainTopic = DbmConstants.DbmTopic;
-
-            // Every non-null entry receives the same metadata, built from the database version the
-            // context holds once the walk ends. With two data directories, all entries get the
-            // second directory's version; with none matching, the version passed is null.
-            if (tableOfContent.DmtProductivityContents != null)
+            try
             {
-                foreach (var content in tableOfContent.DmtProductivityContents)
+                DmtAPP.DMTAPPKategorie categoryApp = dmtAppAuftrag.GetRootKategorie();
+
+                // Starts at depth 0 with the root category. The whole walk fills
+                // tableOfContent.DmtProductivityContents through the context.
+                this.AnalyzeCategory(context, categoryApp, 0); // recursion
+
+                tableOfContent.ComponentId = Facade.GetComponentId();
+                tableOfContent.ProgramNr = Facade.GetProgramNumber();
+                tableOfContent.MainTopic = DbmConstants.DbmTopic;
+
+                // Every non-null entry receives metadata built from its own database version.
+                if (tableOfContent.DmtProductivityContents != null)
                 {
-                    if (content != null)
+                    foreach (var content in tableOfContent.DmtProductivityContents)
                     {
-                        // Entries that arrive without a Productivity get a placeholder with
-                        // UnknownConsultantNumber, so the decorator below always has a target.
-                        if (content.Productivity == null)
+                        if (content != null)
                         {
-                            var productivity = new Productivity
+                            // Entries that arrive without a Productivity get a placeholder with
+                            // UnknownConsultantNumber, so the decorator below always has a target.
+                            if (content.Productivity == null)
                             {
-                                ConsultantNumber = Constants.UnknownConsultantNumber,
-                                ProgramNumber = Facade.GetProgramNumber(),
-                                CompId = Facade.GetComponentId()
-                            };
+                                var productivity = new Productivity
+                                {
+                                    ConsultantNumber = Constants.UnknownConsultantNumber,
+                                    ProgramNumber = Facade.GetProgramNumber(),
+                                    CompId = Facade.GetComponentId()
+                                };
 
-                            content.Productivity = productivity;
+                                content.Productivity = productivity;
+                            }
+
+                            var metadataAsRaw = MetadataFactory.CreateMetadataForDmtFile(content.Version);
+                            ProductivityDecorator.Decorate(content.Productivity, "Torderel.Pws.Lug.Bazi::META", metadataAsRaw);
                         }
-
-                        var metadataAsRaw = MetadataFactory.CreateMetadataForDmtFile(context.DatabaseVersion);
-                        ProductivityDecorator.Decorate(content.Productivity, "Torderel.Pws.Lug.Bazi::META", metadataAsRaw);
                     }
                 }
             }
-
-            dmtAppAuftrag.UnlockFile();
+            finally
+            {
+                dmtAppAuftrag.UnlockFile();
+            }
 
             return tableOfContent;
         }
@@ -228,8 +230,8 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
                 context.DatabaseVersion = databaseVersion;
 
                 // The file is stored only when the directory holds exactly one. With none or
-                // several, the previous value (null at the start) stays and is paired with the
-                // clients below.
+                // several, the value is cleared to null and paired with the clients below.
+                context.DmtAppDatei = null;
                 if (fileCount == 1)
                 {
                     DmtAPP.DMTAPPDatei file = category.GetSubDatei(0);
