@@ -68,7 +68,7 @@ SELECT cast(right(cast(k415.objectId as varchar(max)), @multiplierLen) as bigint
               ,ZIADR.Ort -- Ort
               ,ZIADR.PLZInl -- PLZ
               ,null -- Postfach
-              ,SUBSTRING((CASE WHEN (ZIADR.Adrart <> 1) THEN -- wenn Adressart = Postfachadresse
+              ,SUBSTRING((CASE WHEN (ISNULL(ZIADR.Adrart, 0) <> 1) THEN -- wenn Adressart = Postfachadresse
                      ZIADR.StrHnr 
               ELSE
                      'Postfach ' + ISNULL(ZIADR.Postfach, '')
