@@ -1090,7 +1090,7 @@ namespace Torderel.Pws.Lug.Bazi
                                 .Where(p => string.CompareOrdinal(p.EntityType, packageToExportEntity.EntityType) == 0).ToList();
 
                             var entityTypeResult = entityTypeResults.FirstOrDefault();
-                            if (entityTypeResults.Count > 1 && hasManyPackagesResults)
+                            if (entityTypeResults.Count > 1)
                             {
                                 errors.Add(new CriticalQueryMismatchException(
                                     FormattableString.Invariant($"Found more than one eligible package entity for a single entity type. Search package/entity was \"{packageToExport.LogicalName}\"/\"{packageToExportEntity.EntityType}\". Found {entityTypeResults.Count} occurrences.")));
