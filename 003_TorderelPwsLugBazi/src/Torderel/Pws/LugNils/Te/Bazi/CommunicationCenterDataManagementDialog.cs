@@ -607,7 +607,7 @@ namespace Torderel.Pws.LugNils.Te.Bazi
                             ? Resources.NoAvailableDataReportedByCc
                             : Resources.NoBackupEntryDataLoaded;
 
-                        this.backupEntryGrid.ShowPrompt(PromptTypes.NoData, Resources.NoBackupEntryDataLoaded);
+                        this.backupEntryGrid.ShowPrompt(PromptTypes.NoData, this.backupEntryGrid.NoDataPrompt);
                         this.backupEntryGrid.RefreshNoDataPrompt();
                     }
                 });
