@@ -234,7 +234,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
 						var newValue = o;
 						this.noAvailableDataReportedByCc = newValue;
 					},
-					() => this.noAvailableDataReportedByCc,
+					() => this.NoAvailableDataReportedByCc,
 
 					value);
 			}
