@@ -342,11 +342,13 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
 
         private void OnProductivityInfoRequestCompleted(object sender, UnhandledExceptionEventArgs e)
         {
-            if ((e != null) && (e.ExceptionObject != null))
+            var exception = (e != null) ? e.ExceptionObject as Exception : null;
+
+            if (exception != null)
             {
-                // Rethrows the reported exception to the code that raised Completed, rather than
-                // passing it to the view as the other requests do.
-                throw e.ExceptionObject as Exception;
+                // Traces the reported exception, rather than passing it to the view as the other
+                // requests do.
+                Tracer.WarningException(TraceCategory, exception);
             }
         }
         #endregion
@@ -474,7 +476,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
                     // A null result falls back to fresh settings, so the current flag is still
                     // written when nothing was read.
                     var settings = settingsManager.ReadSettings<DbmSettings>(SettingsContext, settingsfilename,
-                                                                              false, NotPresentBehavior.Error)
+                                                                              false, default(NotPresentBehavior))
                                    ?? new DbmSettings();
 
                     if (settings != null)
@@ -538,8 +540,16 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
                                                                          currentCancellationToken.Token,
                                                                          () =>
                                                                          {
-                                                                            currentCancellationToken.SafeDispose();
-                                                                            currentCancellationToken = null;
+                                                                            lock (syncRoot)
+                                                                            {
+                                                                                var restart = !currentCancellationToken.IsCancellationRequested && !queuedActions.IsEmpty;
+                                                                                currentCancellationToken.SafeDispose();
+                                                                                currentCancellationToken = null;
+                                                                                if (restart)
+                                                                                {
+                                                                                    StartOrEnqueue(null);
+                                                                                }
+                                                                            }
                                                                          }));
                     // The apartment state can only be set before Start; the worker runs as STA.
                     processingThread.SetApartmentState(ApartmentState.STA);
@@ -579,7 +589,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
 
         /// <summary>
         /// The base is disposed first. Load is then detached in case it never fired, and the token
-        /// source of a worker still draining the queue is disposed.
+        /// source of a worker still draining the queue is cancelled and disposed.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -589,11 +599,15 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
             {
                 View.Load -= OnView_Load;
 
-                var token = currentCancellationToken;
-
-                if (token != null)
+                lock (syncRoot)
                 {
-                    token.Dispose();
+                    var token = currentCancellationToken;
+
+                    if (token != null)
+                    {
+                        token.Cancel();
+                        token.Dispose();
+                    }
                 }
             }
         }
