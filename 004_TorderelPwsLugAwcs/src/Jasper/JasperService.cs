@@ -319,7 +319,15 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
                     // Saving or opening happens before the context is disposed;
                     // StartOutputModeHandling rewinds the stream so the caller receives it from
                     // the start.
-                    StartOutputModeHandling(resultPDF, jasperMetaInfo);
+                    try
+                    {
+                        StartOutputModeHandling(resultPDF, jasperMetaInfo);
+                    }
+                    catch
+                    {
+                        resultPDF.Dispose();
+                        throw;
+                    }
                 }
             }
 
