@@ -2589,19 +2589,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs the same field sequence as CopyAssign, using assignCString for the strings rather than
-    /// constructCString.
+    /// Runs the same field sequence as CopyAssign, using constructCString for the strings rather
+    /// than assignCString.
     /// </summary>
     internal static unsafe BAMI.CCBackupEntry* CopyConstruct(BAMI.CCBackupEntry* t, BAMI.CCBackupEntry* source)
     {
         *(int*)t = *(int*)source;
-        assignCString((ATL.gy*)((byte*)t + 4), (ATL.gy*)((byte*)source + 4));
+        constructCString((ATL.gy*)((byte*)t + 4), (ATL.gy*)((byte*)source + 4));
         *(int*)((byte*)t + 8) = *(int*)((byte*)source + 8);
         *(int*)((byte*)t + 12) = *(int*)((byte*)source + 12);
-        assignCString((ATL.gy*)((byte*)t + 16), (ATL.gy*)((byte*)source + 16));
+        constructCString((ATL.gy*)((byte*)t + 16), (ATL.gy*)((byte*)source + 16));
         *(int*)((byte*)t + 20) = *(int*)((byte*)source + 20);
-        assignCString((ATL.gy*)((byte*)t + 24), (ATL.gy*)((byte*)source + 24));
-        assignCString((ATL.gy*)((byte*)t + 28), (ATL.gy*)((byte*)source + 28));
+        constructCString((ATL.gy*)((byte*)t + 24), (ATL.gy*)((byte*)source + 24));
+        constructCString((ATL.gy*)((byte*)t + 28), (ATL.gy*)((byte*)source + 28));
         *(int*)((byte*)t + 32) = *(int*)((byte*)source + 32);
         *(int*)((byte*)t + 36) = *(int*)((byte*)source + 36);
         *(int*)((byte*)t + 40) = *(int*)((byte*)source + 40);
@@ -3520,7 +3520,7 @@ internal partial class Module1
                             // tried and the recorded size grows by 4. A second
                             // OutOfMemoryException reaches the outer catch, which leaves the
                             // stored bounds unchanged and leads to a result of -1.
-                            IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4u + 8u)));
+                            IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4u + 16u)));
                             end = (delegate*<void>*)((byte*)grown.ToPointer() + usedBytes);
                             begin = (delegate*<void>*)grown.ToPointer();
                             *__pexit_list_size = *__pexit_list_size + 4u;
