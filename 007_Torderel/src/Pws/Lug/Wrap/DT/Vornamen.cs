@@ -121,8 +121,8 @@ namespace Torderel.Pws.Lug.Wrap.DT
         /// <summary>const string&amp; DT::Vornamen::Value()</summary>
         public static implicit operator string( Vornamen inst )
         {
-            // Same result as Value(). No null check is made on inst.
-            return inst.@base.Value();
+            // Same result as Value(). A null inst gives null.
+            return ( (null==inst) ? null : inst.@base.Value() );
         }
            
            
