@@ -588,7 +588,7 @@ namespace Torderel.Pws.Lug.Wrap.SADT {
         protected override unsafe void OnWrapperCreated() {
             NativeSerializeableVector* nativeType = this.GetTypedWrappedNativeInstance();
             byte* flagAddress = (nativeType != null) ? ((byte*)nativeType + 20) : null;
-            this.elementsDeletedByVector = (0 != *flagAddress);
+            this.elementsDeletedByVector = (flagAddress != null) && (0 != *flagAddress);
         }
     }
 }
