@@ -107,7 +107,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
                 // Prozessstart.
                 try
                 {
-                    var procLug = new Process();
+                    using (var procLug = new Process())
                     {
                         var startInfo = new ProcessStartInfo
                         {
@@ -120,13 +120,13 @@ namespace Torderel.Pws.Lug.DataProviderEo
                             WorkingDirectory = programmPath
                         };
                         procLug.StartInfo = startInfo;
-                    }
-                    // Exceptions from Start, such as a missing executable, are caught below, and
-                    // their message replaces the error text.
-                    if (!procLug.Start())
-                    {
-                        errorText = string.Format("Der Prozess \"{0} {1}\" konnte nicht gestartet werden.", file, commandline);
-                        bRet = false;
+                        // Exceptions from Start, such as a missing executable, are caught below, and
+                        // their message replaces the error text.
+                        if (!procLug.Start())
+                        {
+                            errorText = string.Format("Der Prozess \"{0} {1}\" konnte nicht gestartet werden.", file, commandline);
+                            bRet = false;
+                        }
                     }
                 }
                 catch (Exception ex)
