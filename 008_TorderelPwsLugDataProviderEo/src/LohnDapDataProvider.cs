@@ -167,9 +167,9 @@ namespace Torderel.Pws.Lug.DataProviderEo
 
         /// <summary>
         /// Resolves the data path first and only then waits for the environment. A failed path
-        /// conversion therefore returns without waiting for the thread. It needs
-        /// threadParams_EnvironmentOpen to be set, which holds only while OpenEnvironmentInThread
-        /// has run since the last CloseEnvironment.
+        /// conversion therefore returns without waiting for the thread. When CloseEnvironment has
+        /// cleared threadParams_EnvironmentOpen, it starts a new open through
+        /// OpenEnvironmentInThread first.
         /// </summary>
         private bool InitRequirements(Productivity productivity, out string strDataPath, out string strErrorText)
         {
@@ -187,6 +187,11 @@ namespace Torderel.Pws.Lug.DataProviderEo
             // 2) Environment erstellen.
             if (bRet)
             {
+                if (threadParams_EnvironmentOpen == null)
+                {
+                    OpenEnvironmentInThread();
+                    bMethodCloseEnvironmentCalled = false;
+                }
                 // The first call blocks until the open has finished. Later calls find the thread
                 // finished and reuse the same stored result.
                 if ((threadEnvironmentOpen != null) && (threadEnvironmentOpen.IsAlive))
@@ -688,7 +693,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
         /// <summary>
         /// Runs work order 115 and copies its nested summary into host types. It returns null when
         /// the client is locked or missing, and null with a message object when setup or the order
-        /// fails. Unlike the other methods, it has no null check for productivity before
+        /// fails. Like the other methods, it checks productivity for null before
         /// InitRequirements.
         /// </summary>
         public SchnellInfo GetSchnellInfoLohn(Productivity productivity, out IMessageObject messageObject)
@@ -700,8 +705,17 @@ namespace Torderel.Pws.Lug.DataProviderEo
                 string strDataPath = string.Empty;
                 messageObject = null;
 
+                if (productivity == null)
+                {
+                    bRet = false;
+                    errorText = "GetSchnellInfoLohn(): es wurde keine Productivity übergeben.";
+                }
+
                 // 1) + 2) Requirements holen.
-                bRet = InitRequirements(productivity, out strDataPath, out errorText);
+                if (bRet)
+                {
+                    bRet = InitRequirements(productivity, out strDataPath, out errorText);
+                }
 
                 // 5) WorkOrder ausführen.
                 GetSchnellInfoLohnParamOut paramOut = new GetSchnellInfoLohnParamOut();
@@ -805,6 +819,12 @@ namespace Torderel.Pws.Lug.DataProviderEo
                 {
                     bRet = false;
                     errorText = "SaveBemerkung(): es wurde keine Productivity übergeben.";
+                }
+
+                if (bRet && bemerkung == null)
+                {
+                    bRet = false;
+                    errorText = "SaveBemerkung(): es wurde keine Bemerkung übergeben.";
                 }
 
                 // 1) + 2) Requirements holen.

@@ -163,6 +163,17 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void PayrollProgramOpensTheEnvironmentAgainAfterTheEmployeeList()
+        {
+            // In the payroll program's own process the employee list closes the environment at its end.
+            this.provider.Dispose();
+            var (exitCode, output) = Programs.Run("WLRC.EXE", string.Empty, "dap-exists " + this.dataPathGuid + " 4711 12\ndap-employees\ndap-month\n", this.configDb);
+
+            Assert.True(exitCode == 0, output);
+            Assert.Contains("processing month: 01.05.2024", output);
+        }
+
+        [Fact]
         public void UnknownDataPathGuidGivesTheCodesMessage()
         {
             var unknown = Guid.NewGuid();
