@@ -209,7 +209,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
             {
                 return;
             }
-            foreach (var serviceBusObj in serviceBusObjects)
+            foreach (var serviceBusObj in serviceBusObjects.ToList())
             {
                 repository.Remove(serviceBusObj);
             }
