@@ -64,7 +64,10 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
             }
             // The closure sets LugEnvironment and calls Connect again, which now takes the full
             // initialization path.
-            connectorWithLugEnvironment(lugEnvironment);
+            if (connectorWithLugEnvironment != null)
+            {
+                connectorWithLugEnvironment(lugEnvironment);
+            }
         }
 
         /// <summary>
