@@ -48,9 +48,11 @@ namespace Torderel.Pws.LugNils.TE.MAUF
           lOutput.m_sGeburtsnameAsUnicode = lFrm.EmployeeBirthName.Equals( lFrm.EmployeeAnsiBirthName ) ? "" : TorderelSetEncoder.UniCodeToUtf16Base64( lFrm.EmployeeBirthName );
         }
       }
+      lFrm.Dispose();
       return lOutput;
     }
 
+    [StructLayout( LayoutKind.Sequential, CharSet = CharSet.Ansi )]
     public class Base
     {
       public string m_sVorname; //Vornamen in ANSI
