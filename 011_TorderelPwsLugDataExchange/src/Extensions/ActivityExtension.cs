@@ -251,7 +251,6 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 			activity.AllocationOfWorkingHoursFriday = ((OM.DTDecimal) histRegelmArbZeit.FRA_Std_regelm_FR).GetIfDefined();
 			activity.AllocationOfWorkingHoursSaturday = ((OM.DTDecimal) histRegelmArbZeit.FRA_Std_regelm_SA).GetIfDefined();
 			activity.AllocationOfWorkingHoursSunday = ((OM.DTDecimal) histRegelmArbZeit.FRA_Std_regelm_SO).GetIfDefined();
-			activity.WeeklyWorkingHours = ((OM.DTDecimal) histRegelmArbZeit.FRA_Std_regelm_wtl).GetIfDefined();
 			var weeklyWorkingHours = ((OM.DTDecimal) histRegelmArbZeit.FRA_Std_regelm_wtl).GetIfDefined();
 			if (!weeklyWorkingHours.IsValid("^\\d\\d?([.|,]\\d\\d?)?$"))
 			{
