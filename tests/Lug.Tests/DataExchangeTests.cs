@@ -123,6 +123,11 @@ namespace Lug.Tests
 
             Assert.Equal(new[] { 1, 4 }, numbers["free_personnel_numbers"].Select(n => (int)n["number"]));
             Assert.Equal(NewGuid, (string)numbers["free_personnel_numbers"][1]["guid"]);
+
+            // A GUID in braces is looked up as well.
+            resource.AdditionalParameters.Add("3", "{11111111-2222-4333-8444-555555555555}");
+            numbers = Content(this.service.Read(new ReadRequestParameter { ConsultantNumber = 4711, ClientNumber = 12, Resources = new[] { resource } }), RequestResultCode.Successful);
+            Assert.Equal(new[] { 1, 4, 5 }, numbers["free_personnel_numbers"].Select(n => (int)n["number"]));
         }
 
         [Fact]

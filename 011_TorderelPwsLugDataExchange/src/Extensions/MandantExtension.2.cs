@@ -107,7 +107,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
                 return false;
             }
 
-            var result = mitarbeiter.SelectFilter(OMPersAgg.ObjectIdKey, string.Format(CultureInfo.InvariantCulture, filterString), EPosition.position_First, true);
+            var result = mitarbeiter.SelectFilter(OMPersAgg.ObjectIdKey, filterString, EPosition.position_First, true);
 
             return result == TLRV.DB_EOK;
         }
@@ -521,7 +521,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
                 // Get HQ and use it for the imported employee!
                 var betriebsstaette = Betriebsstaette.CreateInstance();
                 mandant.liefere_Hauptsitz(betriebsstaette);
-                importSoz.m_Betriebsnummer.Assign(betriebsstaette.Betriebsstaettennummer);
+                importSoz.m_Betriebsstaettennr.Assign(betriebsstaette.Betriebsstaettennummer);
             }
 
             // Nationality is set here, and the remaining personal fields are set after the
