@@ -93,11 +93,11 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
                 return false;
             }
 
-            // &= does not short-circuit, so Save below still runs when a section failed, and the
-            // update then returns false.
+            // Save below runs only when every section succeeded; otherwise the update returns
+            // false without saving.
             result &= UpdateAdditionalFields(aktAbrDatum, mitarbeiter, employee, mandant, messages);
 
-            result &= mitarbeiter.Save() == 0;
+            result = result && mitarbeiter.Save() == 0;
 
             MessageHelper.ExtractMessagesFromMessageList(messages);
 
