@@ -26,8 +26,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 		/// while the class initializes, which would break every use of the class. Some entries
 		/// differ from identity: spaces are removed ("V. DER" becomes "V.DER", "DE L '" becomes "DE
 		/// L'"), some lower-case keys gain a capital ("mac" becomes "Mac", "von mast" becomes "von
-		/// Mast"), "THOR" becomes "thor", and "in de" becomes "in der". "IN DE" maps to null, so it
-		/// is found but yields null.
+		/// Mast"), "THOR" becomes "thor", "in de" becomes "in der", and "IN DE" becomes "IN DER".
 		/// </summary>
 		private static readonly Dictionary<string, string> NamePrefixByDeValue = new Dictionary<string, string>()
 		{
@@ -112,7 +111,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 			{ "I",             "I" },
 			{ "IM",            "IM" },
 			{ "IN",            "IN" },
-			{ "IN DE",         null },
+			{ "IN DE",         "IN DER" },
 			{ "IN DEN",        "IN DEN" },
 			{ "IN DER",        "IN DER" },
 			{ "IN HET",        "IN HET" },
@@ -843,8 +842,8 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 			}
 
 			// The lookup is exact and case-sensitive, with no trimming, so " von" and "Von" have
-			// no entry. A key whose value is null, such as "IN DE", still counts as found, so null
-			// goes on to SetFromOFL.
+			// no entry. A key whose value is null would still count as found, so null would go on
+			// to SetFromOFL.
 			if (false == NamePrefixByDeValue.TryGetValue(namePrefix, out string lugNamePrefix))
 			{
 				// This returns before any output format is created or any call is made on
