@@ -794,6 +794,7 @@ namespace Torderel.Pws.Lug.DataExchange
                         WriteAllInternal(consultantNumber, clientNumber, mandant, o => o.PersonnelNumber, o => o.PersonnelNumber.ToString(), client.Employees, referenceDate, createIfNotExisting);
 
                     _requestPath.Pop();
+                    _requestPath.Pop();
                     return clientOperationResult.CastWithoutContent<T>();
                 }
             }
@@ -851,6 +852,10 @@ namespace Torderel.Pws.Lug.DataExchange
                             AdditionalMessages = messages,
                             Success = update
                         };
+                    }
+                    if (!createIfNotExisting)
+                    {
+                        return ResultFailed<T>(ErrorMessageCollection.EmployeeNotFound(employeeNumber.Value));
                     }
                     // A new employee is created and then updated with the same data; the update
                     // runs only if creation succeeded, and the messages of both steps are
