@@ -98,6 +98,11 @@ namespace ArchivInterface.BusinessObjects
             // Day 1 makes only year and month count. Example: 2010/03 against 2010/11 gives a
             // negative result. A month outside 1 to 12 or a year outside 1 to 9999 makes DateTime
             // throw ArgumentOutOfRangeException.
+            if (other is null)
+            {
+                return 1;
+            }
+
             var thisDate = new DateTime(Year, Month, 1);
             var otherDate = new DateTime(other.Year, other.Month, 1);
             return DateTime.Compare(thisDate, otherDate);
