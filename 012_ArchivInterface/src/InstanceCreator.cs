@@ -25,10 +25,15 @@ namespace ArchivInterface
         public static T GetInstanceOf<T>(params object[] arguments) where T : class
         {
             // Attribute as the filter type with a null selector switches attribute filtering off.
-            return GetInstanceOf<T, Attribute>(null, arguments);
+            return GetInstanceOf<T, Attribute>(Assembly.GetCallingAssembly(), null, arguments);
         }
 
         public static T1 GetInstanceOf<T1, T2>(Func<T2, bool> attributeSelector, params object[] arguments) where T1 : class where T2 : Attribute
+        {
+            return GetInstanceOf<T1, T2>(Assembly.GetCallingAssembly(), attributeSelector, arguments);
+        }
+
+        private static T1 GetInstanceOf<T1, T2>(Assembly callingAssembly, Func<T2, bool> attributeSelector, object[] arguments) where T1 : class where T2 : Attribute
         {
             if (assemblies == null)
             {
@@ -51,10 +56,11 @@ namespace ArchivInterface
                 // Repository<T> that implements IRepository<T>, which is then built as
                 // Repository<Customer>.
                 predicate = t => !t.IsInterface && !t.IsAbstract
+                                 && t.IsGenericTypeDefinition
                                  && t.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeToSearch.GetGenericTypeDefinition())
                                  && (defaultAttribute
                                      || (t.GetCustomAttribute<T2>() != null && attributeSelector == null)
-                                     || attributeSelector(t.GetCustomAttribute<T2>()));
+                                     || (attributeSelector != null && attributeSelector(t.GetCustomAttribute<T2>())));
             }
             else
             {
@@ -62,11 +68,11 @@ namespace ArchivInterface
                                  && typeToSearch.IsAssignableFrom(t)
                                  && (defaultAttribute
                                      || (t.GetCustomAttribute<T2>() != null && attributeSelector == null)
-                                     || attributeSelector(t.GetCustomAttribute<T2>()));
+                                     || (attributeSelector != null && attributeSelector(t.GetCustomAttribute<T2>())));
             }
 
             // The first type in GetTypes order that matches wins.
-            var foundType = Assembly.GetCallingAssembly().GetTypes().FirstOrDefault(predicate.Compile());
+            var foundType = callingAssembly.GetTypes().FirstOrDefault(predicate.Compile());
             if (foundType != null)
             {
                 instance = InstanceCreator.CreateInstance<T1>(foundType, typeToSearch, arguments);
