@@ -66,7 +66,7 @@ namespace ArchivInterface.ModulesQuery
             XDocument dlsExportFile = XDocument.Load(_originalXmlFile);
             XDocument keyFields = XDocument.Load(_keyFieldsXmlFile);
             IEnumerable<XElement> modulesCollection = dlsExportFile.Descendants("Module");
-            _allModulesXmlStructure = new XElement(_rootElementName);
+            XElement root = new XElement(_rootElementName);
 
             foreach (XElement rootModule in modulesCollection)
             {
@@ -99,9 +99,10 @@ namespace ArchivInterface.ModulesQuery
                 // Boolean attributes are written as "true" or "false".
                 resultModule.Add(new XAttribute("LODAS", fieldCountNotKeys > 0));
                 resultModule.Add(new XAttribute("LuG", fieldCountAttributes > 0));
-                _allModulesXmlStructure.Add(resultModule);
+                root.Add(resultModule);
             }
-            return _allModulesXmlStructure;
+            _allModulesXmlStructure = root;
+            return root;
         }
     }
 }
