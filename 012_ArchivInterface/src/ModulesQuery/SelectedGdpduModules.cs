@@ -131,7 +131,7 @@ namespace ArchivInterface.ModulesQuery
 
             var modules = xmlElements.Descendants("Module");
 
-            _allModulesXmlStructure = new XElement(_rootElementName);
+            var allModulesXmlStructure = new XElement(_rootElementName);
 
             foreach (var module in modules)
             {
@@ -195,9 +195,10 @@ namespace ArchivInterface.ModulesQuery
                     moduleElement.Add(submoduleElement);
                 }
 
-                _allModulesXmlStructure.Add(moduleElement);
+                allModulesXmlStructure.Add(moduleElement);
             }
 
+            _allModulesXmlStructure = allModulesXmlStructure;
             return _allModulesXmlStructure;
         }
 
