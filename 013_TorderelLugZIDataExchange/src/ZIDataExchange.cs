@@ -1,6 +1,6 @@
 /*
  * Exposes read access to a central institution database to COM callers. Each public method of
- * ZIDataExchange sets the element name on its single ZiZugriff instance and builds an XML filter
+ * ZIDataExchange sets the element name on its ZiZugriff instance and builds an XML filter
  * expression, either inline or from ZiFilter templates filled with string.Format. It sends the
  * filter through ZiZugriff as a collection or single-object read request and pulls the wanted
  * values out of the response with an XmlReader. Methods report their outcome as an SddErrorCodes
@@ -133,7 +133,7 @@ namespace Torderel.Lug.ZIDataExchange
         /// <summary>
         /// Datenzugriffskomponente
         /// </summary>
-        private readonly ZiZugriff ziZugriff;
+        private ZiZugriff ziZugriff;
         /// <summary>
         /// Das zuletzt aufgetretene Fehlerflag.
         /// </summary>
@@ -184,9 +184,9 @@ namespace Torderel.Lug.ZIDataExchange
         /// </summary>
         public ZIDataExchange()
         {
-            // The data access object is built once here with the initial values of
-            // contractIdentifier and dataEnvironment, and ZiZugriff keeps them in its own readonly
-            // fields.
+            // The data access object is built here with the initial values of
+            // contractIdentifier and dataEnvironment, which ZiZugriff keeps in its own readonly
+            // fields; the setters of ContractIdentifier and DataEnvironment build it anew.
             var wi = DflApplication.GlobalRootWorkItem;
             ziZugriff = new ZiZugriff(wi, contractIdentifier, dataEnvironment);
         }
@@ -322,7 +322,7 @@ namespace Torderel.Lug.ZIDataExchange
                         var xmlReader = reponse.CreateReader();
                         // Each Key element's text names the setting. After a matching key, the
                         // reader jumps to the next Value element and reads its text. The loop
-                        // stops as soon as the time value has been read.
+                        // stops as soon as both values have been read.
                         while (xmlReader.ReadToFollowing("Key"))
                         {
                             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "Key")
@@ -350,7 +350,10 @@ namespace Torderel.Lug.ZIDataExchange
                                         {
                                             xmlReader.Read();
                                             rzZeit = xmlReader.Value;
-                                            break;
+                                            if (rzDatum.Length > 0)
+                                            {
+                                                break;
+                                            }
                                         }
                                     }
                                 }
@@ -599,7 +602,7 @@ namespace Torderel.Lug.ZIDataExchange
                         // diagnostic text and NoError replace any earlier stored error.
                         SetLastError(result, string.Format(CultureInfo.InvariantCulture,
                          "response=HasData, ElementName: {0}, instID: {1}, krg: {2}, Filter: {3}, Xml: {4}",
-                         elementName, instID, krg, filter, xmlReader.ToString()));
+                         elementName, instID, krg, filter, response.Data));
                     }
                     else
                     {
@@ -791,9 +794,9 @@ namespace Torderel.Lug.ZIDataExchange
         {
             set
             {
-                // Stores the value in this field only; ZiZugriff received its own copy in the
-                // constructor.
+                // Stores the value and rebuilds ZiZugriff so that later requests use it.
                 contractIdentifier = value;
+                ziZugriff = new ZiZugriff(DflApplication.GlobalRootWorkItem, contractIdentifier, dataEnvironment, ziZugriff.GetElementName());
             }
         }
 
@@ -804,9 +807,9 @@ namespace Torderel.Lug.ZIDataExchange
         {
             set
             {
-                // Stores the value in this field only; ZiZugriff received its own copy in the
-                // constructor.
+                // Stores the value and rebuilds ZiZugriff so that later requests use it.
                 dataEnvironment = value;
+                ziZugriff = new ZiZugriff(DflApplication.GlobalRootWorkItem, contractIdentifier, dataEnvironment, ziZugriff.GetElementName());
             }
         }
 
