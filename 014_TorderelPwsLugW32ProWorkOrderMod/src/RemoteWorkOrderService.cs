@@ -90,15 +90,18 @@ namespace Torderel.Pws.LugW32Pro.WorkOrderModel.Remote
 
             this._taskFactory.StartNew(() =>
             {
-                // When the server cannot be deinitialized, only the lock is disabled. bRet stays
+                // When the server cannot be deinitialized, the lock is disabled and deinitialization
+                // is deferred until the running synchronous start returns. bRet stays
                 // true and errorText stays null, so Close still reports success.
                 if (!WorkOrderWrapper.GetInstance().CanDeinitializeServer())
                 {
+                    this.isClosing = true;
                     WorkOrderWrapper.GetInstance().DisableLock();
                     return;
                 }
 
                 bRet = WorkOrderWrapper.GetInstance().DeinitializeServer(ref errorText);
+                this.isClosing = false;
                 
             }).Wait();
 
@@ -134,6 +137,7 @@ namespace Torderel.Pws.LugW32Pro.WorkOrderModel.Remote
 
                 if (this.isClosing)
                 {
+                    this.isClosing = false;
                     string errorText = "";
                     // Any error text from this deinitialization is discarded.
                     WorkOrderWrapper.GetInstance().DeinitializeServer(ref errorText);

@@ -199,6 +199,22 @@ namespace Lug.Tests
         }
 
         [Fact]
+        public void CloseDuringASyncStartEndsTheServerWhenTheStartReturns()
+        {
+            this.Open();
+            var start = System.Threading.Tasks.Task.Run(() => this.service.StartWorkOrderExecSync(new GenericCommand { Id = NilsWorkOrderIds.VgTest }));
+            var callback = this.WaitForCallback();
+
+            Assert.True(this.service.Close(out _));
+            this.service.SetCallbackResult(new GenericResult { Id = callback.Id });
+            start.Wait();
+
+            this.Open();
+            this.service.StartWorkOrderExecSync(new GenericCommand { Id = NilsWorkOrderIds.VgLohnabrechnung });
+            Assert.True(this.service.Close(out _));
+        }
+
+        [Fact]
         public void FailedOpenReportsTheEnginesError()
         {
             Assert.False(this.service.Open(Path.Combine(this.folder, "missing"), out var errorText));
