@@ -90,7 +90,7 @@ namespace ArchivDecryptNet.Presentation
 
         private void View_ChoosePathSourceClicked(object sender, EventArgs e)
         {
-            // ChooseFolder returns null on cancel, so cancelling the dialog clears the shown path.
+            // ChooseFolder returns the given path on cancel, so cancelling the dialog keeps the shown path.
             View.PathSource = ChooseFolder(View.PathSource);
         }
 
@@ -166,6 +166,7 @@ namespace ArchivDecryptNet.Presentation
                             // Shared counter, raised with Interlocked because several loop bodies
                             // can finish at the same moment.
                             var progress = 0;
+                            var progressLock = new object();
                             var parallelOptions = new ParallelOptions { MaxDegreeOfParallelism = GetIdealThreadsCount() };
                             // Serialises the cancel check, so only one thread asks the user at a
                             // time and the flag is reset once per question.
@@ -240,11 +241,14 @@ namespace ArchivDecryptNet.Presentation
                                         // Encoding.Default is the system ANSI code page under .NET
                                         // Framework; an existing output file is overwritten.
                                         File.WriteAllText(outPutFilePath, csvContent, Encoding.Default);
-                                        Interlocked.Increment(ref progress);
-                                        // Progress is reported in completion order, for example 3
-                                        // of 10 after the third file finishes, whichever file that
-                                        // was.
-                                        progressBarManager.UpdateProgress(progress, csvFileNames.Count);
+                                        lock (progressLock)
+                                        {
+                                            var currentProgress = Interlocked.Increment(ref progress);
+                                            // Progress is reported in completion order, for example 3
+                                            // of 10 after the third file finishes, whichever file that
+                                            // was.
+                                            progressBarManager.UpdateProgress(currentProgress, csvFileNames.Count);
+                                        }
 
                                         // Holds the worker for 30 ms after each file; with 4
                                         // threads and 100 files this adds at least about 750 ms in
@@ -423,8 +427,8 @@ namespace ArchivDecryptNet.Presentation
         }
 
         /// <summary>
-        /// Opens a modal dialog with no owner. It returns null when the dialog is cancelled or the
-        /// chosen path is blank.
+        /// Opens a modal dialog with no owner. It returns the given path when the dialog is cancelled
+        /// or the chosen path is blank.
         /// </summary>
         private string ChooseFolder(string selectedPath)
         {
@@ -441,7 +445,7 @@ namespace ArchivDecryptNet.Presentation
                 }
             }
 
-            return null;
+            return selectedPath;
         }
     }
 }
