@@ -3,8 +3,8 @@
  * requests and hands each completed request, split on spaces, to RestFacade, then writes back the
  * resulting ReturnCode as ASCII digits followed by a NUL. Run creates the pipe and waits for the
  * client. It then either answers the first request with the preset NoRZConnection code without
- * parsing it, or enters the read-execute-reply cycle. ReadFromClient and WriteToClient call each
- * other, so one connection serves requests back to back until the client sends /Exit or Close or a
+ * parsing it, or enters the read-execute-reply cycle. ReadFromClient loops over reads and replies,
+ * so one connection serves requests back to back until the client sends /Exit or Close or a
  * read returns zero bytes. Every blocking pipe call is bounded by Program.Timeout, and any failure
  * sets ReturnCode and unwinds to Run, whose finally disposes the pipe.
  */
@@ -201,9 +201,10 @@ namespace Torderel.Pws.Lug.DalvaTor
                     // Send the reply to the client.
                     var reply = Encoding.ASCII.GetBytes(ReturnCode.GetHashCode() + "\0");
                     // GetHashCode of an int-based enum is its numeric value, so this sends the
-                    // same digits-plus-NUL format as ReadFromClient. WriteToClient then goes on to
+                    // same digits-plus-NUL format as ReadFromClient. ReadFromClient then goes on to
                     // read the next request through the normal cycle.
                     WriteToClient(reply);
+                    ReadFromClient(new PipeMessage());
                 }
                 catch (Exception e)
                 {
@@ -215,8 +216,8 @@ namespace Torderel.Pws.Lug.DalvaTor
         }
 
         /// <summary>
-        /// Reads one chunk of at most _bufferSize bytes into pipeMessage. While the pipe reports
-        /// the message incomplete, it recurses with the same pipeMessage so the chunks accumulate
+        /// Reads chunks of at most _bufferSize bytes into pipeMessage. While the pipe reports the
+        /// message incomplete, it reads again into the same pipeMessage so the chunks accumulate
         /// in its StringBuilder. Example: a 2500-byte request arrives as reads of 1024, 1024 and
         /// 452 bytes, and only the third read triggers the service call.
         /// </summary>
@@ -226,58 +227,61 @@ namespace Torderel.Pws.Lug.DalvaTor
             {
                 try
                 {
-                    Console.WriteLine("Warte auf Nachricht des Clients...");
-                    var readMessage = Task.Run(() => _pipeServer.Read(pipeMessage.Buffer, 0, _bufferSize));
-                    if (!readMessage.Wait(Program.Timeout))
+                    while (_pipeServer.IsConnected)
                     {
-                        ReturnCode = ReturnCode.ProcessTimeout;
-                        throw new TimeoutException(
-                            "Verbindungsabbruch da das Zeitlimit zum Nachrichten lesen überschritten wurde.");
-                    }
-
-                    var value = readMessage.Result;
-                    // A zero-byte read means the client closed its end, so the server disconnects
-                    // without replying and the recursion unwinds.
-                    if (value > 0)
-                    {
-                        var chars = Encoding.ASCII.GetString(pipeMessage.Buffer, 0, value);
-                        // Trailing NULs are removed so a NUL-terminated request compares and
-                        // splits as plain text.
-                        var data = chars.TrimEnd('\0');
-                        // The exit words are matched against this chunk alone, before it is
-                        // appended, so they end the connection only when sent as a message of
-                        // their own.
-                        if (data.Equals("/Exit") || data.Equals("Close"))
+                        Console.WriteLine("Warte auf Nachricht des Clients...");
+                        var readMessage = Task.Run(() => _pipeServer.Read(pipeMessage.Buffer, 0, _bufferSize));
+                        if (!readMessage.Wait(Program.Timeout))
                         {
-                            Console.WriteLine("Client hat /Exit geschickt und beendet Verbindung.");
-                            Stop();
+                            ReturnCode = ReturnCode.ProcessTimeout;
+                            throw new TimeoutException(
+                                "Verbindungsabbruch da das Zeitlimit zum Nachrichten lesen überschritten wurde.");
                         }
-                        else
-                        {
-                            pipeMessage.StringBuilder.Append(data);
 
-                            if (!_pipeServer.IsMessageComplete)
+                        var value = readMessage.Result;
+                        // A zero-byte read means the client closed its end, so the server disconnects
+                        // without replying and the loop ends.
+                        if (value > 0)
+                        {
+                            var chars = Encoding.ASCII.GetString(pipeMessage.Buffer, 0, value);
+                            // Trailing NULs are removed so a NUL-terminated request compares and
+                            // splits as plain text.
+                            var data = chars.TrimEnd('\0');
+                            // The exit words are matched against this chunk alone, before it is
+                            // appended, so they end the connection only when sent as a message of
+                            // their own.
+                            if (data.Equals("/Exit") || data.Equals("Close"))
                             {
-                                Console.WriteLine("Nachricht des Clients empfangen. Noch nicht komplett, weiter gehts.");
-                                ReadFromClient(pipeMessage);
+                                Console.WriteLine("Client hat /Exit geschickt und beendet Verbindung.");
+                                Stop();
                             }
                             else
                             {
-                                Console.WriteLine(
-                                    "Nachricht des Clients fertig empfangen. Sende an RZ.");
-                                // Each space-separated token is one -key:value argument for the
-                                // facade, for example -request:GetMeta.
-                                var arguments = pipeMessage.StringBuilder.ToString().Split(' ');
-                                ReturnCode = RestApiCall(arguments);
-                                // Example: a code with value 3 is sent as the two bytes '3' and 0.
-                                var reply = Encoding.ASCII.GetBytes((int) ReturnCode + "\0");
-                                WriteToClient(reply);
+                                pipeMessage.StringBuilder.Append(data);
+
+                                if (!_pipeServer.IsMessageComplete)
+                                {
+                                    Console.WriteLine("Nachricht des Clients empfangen. Noch nicht komplett, weiter gehts.");
+                                }
+                                else
+                                {
+                                    Console.WriteLine(
+                                        "Nachricht des Clients fertig empfangen. Sende an RZ.");
+                                    // Each space-separated token is one -key:value argument for the
+                                    // facade, for example -request:GetMeta.
+                                    var arguments = pipeMessage.StringBuilder.ToString().Split(' ');
+                                    ReturnCode = RestApiCall(arguments);
+                                    // Example: a code with value 3 is sent as the two bytes '3' and 0.
+                                    var reply = Encoding.ASCII.GetBytes((int) ReturnCode + "\0");
+                                    WriteToClient(reply);
+                                    pipeMessage = new PipeMessage();
+                                }
                             }
                         }
-                    }
-                    else
-                    {
-                        Stop();
+                        else
+                        {
+                            Stop();
+                        }
                     }
                 }
                 catch (Exception e)
@@ -290,9 +294,9 @@ namespace Torderel.Pws.Lug.DalvaTor
         }
 
         /// <summary>
-        /// Sends one reply within Program.Timeout, then starts reading the next request, so each
-        /// request adds one read-write pair to the call stack until the client exits or
-        /// disconnects.
+        /// Sends one reply within Program.Timeout; the calling read loop then reads the next
+        /// request, so the call stack does not grow while the client stays connected until it
+        /// exits or disconnects.
         /// </summary>
         private void WriteToClient(byte[] reply)
         {
@@ -307,8 +311,6 @@ namespace Torderel.Pws.Lug.DalvaTor
                         throw new TimeoutException(
                             "Verbindungsabbruch da das Zeitlimit zum Nachrichten schreiben überschritten wurde.");
                     }
-
-                    ReadFromClient(new PipeMessage());
                 }
                 catch (Exception e)
                 {
@@ -320,8 +322,8 @@ namespace Torderel.Pws.Lug.DalvaTor
         }
 
         /// <summary>
-        /// Flush pushes out any pending reply before Disconnect drops the client; the pending
-        /// ReadFromClient/WriteToClient calls then return without another read.
+        /// Flush pushes out any pending reply before Disconnect drops the client; the read loop
+        /// of ReadFromClient then ends, because the pipe is no longer connected.
         /// </summary>
         private void Stop()
         {
