@@ -167,7 +167,7 @@ namespace Torderel.Pws.Lug.DalvaTor
                     }
                 }
 
-                if (MainUri == "")
+                if (string.IsNullOrEmpty(MainUri))
                 {
                     _returnCode = ReturnCode.WrongMainUri;
                     throw new InvalidDataException("Main Uri not found in Torderel.Pws.Lug.DalvaTor.exe.config");
@@ -190,8 +190,8 @@ namespace Torderel.Pws.Lug.DalvaTor
                     }
                 }
 
-                // Rejects a negative configured value, for example -5.
-                if (Timeout < 0)
+                // Rejects a missing, zero or negative value, for example -5.
+                if (Timeout <= 0)
                 {
                     _returnCode = ReturnCode.MissingParameter;
                     throw new InvalidDataException("Timeout not found in Torderel.Pws.Lug.DalvaTor.exe.config");

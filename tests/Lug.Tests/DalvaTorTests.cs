@@ -58,6 +58,8 @@ namespace Lug.Tests
             Assert.Equal(7, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
             File.WriteAllText(config, "<configuration><customParameter key='ApiHost' value='http://127.0.0.1:1/' /><customConfigurations key='Timeout' value='-5' /></configuration>");
             Assert.Equal(9, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
+            File.WriteAllText(config, "<configuration><customParameter key='ApiHost' value='http://127.0.0.1:1/' /></configuration>");
+            Assert.Equal(9, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
 
             // The shipped settings lead on to the pipe, which Mono can't create (README): ProcessFailed.
             var (exitCode, output) = Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test");
