@@ -38,7 +38,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts.Exceptions
 				throw new ArgumentNullException(nameof(info));
 			}
 
-			info.AddValue("Message", string.Format(CultureInfo.InvariantCulture, "{0} {1}: {2}", this.InternalMessage.Severity, this.InternalMessage.Id, this.InternalMessage.Description));
+			info.AddValue("LugMessage", string.Format(CultureInfo.InvariantCulture, "{0} {1}: {2}", this.InternalMessage.Severity, this.InternalMessage.Id, this.InternalMessage.Description));
 
 			// MSDN recommends to call the base class's GetObjectData
 			base.GetObjectData(info, context);
