@@ -254,9 +254,10 @@ namespace ArchivExportAclNet
 
             var metaFilePath = Path.Combine(lacdPath, metaFileZipName);
 
-            // This stream is not null-checked, so a missing meta zip shows the message box and
-            // then throws from XmlReader.Create.
+            // A missing meta zip shows the message box and then maps to NotSupported.
             var metaFileAuswertxml = GetZipFileContent(metaFilePath, auswertXmlName, auswertXmlZipPwd);
+            if (metaFileAuswertxml == null)
+                return PwsApp.NotSupported;
             using (var reader = XmlReader.Create(metaFileAuswertxml))
             {
                 var doc = XDocument.Load(reader);
