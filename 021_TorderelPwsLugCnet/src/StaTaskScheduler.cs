@@ -173,13 +173,8 @@ namespace Torderel.Pws.Lug.Cnet
                 while (task != null)
                 {
                     // TryExecuteTask returns false for a task that has already started or run, for
-                    // instance one that was run inline; that case throws here on the worker
-                    // thread.
-                    if (!scheduler.TryExecuteTask(task))
-                    {
-                        throw new TaskSchedulerException();
-                    }
-
+                    // instance one that was run inline; that task is skipped.
+                    scheduler.TryExecuteTask(task);
                     task = dequeueNextTask();
                 }
                 // Reset only after the queue was found empty, so a later NotifyWorker can restart
@@ -247,7 +242,10 @@ namespace Torderel.Pws.Lug.Cnet
         {
             // Enqueued before notifying, so a busy worker can also pick the task up through
             // DequeueNextTask.
-            _tasks.Enqueue(task);
+            lock (_syncRoot)
+            {
+                _tasks.Enqueue(task);
+            }
             NotifyWorker();
         }
 
