@@ -98,6 +98,7 @@ namespace Torderel.Pws.Lug.LugManagedExtension
             }
             catch (Exception)
             {
+                taskRunning = false;
                 throw;
             }
         }
