@@ -132,7 +132,7 @@ internal partial class Module1
 						{
 							// Runs only when the larger reallocation throws and retries with a
 							// small extension of the current block.
-							IntPtr value = new IntPtr((int)(*__pexit_list_size * 4 + 8));
+							IntPtr value = new IntPtr((int)(*__pexit_list_size * 4 + 16));
 							IntPtr value2 = new IntPtr((void*)first);
 							value = Marshal.ReAllocHGlobal(value2, value);
 							next = (delegate*<void>*)((byte*)value.ToPointer() + ((byte*)next - (byte*)first));
