@@ -667,7 +667,7 @@ namespace Torderel.Pws.Lug.Wrap.TL {
         /// </summary>
         protected override unsafe void OnWrapperCreated() {
             NativeTLPointerVector* nativeType = this.GetTypedWrappedNativeInstance();
-            this.elementsDeletedByVector = (0 != *((byte*)nativeType));
+            this.elementsDeletedByVector = (nativeType != null) && (0 != *((byte*)nativeType));
         }
     }
 }
