@@ -77,8 +77,8 @@ namespace Torderel
 						}
 						public static implicit operator String(BetrieblPersNr inst)
 						{
-							// Unlike the conversions above, a null inst is not tolerated here.
-							return inst.@base.Value();
+							// Like the conversions above, a null inst gives null.
+							return ReferenceEquals(null, inst) ? null : inst.@base.Value();
 						}
 					}
 				}

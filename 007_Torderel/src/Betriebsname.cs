@@ -74,8 +74,8 @@ namespace Torderel
 						}
 						public static implicit operator String(Betriebsname inst)
 						{
-							// There is no null guard here, so inst must be non-null.
-							return inst.@base.Value();
+							// A null inst gives null.
+							return ReferenceEquals(null, inst) ? null : inst.@base.Value();
 						}
 					}
 				}

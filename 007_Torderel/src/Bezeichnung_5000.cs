@@ -75,8 +75,8 @@ namespace Torderel
 						}
 						public static implicit operator String(Bezeichnung_5000 inst)
 						{
-							// inst is dereferenced directly, so it must not be null.
-							return inst.@base.Value();
+							// A null inst gives null.
+							return ReferenceEquals(null, inst) ? null : inst.@base.Value();
 						}
 					}
 				}

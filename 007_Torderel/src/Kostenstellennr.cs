@@ -76,8 +76,8 @@ namespace Torderel
 						}
 						public static implicit operator String(Kostenstellennr inst)
 						{
-							// inst must be non-null, because it is dereferenced directly.
-							return inst.@base.Value();
+							// A null inst gives null.
+							return ReferenceEquals(null, inst) ? null : inst.@base.Value();
 						}
 						public override string ToString()
 						{

@@ -74,7 +74,7 @@ namespace Torderel
 						}
 						public static implicit operator String(Kostentraegernr inst)
 						{
-							return inst.@base.Value();
+							return ReferenceEquals(null, inst) ? null : inst.@base.Value();
 						}
 						public override string ToString()
 						{

@@ -74,9 +74,8 @@ namespace Torderel
 						}
 						public static implicit operator String(Vor_und_Nachname inst)
 						{
-							// inst is dereferenced directly, so a null wrapper cannot be converted
-							// to a string.
-							return inst.@base.Value();
+							// A null wrapper gives null.
+							return ReferenceEquals(null, inst) ? null : inst.@base.Value();
 						}
 					}
 				}

@@ -121,8 +121,8 @@ namespace Torderel.Pws.Lug.Wrap.DT
         /// <summary>const string&amp; DT::Nachnamen::Value()</summary>
         public static implicit operator string( Nachnamen inst )
         {
-            // Same string as Value(). This operator does not guard against a null inst.
-            return inst.@base.Value();
+            // Same string as Value(). A null inst gives null.
+            return ( (null==inst) ? null : inst.@base.Value() );
         }
            
            

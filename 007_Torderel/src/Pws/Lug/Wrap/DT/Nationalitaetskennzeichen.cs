@@ -64,6 +64,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public static implicit operator System.String(Nationalitaetskennzeichen inst)
 		{
+			if (null == (object)inst) { return null; }
 			return inst.@base.Value();
 		}
 	}

@@ -121,8 +121,8 @@ namespace Torderel.Pws.Lug.Wrap.DT
         /// <summary>const string&amp; DT::Personalnummer::Value()</summary>
         public static implicit operator string( Personalnummer inst )
         {
-            // Reads the same string as Value(). Here inst is used without a null test.
-            return inst.@base.Value();
+            // Reads the same string as Value(). A null inst gives null.
+            return ( (null==inst) ? null : inst.@base.Value() );
         }
            
            

@@ -56,6 +56,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public static implicit operator System.String(Text_lang inst)
 		{
+			if (null == (object)inst) { return null; }
 			return inst.@base.Value();
 		}
 	}

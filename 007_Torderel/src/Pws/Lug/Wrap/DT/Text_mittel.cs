@@ -55,6 +55,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public static implicit operator System.String(Text_mittel inst)
 		{
+			if (null == (object)inst) { return null; }
 			return inst.@base.Value();
 		}
 	}

@@ -61,9 +61,8 @@ unsafe public class Text20 : Text20Handle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Text20 inst)
 	{ 
-		// Has no null check, so converting a null Text20 to string throws NullReferenceException
-		// instead of giving null, unlike the three object conversions above.
-		return inst.@base.Value();
+		// A null Text20 gives null, as in the three object conversions above.
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -141,8 +140,8 @@ unsafe public class Text40 : Text40Handle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Text40 inst)
 	{ 
-		// No null check here either, so a null Text40 throws when converted to string.
-		return inst.@base.Value();
+		// A null Text40 gives null here too.
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -212,7 +211,7 @@ unsafe public class Text_GUID : TextGuidHandle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Text_GUID inst)
 	{ 
-		return inst.@base.Value();
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -351,7 +350,7 @@ unsafe public class Text_lang1024 : TextLang1024Handle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Text_lang1024 inst)
 	{ 
-		return inst.@base.Value();
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -421,7 +420,7 @@ unsafe public class PLZ_Ausland : PlzAuslandHandle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(PLZ_Ausland inst)
 	{ 
-		return inst.@base.Value();
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -491,7 +490,7 @@ unsafe public class Hausnummer : HausnummerHandle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Hausnummer inst)
 	{ 
-		return inst.@base.Value();
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -558,7 +557,7 @@ unsafe public class Ortsname34 : Ortsname34Handle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Ortsname34 inst)
 	{ 
-		return inst.@base.Value();
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -625,7 +624,7 @@ unsafe public class Strassenname : StrassennameHandle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Strassenname inst)
 	{ 
-		return inst.@base.Value();
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type
@@ -692,7 +691,7 @@ unsafe public class Akademischer_Grad : AkademischerGradHandle
 	// Implicit cast operator to WrappedType
 	public static implicit operator string(Akademischer_Grad inst)
 	{ 
-		return inst.@base.Value();
+		return Object.ReferenceEquals(null, inst) ? null : inst.@base.Value();
 	}
 
     // property to access base type

@@ -121,9 +121,9 @@ namespace Torderel.Pws.Lug.Wrap.DT
         /// <summary>const string&amp; DT::ZMSD_MDTname::Value()</summary>
         public static implicit operator string( ZMSD_MDTname inst )
         {
-            // Gives the same string as Value(). This operator does not test inst for null, unlike
-            // the reference conversions.
-            return inst.@base.Value();
+            // Gives the same string as Value(). A null inst gives null, as in the reference
+            // conversions.
+            return ( (null==inst) ? null : inst.@base.Value() );
         }
            
            
