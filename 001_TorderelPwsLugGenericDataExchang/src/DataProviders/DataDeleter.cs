@@ -85,7 +85,8 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
                 // The current row is deleted before SelectNext moves on, so at least one Delete is
                 // always attempted. With three selected rows the sequence is Delete, SelectNext,
                 // Delete, SelectNext, Delete, SelectNext, and that last SelectNext, returning
-                // anything but WRAP_CIEL_OK, ends the loop.
+                // anything but WRAP_CIEL_OK, ends the loop; anything but WRAP_CIEL_EOF then fails
+                // the delete before the transaction ends.
                 do
                 {
                     returncode = executionContext.CielMainService.Delete(firstRow.PersAggHandle);
@@ -97,6 +98,11 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
                     returncode = executionContext.CielMainService.SelectNext(firstRow.PersAggHandle);
                 }
                 while (returncode == CIELDefines.WRAP_CIEL_OK);
+
+                if (returncode != CIELDefines.WRAP_CIEL_EOF)
+                {
+                    throw new ConceptualException(GeneralConstants.Messages.DeleteUnsuccessful);
+                }
 
                 transaction.EndTransaction();
             }
