@@ -478,9 +478,6 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
                     StartOutputModeHandling(reportCreationResultContext.ReportStream,
                         _jasperMetaInfos.FirstOrDefault(p => p.JasperGuid == Guid.Parse(reportCreationResultContext.RequestGuid)));
                 }
-
-                //clean up
-                reportCreationResultContext.ReportStream?.Dispose();
             }
             catch (Exception e)
             {
@@ -490,6 +487,9 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
             }
             finally
             {
+                //clean up
+                reportCreationResultContext?.ReportStream?.Dispose();
+
                 // Pairs with the AddCount in AfterSingleReportCreatedCallbackAsync.
                 _pendingCallbacksEvent.Signal();
             }
