@@ -419,12 +419,12 @@ namespace Torderel.Pws.Lug.Wrap {
             disposed = false;
         }
         /// <summary>
-        /// Both Dispose() and a direct call with false run fvy(); the disposing flag is never
+        /// Both Dispose() and a direct call with false run ReleaseNativeInstance(); the disposing flag is never
         /// checked.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            fvy();
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -515,8 +515,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // Same pattern as the other wrappers: fwa() runs whatever value disposing has.
-            fwa();
+            // Same pattern as the other wrappers: ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -570,8 +570,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // As in the other wrappers, fwc() runs whatever value disposing has.
-            fwc();
+            // As in the other wrappers, ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -673,8 +673,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // As in the other wrappers, fwe() runs whatever value disposing has.
-            fwe();
+            // As in the other wrappers, ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -744,8 +744,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // As in the other wrappers, fwg() runs whatever value disposing has.
-            fwg();
+            // As in the other wrappers, ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -769,8 +769,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // As in the other wrappers, fwi() runs whatever value disposing has.
-            fwi();
+            // As in the other wrappers, ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -809,8 +809,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // As in the other wrappers, fwk() runs whatever value disposing has.
-            fwk();
+            // As in the other wrappers, ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -841,8 +841,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // As in the other wrappers, fwm() runs whatever value disposing has.
-            fwm();
+            // As in the other wrappers, ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);
@@ -866,8 +866,8 @@ namespace Torderel.Pws.Lug.Wrap {
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
-            // As in the other wrappers, fwo() runs whatever value disposing has.
-            fwo();
+            // As in the other wrappers, ReleaseNativeInstance() runs whatever value disposing has.
+            ReleaseNativeInstance();
         }
         public void Dispose() {
             Dispose(true);

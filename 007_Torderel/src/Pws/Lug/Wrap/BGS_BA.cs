@@ -1,6 +1,6 @@
 /*
  * Wraps a native enumeration code with three named values. BgsBaWrapper holds the native pointer
- * and releases it through glb. BGS_BA keeps an OMEnumeration, converts implicitly to it and up
+ * and releases it through ReleaseNativeInstance. BGS_BA keeps an OMEnumeration, converts implicitly to it and up
  * through OMDataType to OMObject, and forwards both description methods to it.
  */
 using System;
@@ -16,7 +16,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe BGS_BA* nativeInstance;
 
-		private void Destroy() { glb(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call glb; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -36,13 +36,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				glb();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					glb();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -53,7 +53,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Suppressing finalization keeps the finalizer from calling glb after Dispose(true)
+			// Suppressing finalization keeps the finalizer from calling ReleaseNativeInstance after Dispose(true)
 			// already has.
 			global::System.GC.SuppressFinalize(this);
 		}

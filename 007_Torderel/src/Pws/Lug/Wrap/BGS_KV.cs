@@ -1,6 +1,6 @@
 /*
  * Wraps a native enumeration code in two layers. BgsKvWrapper holds the native pointer and
- * releases it through gld. BGS_KV keeps an OMEnumeration, converts implicitly to it, OMDataType
+ * releases it through ReleaseNativeInstance. BGS_KV keeps an OMEnumeration, converts implicitly to it, OMDataType
  * and OMObject by walking .Base, and forwards description lookups to it.
  */
 using System;
@@ -16,7 +16,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe BGS_KV* nativeInstance;
 
-		private void Destroy() { gld(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call gld; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -36,13 +36,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				gld();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					gld();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -53,7 +53,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Suppression stops the finalizer from repeating the gld call made by Dispose(true).
+			// Suppression stops the finalizer from repeating the ReleaseNativeInstance call made by Dispose(true).
 			global::System.GC.SuppressFinalize(this);
 		}
 	}

@@ -1,6 +1,6 @@
 /*
  * Wraps a native enumeration code with three named values. BgsPvWrapper owns the native pointer
- * and calls glf to release it. BGS_PV keeps an OMEnumeration, offers implicit conversions that
+ * and calls ReleaseNativeInstance to release it. BGS_PV keeps an OMEnumeration, offers implicit conversions that
  * walk .Base up to OMObject, and forwards its descriptions to the held enumeration.
  */
 using System;
@@ -16,7 +16,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe BGS_PV* nativeInstance;
 
-		private void Destroy() { glf(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call glf; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -36,13 +36,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				glf();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					glf();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -53,7 +53,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Finalization is suppressed so glf is not called again after the explicit dispose.
+			// Finalization is suppressed so ReleaseNativeInstance is not called again after the explicit dispose.
 			global::System.GC.SuppressFinalize(this);
 		}
 	}

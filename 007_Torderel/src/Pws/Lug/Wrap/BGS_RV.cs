@@ -1,6 +1,6 @@
 /*
  * Wraps a native enumeration code in two layers. BgsRvWrapper holds the native pointer and
- * releases it through glh. BGS_RV keeps an OMEnumeration, converts implicitly to OMEnumeration,
+ * releases it through ReleaseNativeInstance. BGS_RV keeps an OMEnumeration, converts implicitly to OMEnumeration,
  * OMDataType or OMObject one .Base step at a time, and passes description calls to it.
  */
 using System;
@@ -16,7 +16,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe BGS_RV* nativeInstance;
 
-		private void Destroy() { glh(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call glh; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -36,13 +36,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				glh();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					glh();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -53,7 +53,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Suppressing finalization prevents a second glh call from the finalizer after
+			// Suppressing finalization prevents a second ReleaseNativeInstance call from the finalizer after
 			// Dispose(true).
 			global::System.GC.SuppressFinalize(this);
 		}

@@ -1,6 +1,6 @@
 /*
  * Wraps a native record whose managed side is an OMAggregate rather than an enumeration.
- * BeitragsgruppenschlWrapper holds the native pointer and releases it through glj.
+ * BeitragsgruppenschlWrapper holds the native pointer and releases it through ReleaseNativeInstance.
  * Beitragsgruppenschl exposes the aggregate through Base and converts implicitly to OMAggregate,
  * OMOwner, OMAddressable or OMObject, each conversion one more .Base hop.
  */
@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe Beitragsgruppenschl* nativeInstance;
 
-		private void Destroy() { glj(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call glj; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -37,13 +37,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				glj();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					glj();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -54,7 +54,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Suppressing finalization keeps glj from being called again after Dispose(true).
+			// Suppressing finalization keeps ReleaseNativeInstance from being called again after Dispose(true).
 			global::System.GC.SuppressFinalize(this);
 		}
 	}

@@ -1,6 +1,6 @@
 /*
  * Keeps an untyped native pointer and a disposed flag, both set on construction to null and false.
- * Dispose, Dispose_ and both branches of Dispose(bool) end in the same call, fzw.
+ * Dispose, Dispose_ and both branches of Dispose(bool) end in the same call, ReleaseNativeInstance.
  */
 using System;
 using System.Runtime.ExceptionServices;
@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzw();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe BeraternummerNativeWrapper()
@@ -32,11 +32,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzw();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzw();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

@@ -1,7 +1,7 @@
 /*
  * BezugAbzugWrapper stores a raw Bezug_Abzug_jhrl* pointer and a disposed flag, starting at null
  * and false, and implements IDisposable. Dispose() runs Dispose(true) first and then suppresses
- * finalization. Dispose(bool) calls ght() on both the explicit and the finalizer path, the same
+ * finalization. Dispose(bool) calls ReleaseNativeInstance() on both the explicit and the finalizer path, the same
  * call DestroyNative makes.
  */
 using System;
@@ -27,12 +27,12 @@ namespace  Torderel.Pws.Lug.Wrap
         private unsafe Bezug_Abzug_jhrl* nativeInstance;
   
         /// <summary>
-        /// The same ght() call appears here and in both Dispose branches, so an edit to the release
+        /// The same ReleaseNativeInstance() call appears here and in both Dispose branches, so an edit to the release
         /// step belongs in all three.
         /// </summary>
         private void DestroyNative()
         {
-            ght();
+            ReleaseNativeInstance();
         }
   
         #endregion Native accessing
@@ -55,12 +55,12 @@ namespace  Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
         {
-			// disposing only picks the branch, and both branches call ght().
+			// disposing only picks the branch, and both branches call ReleaseNativeInstance().
 			if (disposing) {
-            	ght();
+            	ReleaseNativeInstance();
             }
             else {
-                ght();
+                ReleaseNativeInstance();
             }
         }
         /// <summary>

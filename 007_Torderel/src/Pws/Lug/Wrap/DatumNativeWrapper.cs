@@ -1,6 +1,6 @@
 /*
  * Stores an untyped native pointer and a disposed flag, which the constructor resets to null and
- * false. Every disposal route, Dispose, Dispose_ and both branches of Dispose(bool), ends in fzy.
+ * false. Every disposal route, Dispose, Dispose_ and both branches of Dispose(bool), ends in ReleaseNativeInstance.
  */
 using System;
 using System.Runtime.ExceptionServices;
@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzy();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe DatumNativeWrapper()
@@ -32,11 +32,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzy();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzy();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

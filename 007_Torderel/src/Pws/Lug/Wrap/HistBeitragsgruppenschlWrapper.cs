@@ -1,5 +1,5 @@
 /*
- * Holds a native pointer for a history record and releases it through gll, both from Dispose() and
+ * Holds a native pointer for a history record and releases it through ReleaseNativeInstance, both from Dispose() and
  * from the finalizer path.
  */
 using System;
@@ -15,7 +15,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe Hist_Beitragsgruppenschl* nativeInstance;
 
-		private void Destroy() { gll(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -31,13 +31,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				gll();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					gll();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -48,7 +48,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Dispose(true) has already called gll, so suppression keeps the finalizer from
+			// Dispose(true) has already called ReleaseNativeInstance, so suppression keeps the finalizer from
 			// calling it again.
 			global::System.GC.SuppressFinalize(this);
 		}

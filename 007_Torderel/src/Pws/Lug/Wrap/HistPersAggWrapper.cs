@@ -1,7 +1,7 @@
 /*
  * HistPersAggWrapper keeps a raw Hist_Persistentes_Aggregat* pointer and a disposed flag, both
  * reset by the protected constructor, and implements IDisposable. Dispose() runs Dispose(true) and
- * then suppresses finalization. Dispose(bool) calls ghp() on both the explicit and the finalizer
+ * then suppresses finalization. Dispose(bool) calls ReleaseNativeInstance() on both the explicit and the finalizer
  * path, which is also DestroyNative's only call.
  */
 using System;
@@ -27,12 +27,12 @@ namespace  Torderel.Pws.Lug.Wrap
         private unsafe void* nativeInstance;
   
         /// <summary>
-        /// The same ghp() call is made here and in both Dispose branches, so changing the release
+        /// The same ReleaseNativeInstance() call is made here and in both Dispose branches, so changing the release
         /// step means changing all three places.
         /// </summary>
         private void DestroyNative()
         {
-            ghp();
+            ReleaseNativeInstance();
         }
   
         #endregion Native accessing
@@ -55,12 +55,12 @@ namespace  Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
         {
-			// The disposing flag does not change the work, because both branches call ghp().
+			// The disposing flag does not change the work, because both branches call ReleaseNativeInstance().
 			if (disposing) {
-            	ghp();
+            	ReleaseNativeInstance();
             }
             else {
-                ghp();
+                ReleaseNativeInstance();
             }
         }
         /// <summary>

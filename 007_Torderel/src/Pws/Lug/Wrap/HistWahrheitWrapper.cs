@@ -1,6 +1,6 @@
 /*
  * HistWahrheitWrapper holds a pointer to a native Hist_Wahrheit object and follows the IDisposable
- * pattern, in which both branches of Dispose(bool) call gln.
+ * pattern, in which both branches of Dispose(bool) call ReleaseNativeInstance.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -15,7 +15,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.gln();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe HistWahrheitWrapper()
@@ -28,10 +28,10 @@ namespace Torderel.Pws.Lug.Wrap
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.gln();
+        this.ReleaseNativeInstance();
       else
       {
-        this.gln();
+        this.ReleaseNativeInstance();
       }
     }
 

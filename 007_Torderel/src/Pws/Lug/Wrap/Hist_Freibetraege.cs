@@ -1,6 +1,6 @@
 /*
  * Wraps a native history record the same way as the other history wrappers.
- * HistFreibetraegeWrapper owns the native pointer and calls gkx on both release paths.
+ * HistFreibetraegeWrapper owns the native pointer and calls ReleaseNativeInstance on both release paths.
  * Hist_Freibetraege keeps a Historische_Felder object, returns it through Base, and offers
  * implicit conversions that walk .Base one level at a time up to OMObject. The validity date comes
  * from that held object.
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe Hist_Freibetraege* nativeInstance;
 
-		private void Destroy() { gkx(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -34,7 +34,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call gkx; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -42,13 +42,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				gkx();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					gkx();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -59,7 +59,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Suppressing finalization after Dispose(true) keeps gkx from being called again by
+			// Suppressing finalization after Dispose(true) keeps ReleaseNativeInstance from being called again by
 			// the finalizer.
 			global::System.GC.SuppressFinalize(this);
 		}

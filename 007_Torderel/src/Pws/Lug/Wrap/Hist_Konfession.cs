@@ -1,6 +1,6 @@
 /*
  * Wraps a native history record in two layers. HistKonfessionWrapper owns the native pointer and
- * releases it through gkv. Hist_Konfession holds a Historische_Felder object, exposes it through
+ * releases it through ReleaseNativeInstance. Hist_Konfession holds a Historische_Felder object, exposes it through
  * Base, and converts implicitly up the chain OMHistCollectionElement, OMAggregate, OMOwner,
  * OMAddressable, OMObject, each step being one more .Base hop. Gueltig_ab reads straight through
  * to the held object.
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe Hist_Konfession* nativeInstance;
 
-		private void Destroy() { gkv(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -34,7 +34,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call gkv; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -42,13 +42,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				gkv();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					gkv();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -59,7 +59,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// The finalizer is suppressed after Dispose(true) so gkv is not reached a second time
+			// The finalizer is suppressed after Dispose(true) so ReleaseNativeInstance is not reached a second time
 			// from the finalizer path.
 			global::System.GC.SuppressFinalize(this);
 		}

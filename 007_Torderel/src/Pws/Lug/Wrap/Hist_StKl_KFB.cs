@@ -1,6 +1,6 @@
 /*
  * Wraps one native history record in two layers. HistStklWrapper holds the native pointer and
- * calls gkr on every release path. Hist_StKl_KFB holds a managed Historische_Felder object and
+ * calls ReleaseNativeInstance on every release path. Hist_StKl_KFB holds a managed Historische_Felder object and
  * returns it directly or through implicit conversions up the chain OMHistCollectionElement,
  * OMAggregate, OMOwner, OMAddressable, OMObject. Each conversion adds one more .Base hop. The
  * validity date is read from the held object on each access.
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe Hist_StKl_KFB* nativeInstance;
 
-		private void Destroy() { gkr(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -34,7 +34,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call gkr; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -42,13 +42,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				gkr();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					gkr();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -59,7 +59,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// Dispose(true) has already called gkr, so the finalizer is suppressed to stop the
+			// Dispose(true) has already called ReleaseNativeInstance, so the finalizer is suppressed to stop the
 			// finalizer path from calling it a second time.
 			global::System.GC.SuppressFinalize(this);
 		}

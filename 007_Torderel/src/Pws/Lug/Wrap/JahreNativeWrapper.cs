@@ -1,6 +1,6 @@
 /*
  * Stores a native pointer and a disposed flag, starting at null and false. It funnels Dispose,
- * Dispose_ and both arms of Dispose(bool) into one call, fze, so the release path is the same
+ * Dispose_ and both arms of Dispose(bool) into one call, ReleaseNativeInstance, so the release path is the same
  * however disposal starts.
  */
 using System;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fze();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe JahreNativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fze();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fze();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

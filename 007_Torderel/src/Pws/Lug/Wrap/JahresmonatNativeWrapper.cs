@@ -1,6 +1,6 @@
 /*
  * Pairs an untyped native pointer with a disposed flag, both reset in the protected constructor.
- * The public Dispose, the two branches of Dispose(bool) and Dispose_ all call fzg, so every
+ * The public Dispose, the two branches of Dispose(bool) and Dispose_ all call ReleaseNativeInstance, so every
  * disposal route releases through one call.
  */
 using System;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzg();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe JahresmonatNativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzg();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzg();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

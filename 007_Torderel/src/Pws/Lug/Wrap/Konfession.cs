@@ -1,6 +1,6 @@
 /*
  * Wraps a native enumeration value in two layers. KonfessionWrapper holds the native pointer and
- * releases it through gkt. Konfession keeps an OMEnumeration and converts implicitly to
+ * releases it through ReleaseNativeInstance. Konfession keeps an OMEnumeration and converts implicitly to
  * OMEnumeration, OMDataType or OMObject by walking .Base one step per level. EValues names the
  * integer codes, and the two description methods hand their work to the held enumeration.
  */
@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe Konfession* nativeInstance;
 
-		private void Destroy() { gkt(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call gkt; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -37,13 +37,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				gkt();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					gkt();
+					ReleaseNativeInstance();
 				}
 				finally
 				{

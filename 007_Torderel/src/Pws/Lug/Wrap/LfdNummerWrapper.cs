@@ -1,7 +1,7 @@
 /*
  * LfdNummerWrapper holds a raw Lfd_Nummer* pointer and a disposed flag, which start as null and
  * false, and implements IDisposable. The public Dispose() calls Dispose(true) and then suppresses
- * finalization. Dispose(bool) makes the same ghr() call whether disposing is true or false, and
+ * finalization. Dispose(bool) makes the same ReleaseNativeInstance() call whether disposing is true or false, and
  * DestroyNative makes it too.
  */
 using System;
@@ -27,12 +27,12 @@ namespace  Torderel.Pws.Lug.Wrap
         private unsafe Lfd_Nummer* nativeInstance;
   
         /// <summary>
-        /// This is one of three places that make the ghr() call; keep it in step with both Dispose
+        /// This is one of three places that make the ReleaseNativeInstance() call; keep it in step with both Dispose
         /// branches.
         /// </summary>
         private void DestroyNative()
         {
-            ghr();
+            ReleaseNativeInstance();
         }
   
         #endregion Native accessing
@@ -55,13 +55,13 @@ namespace  Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
         {
-			// Both branches call ghr(), so explicit disposal and the finalizer path do the same
+			// Both branches call ReleaseNativeInstance(), so explicit disposal and the finalizer path do the same
 			// work.
 			if (disposing) {
-            	ghr();
+            	ReleaseNativeInstance();
             }
             else {
-                ghr();
+                ReleaseNativeInstance();
             }
         }
         /// <summary>

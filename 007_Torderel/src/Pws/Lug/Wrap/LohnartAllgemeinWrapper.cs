@@ -1,7 +1,7 @@
 /*
  * LohnartAllgemeinWrapper carries a raw LohnartAllgemein* pointer and a disposed flag, set to null
  * and false on construction, and implements IDisposable. Dispose() calls Dispose(true) and then
- * suppresses finalization. Dispose(bool) calls ghv() whether it comes from Dispose or from
+ * suppresses finalization. Dispose(bool) calls ReleaseNativeInstance() whether it comes from Dispose or from
  * finalization, and DestroyNative makes the same call.
  */
 using System;
@@ -27,12 +27,12 @@ namespace  Torderel.Pws.Lug.Wrap
         private unsafe LohnartAllgemein* nativeInstance;
   
         /// <summary>
-        /// ghv() is called from here and from both Dispose branches; all three must change
+        /// ReleaseNativeInstance() is called from here and from both Dispose branches; all three must change
         /// together.
         /// </summary>
         private void DestroyNative()
         {
-            ghv();
+            ReleaseNativeInstance();
         }
   
         #endregion Native accessing
@@ -55,12 +55,12 @@ namespace  Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
         {
-			// Either value of disposing leads to the same ghv() call.
+			// Either value of disposing leads to the same ReleaseNativeInstance() call.
 			if (disposing) {
-            	ghv();
+            	ReleaseNativeInstance();
             }
             else {
-                ghv();
+                ReleaseNativeInstance();
             }
         }
         /// <summary>

@@ -1,7 +1,7 @@
 /*
  * LohnartBasisWrapper keeps a raw LohnartBasis* pointer and a disposed flag, initialised to null
  * and false, and implements IDisposable. Dispose() runs Dispose(true) and then suppresses
- * finalization. Dispose(bool) issues ghx() on both paths, the same single call DestroyNative
+ * finalization. Dispose(bool) issues ReleaseNativeInstance() on both paths, the same single call DestroyNative
  * makes.
  */
 using System;
@@ -27,12 +27,12 @@ namespace  Torderel.Pws.Lug.Wrap
         private unsafe LohnartBasis* nativeInstance;
   
         /// <summary>
-        /// Same ghx() call as in both Dispose branches; editing the release step means editing all
+        /// Same ReleaseNativeInstance() call as in both Dispose branches; editing the release step means editing all
         /// three.
         /// </summary>
         private void DestroyNative()
         {
-            ghx();
+            ReleaseNativeInstance();
         }
   
         #endregion Native accessing
@@ -55,12 +55,12 @@ namespace  Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
         {
-			// disposing does not change the outcome, because both branches call ghx().
+			// disposing does not change the outcome, because both branches call ReleaseNativeInstance().
 			if (disposing) {
-            	ghx();
+            	ReleaseNativeInstance();
             }
             else {
-                ghx();
+                ReleaseNativeInstance();
             }
         }
         /// <summary>

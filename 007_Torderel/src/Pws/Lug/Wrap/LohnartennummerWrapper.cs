@@ -1,7 +1,7 @@
 /*
  * LohnartennummerWrapper holds a raw Lohnartennummer* pointer and a disposed flag, reset to null
  * and false by the protected constructor, and implements IDisposable. Dispose() runs Dispose(true)
- * and then suppresses finalization. Dispose(bool) calls ghz() on both the explicit and the
+ * and then suppresses finalization. Dispose(bool) calls ReleaseNativeInstance() on both the explicit and the
  * finalizer path, matching the single call in DestroyNative.
  */
 using System;
@@ -28,12 +28,12 @@ namespace  Torderel.Pws.Lug.Wrap
         private unsafe Lohnartennummer* nativeInstance;
   
         /// <summary>
-        /// ghz() is called here and in both Dispose branches; a change to the release step must
+        /// ReleaseNativeInstance() is called here and in both Dispose branches; a change to the release step must
         /// reach all three.
         /// </summary>
         private void DestroyNative()
         {
-            ghz();
+            ReleaseNativeInstance();
         }
   
         #endregion Native accessing
@@ -55,12 +55,12 @@ namespace  Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
         {
-			// Both branches make the same ghz() call, so disposing does not change the work done.
+			// Both branches make the same ReleaseNativeInstance() call, so disposing does not change the work done.
 			if (disposing) {
-            	ghz();
+            	ReleaseNativeInstance();
             }
             else {
-                ghz();
+                ReleaseNativeInstance();
             }
         }
         /// <summary>

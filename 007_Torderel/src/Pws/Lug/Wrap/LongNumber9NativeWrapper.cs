@@ -1,7 +1,7 @@
 /*
  * Stores a native pointer and a disposed flag, which the constructor sets to null and false.
  * Whether disposal comes from Dispose, from Dispose(bool) with either argument or from Dispose_,
- * it ends in fzm.
+ * it ends in ReleaseNativeInstance.
  */
 using System;
 using System.Runtime.ExceptionServices;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzm();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe LongNumber9NativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzm();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzm();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

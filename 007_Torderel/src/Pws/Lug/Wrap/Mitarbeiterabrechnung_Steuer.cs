@@ -1,6 +1,6 @@
 /*
  * Wraps a native record whose managed side is an MA_St object. MitarbeiterabrechnungSteuerWrapper
- * owns the native pointer and releases it through gkz. Mitarbeiterabrechnung_Steuer exposes MA_St
+ * owns the native pointer and releases it through ReleaseNativeInstance. Mitarbeiterabrechnung_Steuer exposes MA_St
  * through Base and converts implicitly to MA_St, OMAggregate, OMOwner, OMAddressable or OMObject.
  * Each conversion is one more .Base hop, so the chain here is one level shorter than in the
  * history wrappers.
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private bool disposed;
 		private unsafe Mitarbeiterabrechnung_Steuer* nativeInstance;
 
-		private void Destroy() { gkz(); }
+		private void Destroy() { ReleaseNativeInstance(); }
 
 
 
@@ -34,7 +34,7 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		/// <summary>
-		/// Both the explicit and the finalizer path call gkz; the base class has no finalizer of its
+		/// Both the explicit and the finalizer path call ReleaseNativeInstance; the base class has no finalizer of its
 		/// own to run after it.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -42,13 +42,13 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (disposing)
 			{
-				gkz();
+				ReleaseNativeInstance();
 			}
 			else
 			{
 				try
 				{
-					gkz();
+					ReleaseNativeInstance();
 				}
 				finally
 				{
@@ -59,7 +59,7 @@ namespace Torderel.Pws.Lug.Wrap
 		public void Dispose()
 		{
 			this.Dispose(true);
-			// After Dispose(true) has run gkz, suppressing finalization keeps it from running
+			// After Dispose(true) has run ReleaseNativeInstance, suppressing finalization keeps it from running
 			// again.
 			global::System.GC.SuppressFinalize(this);
 		}

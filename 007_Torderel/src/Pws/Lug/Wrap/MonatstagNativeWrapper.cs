@@ -1,6 +1,6 @@
 /*
  * Holds an untyped native pointer, set to null here, and a disposed flag, set to false. Every
- * release path ends in the same call to fzc: the public Dispose, both branches of Dispose(bool)
+ * release path ends in the same call to ReleaseNativeInstance: the public Dispose, both branches of Dispose(bool)
  * and Dispose_.
  */
 using System;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzc();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe MonatstagNativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzc();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzc();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

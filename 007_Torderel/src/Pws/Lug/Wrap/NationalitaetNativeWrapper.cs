@@ -1,6 +1,6 @@
 /*
  * Holds a native pointer and a disposed flag, set to null and false in the protected constructor.
- * It routes Dispose, Dispose_ and both arms of Dispose(bool) into fzu, so every form of disposal
+ * It routes Dispose, Dispose_ and both arms of Dispose(bool) into ReleaseNativeInstance, so every form of disposal
  * releases the same way.
  */
 using System;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzu();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe NationalitaetNativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzu();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzu();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

@@ -1,6 +1,6 @@
 /*
  * SVMitarbeiterKKWrapper keeps a pointer to a native SV_Mitarbeiter_KK object and implements
- * IDisposable. Dispose() runs Dispose(true), which calls glr, and then suppresses finalization.
+ * IDisposable. Dispose() runs Dispose(true), which calls ReleaseNativeInstance, and then suppresses finalization.
  */
 using Torderel.Pws.Lug.Wrap;
 
@@ -13,7 +13,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.glr();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe SVMitarbeiterKKWrapper()
@@ -23,16 +23,16 @@ namespace Torderel.Pws.Lug.Wrap
     }
 
     /// <summary>
-    /// Both branches call glr, so disposal does the same work whether disposing is true or false.
+    /// Both branches call ReleaseNativeInstance, so disposal does the same work whether disposing is true or false.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.glr();
+        this.ReleaseNativeInstance();
       else
       {
-        this.glr();
+        this.ReleaseNativeInstance();
       }
     }
 

@@ -1,7 +1,7 @@
 /*
  * Keeps a native pointer and a disposed flag, starting at null and false. The constructor is the
  * only place shown setting them. The public Dispose, both branches of Dispose(bool) and Dispose_
- * all end in fzo.
+ * all end in ReleaseNativeInstance.
  */
 using System;
 using System.Runtime.ExceptionServices;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzo();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe SchalterNativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzo();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzo();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

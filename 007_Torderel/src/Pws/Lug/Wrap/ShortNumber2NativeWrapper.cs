@@ -1,6 +1,6 @@
 /*
  * Keeps a native pointer and a disposed flag, cleared to null and false on construction. All three
- * disposal entry points, Dispose, Dispose(bool) on either branch and Dispose_, converge on fzi.
+ * disposal entry points, Dispose, Dispose(bool) on either branch and Dispose_, converge on ReleaseNativeInstance.
  */
 using System;
 using System.Runtime.ExceptionServices;
@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzi();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe ShortNumber2NativeWrapper()
@@ -32,11 +32,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzi();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzi();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

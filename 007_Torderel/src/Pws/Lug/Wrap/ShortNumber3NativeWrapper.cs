@@ -1,6 +1,6 @@
 /*
  * Holds an untyped native pointer and a disposed flag, initialised to null and false. Dispose,
- * Dispose_ and both branches of Dispose(bool) call fzk, giving one release route for explicit and
+ * Dispose_ and both branches of Dispose(bool) call ReleaseNativeInstance, giving one release route for explicit and
  * non-explicit disposal.
  */
 using System;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzk();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe ShortNumber3NativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzk();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzk();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

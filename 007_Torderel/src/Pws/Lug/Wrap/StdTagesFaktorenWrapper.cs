@@ -13,7 +13,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.gmd();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe StdTagesFaktorenWrapper()
@@ -23,17 +23,17 @@ namespace Torderel.Pws.Lug.Wrap
     }
 
     /// <summary>
-    /// Both branches call gmd, so explicit disposal and a call with disposing set to false do the
+    /// Both branches call ReleaseNativeInstance, so explicit disposal and a call with disposing set to false do the
     /// same work.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.gmd();
+        this.ReleaseNativeInstance();
       else
       {
-        this.gmd();
+        this.ReleaseNativeInstance();
       }
     }
 

@@ -1,6 +1,6 @@
 /*
  * Pairs a native pointer with a disposed flag, which the protected constructor sets to null and
- * false. Dispose, Dispose_ and either branch of Dispose(bool) call fzs, so there is a single
+ * false. Dispose, Dispose_ and either branch of Dispose(bool) call ReleaseNativeInstance, so there is a single
  * release call.
  */
 using System;
@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzs();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe TextLangNativeWrapper()
@@ -33,11 +33,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzs();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzs();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

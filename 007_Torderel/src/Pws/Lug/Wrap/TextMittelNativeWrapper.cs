@@ -1,6 +1,6 @@
 /*
  * Holds an untyped native pointer and a disposed flag, set to null and false on construction. It
- * sends every disposal route to fzq: Dispose, Dispose_ and both branches of Dispose(bool).
+ * sends every disposal route to ReleaseNativeInstance: Dispose, Dispose_ and both branches of Dispose(bool).
  */
 using System;
 using System.Runtime.ExceptionServices;
@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap
 		private unsafe void* nativeInstance;
 		private void Dispose_()
 		{
-			fzq();
+			ReleaseNativeInstance();
 		}
 
 		protected unsafe TextMittelNativeWrapper()
@@ -32,11 +32,11 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			if (fromDisposeMethod)
 			{
-				fzq();
+				ReleaseNativeInstance();
 			}
 			else
 			{
-				fzq();
+				ReleaseNativeInstance();
 			}
 		}
 		public void Dispose()

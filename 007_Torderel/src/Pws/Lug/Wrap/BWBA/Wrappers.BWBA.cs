@@ -25,7 +25,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void ghp()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;

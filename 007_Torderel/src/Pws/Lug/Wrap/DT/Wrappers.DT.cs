@@ -129,7 +129,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glj()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -155,7 +155,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzw()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -285,7 +285,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void ght()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -311,7 +311,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glb()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -337,7 +337,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gld()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -363,7 +363,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glf()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -389,7 +389,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glh()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -597,7 +597,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzy()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -649,7 +649,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gmb()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -831,7 +831,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gll()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -883,7 +883,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gkx()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -909,7 +909,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gkv()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -961,7 +961,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gkr()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1013,7 +1013,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gln()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1169,7 +1169,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fze()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1195,7 +1195,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzg()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1221,7 +1221,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gkt()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1299,7 +1299,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void ghr()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1325,7 +1325,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void ghz()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1351,7 +1351,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzm()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1429,7 +1429,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzc()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1481,7 +1481,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzu()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1741,7 +1741,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzo()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1767,7 +1767,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzi()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1793,7 +1793,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzk()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1897,7 +1897,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glz()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -2053,7 +2053,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzs()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -2079,7 +2079,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fzq()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;

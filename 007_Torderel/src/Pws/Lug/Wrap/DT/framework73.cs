@@ -2,7 +2,7 @@
  * Hist_Wahrheit layers a Historische_Felder object, kept in _base, over HistWahrheitWrapper. It
  * converts implicitly to _base or to any object further down its Base chain, and reads Gueltig_ab
  * through _base. HistMitarbeiterGesKKWrapper, declared after it, holds a native
- * Hist_Mitarbeiter_Ges_KK pointer and calls glp from both branches of Dispose(bool).
+ * Hist_Mitarbeiter_Ges_KK pointer and calls ReleaseNativeInstance from both branches of Dispose(bool).
  */
 using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.DT;
@@ -84,7 +84,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.glp();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe HistMitarbeiterGesKKWrapper()
@@ -96,12 +96,12 @@ namespace Torderel.Pws.Lug.Wrap
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-      // The work does not depend on disposing, because glp runs in either branch.
+      // The work does not depend on disposing, because ReleaseNativeInstance runs in either branch.
       if (disposing)
-        this.glp();
+        this.ReleaseNativeInstance();
       else
       {
-        this.glp();
+        this.ReleaseNativeInstance();
       }
     }
 

@@ -2,7 +2,7 @@
  * Tagesbezug wraps an OM.DTDecimal held in _base. Assign stores a double into it and returns the
  * same wrapper, while Value and the implicit double conversion read the number back. Other
  * implicit conversions expose _base, its OMDataType and the OMObject beneath that.
- * FaktorschluesselWrapper then holds a native Faktorschluessel pointer and calls gmb from both
+ * FaktorschluesselWrapper then holds a native Faktorschluessel pointer and calls ReleaseNativeInstance from both
  * branches of Dispose(bool).
  */
 using Torderel.Pws.Lug.Wrap;
@@ -81,7 +81,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.gmb();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe FaktorschluesselWrapper()
@@ -91,16 +91,16 @@ namespace Torderel.Pws.Lug.Wrap
     }
 
     /// <summary>
-    /// Both branches are the same, so gmb runs whether disposing is true or false.
+    /// Both branches are the same, so ReleaseNativeInstance runs whether disposing is true or false.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.gmb();
+        this.ReleaseNativeInstance();
       else
       {
-        this.gmb();
+        this.ReleaseNativeInstance();
       }
     }
 

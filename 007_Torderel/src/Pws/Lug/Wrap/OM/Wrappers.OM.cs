@@ -597,7 +597,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fwo()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -623,7 +623,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fwg()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -649,7 +649,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fwi()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -753,7 +753,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fwe()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -831,7 +831,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fwm()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -909,7 +909,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void fwk()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;

@@ -25,7 +25,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glv()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -389,7 +389,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glp()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -571,7 +571,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void ghv()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -597,7 +597,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void ghx()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -675,7 +675,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glx()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -883,7 +883,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gkz()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1039,7 +1039,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glr()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1065,7 +1065,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void glt()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -1117,7 +1117,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void gmd()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;

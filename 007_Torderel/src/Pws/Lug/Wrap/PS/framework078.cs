@@ -75,7 +75,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.glx();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe MAStatusWrapper()
@@ -88,10 +88,10 @@ namespace Torderel.Pws.Lug.Wrap
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.glx();
+        this.ReleaseNativeInstance();
       else
       {
-        this.glx();
+        this.ReleaseNativeInstance();
       }
     }
 

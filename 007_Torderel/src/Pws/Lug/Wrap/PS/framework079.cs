@@ -2,7 +2,7 @@
  * MAStatus keeps an OM.OMOptPersAgg in _base on top of MAStatusWrapper. It converts implicitly to
  * _base and to each object along its Base chain, and disposes _base in DisposeBaseTypes.
  * TagesbezugWrapper follows, with a pointer to a native Tagesbezug object and a Dispose(bool) that
- * calls glz whatever the value of disposing.
+ * calls ReleaseNativeInstance whatever the value of disposing.
  */
 using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.OM;
@@ -74,7 +74,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.glz();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe TagesbezugWrapper()
@@ -87,10 +87,10 @@ namespace Torderel.Pws.Lug.Wrap
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.glz();
+        this.ReleaseNativeInstance();
       else
       {
-        this.glz();
+        this.ReleaseNativeInstance();
       }
     }
 

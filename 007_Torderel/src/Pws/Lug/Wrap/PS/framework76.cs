@@ -2,7 +2,7 @@
  * SV_Mitarbeiter_KK attaches an OM.OMOptPersAgg object, stored in _base, to its wrapper base. It
  * converts implicitly to _base or to the OMPersAgg, OMAggregate, OMOwner, OMAddressable and
  * OMObject reached through the Base chain of _base. SVMitarbeiterWrapper, declared after it, holds
- * a native SV_Mitarbeiter pointer and calls glt from either branch of Dispose(bool).
+ * a native SV_Mitarbeiter pointer and calls ReleaseNativeInstance from either branch of Dispose(bool).
  */
 using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.OM;
@@ -76,7 +76,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.glt();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe SVMitarbeiterWrapper()
@@ -89,10 +89,10 @@ namespace Torderel.Pws.Lug.Wrap
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.glt();
+        this.ReleaseNativeInstance();
       else
       {
-        this.glt();
+        this.ReleaseNativeInstance();
       }
     }
 

@@ -2,7 +2,7 @@
  * SV_Mitarbeiter has the same shape as SV_Mitarbeiter_KK. It holds an OM.OMOptPersAgg in _base,
  * its implicit conversions walk the Base chain from OMOptPersAgg down to OMObject, and
  * DisposeBaseTypes disposes _base. AbrechnungsdatenWrapper, declared after it, owns a pointer to a
- * native Abrechnungsdaten object and routes both branches of Dispose(bool) through glv.
+ * native Abrechnungsdaten object and routes both branches of Dispose(bool) through ReleaseNativeInstance.
  */
 using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.OM;
@@ -76,7 +76,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     private void Destroy()
     {
-      this.glv();
+      this.ReleaseNativeInstance();
     }
 
     protected unsafe AbrechnungsdatenWrapper()
@@ -93,10 +93,10 @@ namespace Torderel.Pws.Lug.Wrap
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
       if (disposing)
-        this.glv();
+        this.ReleaseNativeInstance();
       else
       {
-        this.glv();
+        this.ReleaseNativeInstance();
       }
     }
 
