@@ -22,7 +22,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		protected unsafe BgsBaWrapper()
 		{
-			nativeInstance = (BGS_BA*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

@@ -22,7 +22,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		protected unsafe BgsKvWrapper()
 		{
-			nativeInstance = (BGS_KV*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

@@ -22,7 +22,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		protected unsafe BgsPvWrapper()
 		{
-			nativeInstance = (BGS_PV*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

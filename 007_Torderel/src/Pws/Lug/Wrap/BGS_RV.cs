@@ -22,7 +22,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		protected unsafe BgsRvWrapper()
 		{
-			nativeInstance = (BGS_RV*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

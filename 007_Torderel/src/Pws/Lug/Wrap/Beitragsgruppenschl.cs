@@ -23,7 +23,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		protected unsafe BeitragsgruppenschlWrapper()
 		{
-			nativeInstance = (Beitragsgruppenschl*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

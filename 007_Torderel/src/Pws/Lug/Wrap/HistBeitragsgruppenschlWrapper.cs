@@ -21,7 +21,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		protected unsafe HistBeitragsgruppenschlWrapper()
 		{
-			nativeInstance = (Hist_Beitragsgruppenschl*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

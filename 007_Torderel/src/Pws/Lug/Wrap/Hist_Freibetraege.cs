@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		/// </summary>
 		protected unsafe HistFreibetraegeWrapper()
 		{
-			nativeInstance = (Hist_Freibetraege*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

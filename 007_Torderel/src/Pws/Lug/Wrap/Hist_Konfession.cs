@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		/// </summary>
 		protected unsafe HistKonfessionWrapper()
 		{
-			nativeInstance = (Hist_Konfession*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		/// </summary>
 		protected unsafe HistStklWrapper()
 		{
-			nativeInstance = (Hist_StKl_KFB*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

@@ -23,7 +23,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		protected unsafe KonfessionWrapper()
 		{
-			nativeInstance = (Konfession*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}

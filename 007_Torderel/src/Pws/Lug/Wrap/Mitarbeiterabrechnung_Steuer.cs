@@ -28,7 +28,7 @@ namespace Torderel.Pws.Lug.Wrap
 		/// </summary>
 		protected unsafe MitarbeiterabrechnungSteuerWrapper()
 		{
-			nativeInstance = (Mitarbeiterabrechnung_Steuer*)null;
+			nativeInstance = null;
 			this.@disposed = false;
 
 		}
