@@ -1,6 +1,6 @@
 /*
  * Ties a managed object to a native Kostenrechnung record pointer that starts as null, and runs
- * HULSa_Cnet_ClibCleanup through HULDesktop_Cnet on disposal.
+ * ReleaseNativeInstance through DestroyNativeInstance on disposal.
  */
 using System;
 using System.Runtime;
@@ -26,17 +26,17 @@ namespace Torderel.Pws.Lug.Wrap
 			disposed = false;
 		}
 
-		private void HULDesktop_Cnet()
+		private void DestroyNativeInstance()
 		{
-			HULSa_Cnet_ClibCleanup();
+			ReleaseNativeInstance();
 		}
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose(bool disposing)
 		{
-			if (disposing) { HULDesktop_Cnet(); return; }
+			if (disposing) { DestroyNativeInstance(); return; }
 			
-			HULDesktop_Cnet();
+			DestroyNativeInstance();
 		}
 
 		public void Dispose()

@@ -1,6 +1,6 @@
 /*
  * Holds a pointer to a native LohnartNameHistorie record, which starts as null, and runs
- * HULSa_Cnet_ClibCleanup through HULDesktop_Cnet whenever the object is disposed.
+ * ReleaseNativeInstance through DestroyNativeInstance whenever the object is disposed.
  */
 using System;
 using System.Runtime;
@@ -23,9 +23,9 @@ namespace Torderel.Pws.Lug.Wrap
 			disposed = false;
 		}
 
-		private void HULDesktop_Cnet()
+		private void DestroyNativeInstance()
 		{
-			HULSa_Cnet_ClibCleanup();
+			ReleaseNativeInstance();
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -33,9 +33,9 @@ namespace Torderel.Pws.Lug.Wrap
 		{
 			// The disposing flag changes nothing here, because both paths end in the same cleanup
 			// call.
-			if (disposing) { HULDesktop_Cnet(); return; }
+			if (disposing) { DestroyNativeInstance(); return; }
 			
-			HULDesktop_Cnet();
+			DestroyNativeInstance();
 		}
 
 		public void Dispose()

@@ -1,6 +1,6 @@
 /*
  * Ties a managed object to a native MDTStatus record pointer that starts as null, and runs
- * HULSa_Cnet_ClibCleanup through HULDesktop_Cnet on disposal.
+ * ReleaseNativeInstance through DestroyNativeInstance on disposal.
  */
 using System;
 using System.Runtime;
@@ -23,19 +23,19 @@ namespace Torderel.Pws.Lug.Wrap
 			disposed = false;
 		}
 
-		private void HULDesktop_Cnet()
+		private void DestroyNativeInstance()
 		{
-			HULSa_Cnet_ClibCleanup();
+			ReleaseNativeInstance();
 		}
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose(bool disposing)
 		{
 			// Whether the call comes from Dispose() or elsewhere, the same cleanup runs, since
-			// both branches call HULDesktop_Cnet.
-			if (disposing) { HULDesktop_Cnet(); return; }
+			// both branches call DestroyNativeInstance.
+			if (disposing) { DestroyNativeInstance(); return; }
 			
-			HULDesktop_Cnet();
+			DestroyNativeInstance();
 		}
 
 		public void Dispose()

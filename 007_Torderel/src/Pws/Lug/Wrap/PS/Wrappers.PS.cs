@@ -259,7 +259,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void HULSa_Cnet_ClibCleanup()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -493,7 +493,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void HULSa_Cnet_ClibCleanup()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -519,7 +519,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void HULSa_Cnet_ClibCleanup()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -545,7 +545,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void HULSa_Cnet_ClibCleanup()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -623,7 +623,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void HULSa_Cnet_ClibCleanup()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -649,7 +649,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void HULSa_Cnet_ClibCleanup()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
@@ -701,7 +701,7 @@ namespace Torderel.Pws.Lug.Wrap
             return this.nativeInstance;
         }
 
-        private unsafe void HULSa_Cnet_ClibCleanup()
+        private unsafe void ReleaseNativeInstance()
         {
             IntPtr nativeInst = (IntPtr)this.nativeInstance;
             this.nativeInstance = null;
