@@ -1,7 +1,7 @@
 /*
  * The other half of Module1: the module's helpers that the wrappers call, here handing each to the payroll
- * engine. The at-exit list's begin, end and capacity (dnv, dnz, dnw) and its lock (eqr/eqq enter and test,
- * eqs leaves, eqv/eqw pair around an append) belong to the C++/CLI module start, which nothing runs. Strings of
+ * engine. The at-exit list's begin, end and capacity (__onexitbegin_m, __onexitend_m, __exit_list_size_m) and its lock (EnterLock/IsLockEntered enter and test,
+ * ExitLock leaves, TryEnterLock/TryExitLock pair around an append) belong to the C++/CLI module start, which nothing runs. Strings of
  * native records lie in 4-byte pointer slots as 32-bit handles of the engine's heap; GetCharPointer and
  * PtrToString resolve them.
  */
@@ -12,25 +12,25 @@ using LugEngine;
 
 internal partial class Module1
 {
-	internal static unsafe delegate*<void>* dnv;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
 
-	internal static unsafe delegate*<void>* dnz;
+	internal static unsafe delegate*<void>* __onexitend_m;
 
-	internal static uint dnw;
+	internal static uint __exit_list_size_m;
 
 	private static readonly object atExitLock = new object();
 
-	internal static bool eqq()
+	internal static bool IsLockEntered()
 	{
 		return Monitor.IsEntered(atExitLock);
 	}
 
-	internal static void eqr()
+	internal static void EnterLock()
 	{
 		Monitor.Enter(atExitLock);
 	}
 
-	internal static void eqs()
+	internal static void ExitLock()
 	{
 		if (Monitor.IsEntered(atExitLock))
 		{
@@ -38,21 +38,21 @@ internal partial class Module1
 		}
 	}
 
-	internal static bool eqv()
+	internal static bool TryEnterLock()
 	{
 		Monitor.Enter(atExitLock);
 		return true;
 	}
 
-	internal static void eqw()
+	internal static void TryExitLock()
 	{
-		eqs();
+		ExitLock();
 	}
 
 	/// <summary>
 	/// Frees a native pointer: an object of the engine's heap, or memory of the process heap.
 	/// </summary>
-	internal static unsafe void eri(void* pointer)
+	internal static unsafe void FreeNativePointer(void* pointer)
 	{
 		IntPtr address = new IntPtr(pointer);
 		if (NativeHeap.Get(address) != null)
@@ -68,7 +68,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets a switch (DT.Schalter) from a bool: 'X' for true, 0 for false.
 	/// </summary>
-	internal static unsafe void exm(void* schalter, bool value)
+	internal static unsafe void SetSchalter(void* schalter, bool value)
 	{
 		NativeHeap.Get<Value>(new IntPtr(schalter)).SetChar(value ? 'X' : '\0');
 	}

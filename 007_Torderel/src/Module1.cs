@@ -1,6 +1,6 @@
 /*
- * Keeps growable lists of exit callbacks in unmanaged memory. One list is tracked by dnv, dnz and
- * dnw, the other by the per-application-domain fields, and both keep their begin and end pointers
+ * Keeps growable lists of exit callbacks in unmanaged memory. One list is tracked by __onexitbegin_m, __onexitend_m and
+ * __exit_list_size_m, the other by the per-application-domain fields, and both keep their begin and end pointers
  * only in EncodePointer form. The init methods allocate a 32-slot block while holding the at-exit
  * lock. _atexit_helper decodes both ends, appends a function pointer, grows the block when it is
  * full and re-encodes the ends. A separate helper turns method tokens of this module into callable
@@ -48,26 +48,26 @@ internal partial class Module1
 	public unsafe static extern void* EncodePointer(void* _Ptr);
 
 	/// <summary>
-	/// Runs eqr() and returns the result of eqq(); callers allocate only when this returns true.
+	/// Runs EnterLock() and returns the result of IsLockEntered(); callers allocate only when this returns true.
 	/// </summary>
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TryEnterAtExitLock()
 	{
-		eqr();
-		return eqq();
+		EnterLock();
+		return IsLockEntered();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void ExitAtExitLock()
 	{
-		eqs();
+		ExitLock();
 	}
 
 	/// <summary>
-	/// Returns 0 after appending func, or -1 when func is null, when eqv() does not return true, or
+	/// Returns 0 after appending func, or -1 when func is null, when TryEnterLock() does not return true, or
 	/// when no memory could be obtained.
 	/// </summary>
 	[SecurityCritical]
@@ -81,7 +81,7 @@ internal partial class Module1
 		{
 			return -1;
 		}
-		if (eqv() == flag)
+		if (TryEnterLock() == flag)
 		{
 			try
 			{
@@ -154,9 +154,9 @@ internal partial class Module1
 			}
 			finally
 			{
-				// eqw() runs whenever eqv() returned true, even when the append threw, so the two
+				// TryExitLock() runs whenever TryEnterLock() returned true, even when the append threw, so the two
 				// calls stay paired.
-				eqw();
+				TryExitLock();
 			}
 			// result stays null when an OutOfMemoryException was swallowed, and that case falls
 			// through to -1.
@@ -178,12 +178,12 @@ internal partial class Module1
 		// is 0.
 		if (TryEnterAtExitLock() == flag)
 		{
-			// 128 bytes hold 32 slots of 4 bytes, matching the 32 stored in dnw; begin and end
+			// 128 bytes hold 32 slots of 4 bytes, matching the 32 stored in __exit_list_size_m; begin and end
 			// start equal, so the list begins empty.
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			dnv = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-			dnz = dnv;
-			dnw = 32u;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32u;
 			result = 1;
 		}
 		return result;

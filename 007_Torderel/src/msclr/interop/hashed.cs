@@ -47,12 +47,12 @@ namespace msclr.interop {
         }
     }
     /// <summary>
-    /// Dispose passes _ptr to Module1.eri whatever the disposing flag says.
+    /// Dispose passes _ptr to Module1.FreeNativePointer whatever the disposing flag says.
     /// </summary>
     internal class NativePointerHandle : context_node_base, System.IDisposable {
         private unsafe sbyte* _ptr;
         private unsafe void FreePointer() {
-            Module1.eri((void*)_ptr);
+            Module1.FreeNativePointer((void*)_ptr);
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {

@@ -50,8 +50,8 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		public Schalter Assign([MarshalAs(UnmanagedType.U1)] System.Boolean input)
 		{
 			// Unlike the SByte overload, this passes the wrapper's own native instance and the
-			// flag to Module1.exm and does not go through @base.
-			unsafe { Module1.exm(this.GetTypedWrappedNativeInstance(), input); }
+			// flag to Module1.SetSchalter and does not go through @base.
+			unsafe { Module1.SetSchalter(this.GetTypedWrappedNativeInstance(), input); }
 			return this;
 		}
 		public System.SByte Value()
