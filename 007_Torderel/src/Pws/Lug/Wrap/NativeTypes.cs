@@ -145,7 +145,7 @@ namespace Torderel.Pws.Lug.Wrap
     internal struct Wochenstunden { }
     internal struct Zentrale_Institution { }
     internal struct Ziffer { }
-    internal struct lc { }
+    internal struct NativeOwnerSet { }
 }
 
 namespace ATL

@@ -621,9 +621,9 @@ namespace Torderel.Pws.Lug.Wrap{
  public unsafe partial class OMNativeWrapper : WrapperBase,IDisposable{
   private bool disposed;
   /// <summary>
-  /// Follows the same disposal pattern as KanzleiWrapper, and the pointer type here is lc.
+  /// Follows the same disposal pattern as KanzleiWrapper, and the pointer type here is NativeOwnerSet.
   /// </summary>
-  private lc* nativeInstance;
+  private NativeOwnerSet* nativeInstance;
   private void DestroyNativeInstance(){
    ReleaseNativeInstance();
   }

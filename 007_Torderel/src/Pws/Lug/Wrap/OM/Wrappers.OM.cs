@@ -796,11 +796,11 @@ namespace Torderel.Pws.Lug.Wrap
 
         protected override unsafe void SetWrappedNativeInstance(IntPtr nativeInst)
         {
-            this.nativeInstance = (lc*)nativeInst;
+            this.nativeInstance = (NativeOwnerSet*)nativeInst;
             this.AttachWrappee(nativeInst);
         }
 
-        internal unsafe lc* GetTypedWrappedNativeInstance()
+        internal unsafe NativeOwnerSet* GetTypedWrappedNativeInstance()
         {
             return this.nativeInstance;
         }
