@@ -91,52 +91,52 @@ internal partial class Module1
 					next = (delegate*<void>*)DecodePointer(*__ponexitend_e);
 					// Bytes in use; shifting right by 2 turns them into a slot count, so growth
 					// starts once the used slots reach the capacity.
-					int num = (int)((byte*)next - (byte*)first);
-					if (*__pexit_list_size - 1 < (uint)num >> 2)
+					int usedBytes = (int)((byte*)next - (byte*)first);
+					if (*__pexit_list_size - 1 < (uint)usedBytes >> 2)
 					{
 						try
 						{
 							// Growth adds the current byte size, capped at 2048 bytes: 32 slots
 							// (128 bytes) become 256 bytes and 64 slots, and 1024 slots (4096
 							// bytes) become 6144 bytes and 1536 slots.
-							uint num2 = *__pexit_list_size * 4;
-							uint num3;
-							if (num2 >= 2048)
+							uint currentBytes = *__pexit_list_size * 4;
+							uint growBytes;
+							if (currentBytes >= 2048)
 							{
-								num3 = 2048u;
+								growBytes = 2048u;
 							}
 							else
 							{
-								num3 = num2;
+								growBytes = currentBytes;
 							}
-							IntPtr value = new IntPtr((int)(num2 + num3));
+							IntPtr grown = new IntPtr((int)(currentBytes + growBytes));
 							IntPtr value2 = new IntPtr((void*)first);
-							value = Marshal.ReAllocHGlobal(value2, value);
+							grown = Marshal.ReAllocHGlobal(value2, grown);
 							// The end pointer is rebuilt from the saved byte offset because
 							// ReAllocHGlobal may return a different address.
-							next = (delegate*<void>*)((byte*)value.ToPointer() + num);
-							first = (delegate*<void>*)(void*)value;
-							uint num4 = *__pexit_list_size;
-							uint num5;
-							if (512 < num4)
+							next = (delegate*<void>*)((byte*)grown.ToPointer() + usedBytes);
+							first = (delegate*<void>*)(void*)grown;
+							uint listSize = *__pexit_list_size;
+							uint growCount;
+							if (512 < listSize)
 							{
-								num5 = 512u;
+								growCount = 512u;
 							}
 							else
 							{
-								num5 = num4;
+								growCount = listSize;
 							}
-							*__pexit_list_size = num4 + num5;
+							*__pexit_list_size = listSize + growCount;
 						}
 						catch (OutOfMemoryException)
 						{
 							// Runs only when the larger reallocation throws and retries with a
 							// small extension of the current block.
-							IntPtr value = new IntPtr((int)(*__pexit_list_size * 4 + 16));
+							IntPtr grown = new IntPtr((int)(*__pexit_list_size * 4 + 16));
 							IntPtr value2 = new IntPtr((void*)first);
-							value = Marshal.ReAllocHGlobal(value2, value);
-							next = (delegate*<void>*)((byte*)value.ToPointer() + ((byte*)next - (byte*)first));
-							first = (delegate*<void>*)(void*)value;
+							grown = Marshal.ReAllocHGlobal(value2, grown);
+							next = (delegate*<void>*)((byte*)grown.ToPointer() + ((byte*)next - (byte*)first));
+							first = (delegate*<void>*)(void*)grown;
 							*__pexit_list_size = *__pexit_list_size + 4;
 						}
 					}
@@ -180,8 +180,8 @@ internal partial class Module1
 		{
 			// 128 bytes hold 32 slots of 4 bytes, matching the 32 stored in __exit_list_size_m; begin and end
 			// start equal, so the list begins empty.
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			IntPtr memory = Marshal.AllocHGlobal(128);
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(memory.ToPointer());
 			__onexitend_m = __onexitbegin_m;
 			__exit_list_size_m = 32u;
 			result = 1;
@@ -196,8 +196,8 @@ internal partial class Module1
 		bool flag = true;
 		if (TryEnterAtExitLock() == flag)
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			IntPtr memory = Marshal.AllocHGlobal(128);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(memory.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
