@@ -73,7 +73,6 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
 	{
-		bool flag = true;
 		delegate*<void>* next;
 		delegate*<void>* first;
 		delegate*<void> result = null;
@@ -81,7 +80,7 @@ internal partial class Module1
 		{
 			return -1;
 		}
-		if (TryEnterLock() == flag)
+		if (TryEnterLock())
 		{
 			try
 			{
@@ -110,8 +109,7 @@ internal partial class Module1
 								growBytes = currentBytes;
 							}
 							IntPtr grown = new IntPtr((int)(currentBytes + growBytes));
-							IntPtr value2 = new IntPtr((void*)first);
-							grown = Marshal.ReAllocHGlobal(value2, grown);
+							grown = Marshal.ReAllocHGlobal(new IntPtr(first), grown);
 							// The end pointer is rebuilt from the saved byte offset because
 							// ReAllocHGlobal may return a different address.
 							next = (delegate*<void>*)((byte*)grown.ToPointer() + usedBytes);
@@ -133,8 +131,7 @@ internal partial class Module1
 							// Runs only when the larger reallocation throws and retries with a
 							// small extension of the current block.
 							IntPtr grown = new IntPtr((int)(*__pexit_list_size * 4 + 16));
-							IntPtr value2 = new IntPtr((void*)first);
-							grown = Marshal.ReAllocHGlobal(value2, grown);
+							grown = Marshal.ReAllocHGlobal(new IntPtr(first), grown);
 							next = (delegate*<void>*)((byte*)grown.ToPointer() + ((byte*)next - (byte*)first));
 							first = (delegate*<void>*)(void*)grown;
 							*__pexit_list_size = *__pexit_list_size + 4;
@@ -145,8 +142,8 @@ internal partial class Module1
 					// arithmetic.
 					next = (delegate*<void>*)((byte*)next + 4);
 					result = func;
-					*__ponexitbegin_e = (delegate*<void>*)EncodePointer((void*)first);
-					*__ponexitend_e = (delegate*<void>*)EncodePointer((void*)next);
+					*__ponexitbegin_e = (delegate*<void>*)EncodePointer(first);
+					*__ponexitend_e = (delegate*<void>*)EncodePointer(next);
 				}
 				catch (OutOfMemoryException)
 				{
@@ -172,11 +169,10 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
 		// Returns 1 only when the lock was entered; otherwise nothing is allocated and the result
 		// is 0.
-		if (TryEnterAtExitLock() == flag)
+		if (TryEnterAtExitLock())
 		{
 			// 128 bytes hold 32 slots of 4 bytes, matching the 32 stored in __exit_list_size_m; begin and end
 			// start equal, so the list begins empty.
@@ -193,8 +189,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (TryEnterAtExitLock() == flag)
+		if (TryEnterAtExitLock())
 		{
 			IntPtr memory = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(memory.ToPointer());

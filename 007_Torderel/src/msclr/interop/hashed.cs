@@ -52,7 +52,7 @@ namespace msclr.interop {
     internal class NativePointerHandle : context_node_base, System.IDisposable {
         private unsafe sbyte* _ptr;
         private unsafe void FreePointer() {
-            Module1.FreeNativePointer((void*)_ptr);
+            Module1.FreeNativePointer(_ptr);
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {

@@ -47,16 +47,12 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public System.Int32 Value()
 		{
-			System.Int32 __result;
-			__result = @base.Value();
-			return __result;
+			return @base.Value();
 		}
 		public string ConvToStr(System.String format)
 		{
-			System.String __result;
 			// Formatting is done by the OMDataType layer, @base.Base, rather than by the DTLong.
-			__result = @base.Base.ConvToStr(format);
-			return __result;
+			return @base.Base.ConvToStr(format);
 		}
 		public static implicit operator System.Int32(LongNumber9 inst)
 		{

@@ -52,9 +52,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public System.Int16 Value()
 		{
-			System.Int16 __result;
-			__result = @base.Value();
-			return __result;
+			return @base.Value();
 		}
 		public static implicit operator System.Int16(Monatstag inst)
 		{

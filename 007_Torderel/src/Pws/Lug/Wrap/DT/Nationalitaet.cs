@@ -55,8 +55,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		{
 			// The Int16 code from the OMPersAgg is returned unchanged; this wrapper adds no checks
 			// or translation.
-			System.Int16 errc = @base.SelectFilter(keyNr, filterString, pos, update);
-			return errc;
+			return @base.SelectFilter(keyNr, filterString, pos, update);
 		}
 	}
 }

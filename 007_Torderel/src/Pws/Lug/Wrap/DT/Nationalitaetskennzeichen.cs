@@ -51,9 +51,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public System.String Value()
 		{
-			System.String __result;
-			__result = @base.Value();
-			return __result;
+			return @base.Value();
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsDefined()

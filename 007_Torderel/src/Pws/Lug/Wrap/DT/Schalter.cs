@@ -56,9 +56,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public System.SByte Value()
 		{
-			System.SByte __result;
-			__result = @base.Value();
-			return __result;
+			return @base.Value();
 		}
 		public static implicit operator System.SByte(Schalter inst)
 		{

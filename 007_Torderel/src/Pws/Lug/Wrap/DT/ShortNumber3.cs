@@ -57,9 +57,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public System.Int16 Value()
 		{
-			System.Int16 __result;
-			__result = @base.Value();
-			return __result;
+			return @base.Value();
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsDefined()

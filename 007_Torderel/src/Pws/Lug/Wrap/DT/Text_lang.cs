@@ -50,9 +50,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 		}
 		public System.String Value()
 		{
-			System.String __result;
-			__result = @base.Value();
-			return __result;
+			return @base.Value();
 		}
 		public static implicit operator System.String(Text_lang inst)
 		{
