@@ -51,8 +51,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected override void DisposeBaseTypes()
         {
             // Only the OMDataType level is disposed; a null field is skipped.
-            IDisposable ba = @base;
-            if (ba != null) ba.Dispose();
+            IDisposable disposable = @base;
+            if (disposable != null) disposable.Dispose();
         }
 
         // ================================================

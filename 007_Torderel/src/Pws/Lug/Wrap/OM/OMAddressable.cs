@@ -46,8 +46,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
         {
             // The assignment relies on OMObject being IDisposable; a null field is skipped, so a
             // wrapper without a supertype disposes nothing here.
-            IDisposable ba = @base;
-            if (ba != null) ba.Dispose();
+            IDisposable disposable = @base;
+            if (disposable != null) disposable.Dispose();
         }
     }
 }

@@ -56,8 +56,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected override void DisposeBaseTypes()
         {
             // Disposes the OMOwner level only; a null field is skipped.
-            IDisposable ba = @base;
-            if (ba != null) ba.Dispose();
+            IDisposable disposable = @base;
+            if (disposable != null) disposable.Dispose();
         }
 
         // ================================================

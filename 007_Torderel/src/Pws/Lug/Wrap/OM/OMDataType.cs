@@ -46,8 +46,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected override void DisposeBaseTypes()
         {
             // A null supertype is skipped, so a wrapper without one disposes nothing here.
-            IDisposable ba = @base;
-            if (ba != null) ba.Dispose();
+            IDisposable disposable = @base;
+            if (disposable != null) disposable.Dispose();
         }
 
         // ================================================

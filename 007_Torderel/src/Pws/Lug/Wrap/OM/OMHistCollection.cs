@@ -67,8 +67,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
         // ================================================
         protected override void DisposeBaseTypes()
         {
-            IDisposable ba = @base;
-            if (ba != null) ba.Dispose();
+            IDisposable disposable = @base;
+            if (disposable != null) disposable.Dispose();
         }
     }
 }

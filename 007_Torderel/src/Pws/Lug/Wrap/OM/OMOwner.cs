@@ -49,8 +49,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected override void DisposeBaseTypes()
         {
             // Only the immediate supertype is disposed here; a null field is skipped.
-            IDisposable ba = @base;
-            if (ba != null) ba.Dispose();
+            IDisposable disposable = @base;
+            if (disposable != null) disposable.Dispose();
         }
     }
 }

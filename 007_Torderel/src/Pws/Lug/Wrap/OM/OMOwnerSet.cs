@@ -58,8 +58,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected override void DisposeBaseTypes()
         {
             // A null supertype is skipped, so no disposal is attempted.
-            IDisposable ba = @base;
-            if (ba != null) ba.Dispose();
+            IDisposable disposable = @base;
+            if (disposable != null) disposable.Dispose();
         }
     }
 }
