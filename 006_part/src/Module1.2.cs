@@ -127,7 +127,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bls(std.ap* t, std.ap* other);
+    internal static extern unsafe void bls(std.basic_string* t, std.basic_string* other);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -139,11 +139,11 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ap* bnk(std.ap* t, sbyte* _Ptr, uint _Count);
+    internal static extern unsafe std.basic_string* bnk(std.basic_string* t, sbyte* _Ptr, uint _Count);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.hv* bnn(std.hv* _Ostr, sbyte* _Data, uint _Size);
+    internal static extern unsafe std.basic_ostream* bnn(std.basic_ostream* _Ostr, sbyte* _Data, uint _Size);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]

@@ -182,7 +182,7 @@ internal partial class Module1
     [DllImport("LugW32", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void queryStringLength(std.ap* text, uint* length);
+    internal static extern unsafe void queryStringLength(std.basic_string* text, uint* length);
 
     [DllImport("LugW32", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -209,17 +209,17 @@ internal partial class Module1
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.gy* constructCString(ATL.gy* t);
+    internal static extern unsafe ATL.CStringT* constructCString(ATL.CStringT* t);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* getCStringBuffer(ATL.he* t);
+    internal static extern unsafe sbyte* getCStringBuffer(ATL.CSimpleStringT* t);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void destroyCString(ATL.gy* t);
+    internal static extern unsafe void destroyCString(ATL.CStringT* t);
 
     [DllImport("LugW32", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -244,12 +244,12 @@ internal partial class Module1
     [DllImport("LugW32", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe TL.Logging.TLLogMessage* constructLogMessage(TL.Logging.TLLogMessage* t, std.ap* topic, TL.Logging.TLLogLevel level, std.ap* file, int line, std.ap* function, std.ap* text);
+    internal static extern unsafe TL.Logging.TLLogMessage* constructLogMessage(TL.Logging.TLLogMessage* t, std.basic_string* topic, TL.Logging.TLLogLevel level, std.basic_string* file, int line, std.basic_string* function, std.basic_string* text);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* egptr(std.hm* t);
+    internal static extern unsafe sbyte* egptr(std.basic_streambuf* t);
 
     [DllImport("LugW32", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -259,17 +259,17 @@ internal partial class Module1
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.hu* constructIos(std.hu* t);
+    internal static extern unsafe std.basic_ios* constructIos(std.basic_ios* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.hw* constructOutputStream(std.hw* t, std.hm* buffer, int mode);
+    internal static extern unsafe std.hw* constructOutputStream(std.hw* t, std.basic_streambuf* buffer, int mode);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.hm* constructStreamBuffer(std.hm* t);
+    internal static extern unsafe std.basic_streambuf* constructStreamBuffer(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -283,52 +283,52 @@ internal partial class Module1
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void gbump(std.hm* t, int offset);
+    internal static extern unsafe void gbump(std.basic_streambuf* t, int offset);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* gptr(std.hm* t);
+    internal static extern unsafe sbyte* gptr(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void setp(std.hm* t, sbyte* first, sbyte* next, sbyte* last);
+    internal static extern unsafe void setp(std.basic_streambuf* t, sbyte* first, sbyte* next, sbyte* last);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void initStreamBuffer(std.hm* t);
+    internal static extern unsafe void initStreamBuffer(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* pbase(std.hm* t);
+    internal static extern unsafe sbyte* pbase(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* pptr(std.hm* t);
+    internal static extern unsafe sbyte* pptr(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* eback(std.hm* t);
+    internal static extern unsafe sbyte* eback(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void setg(std.hm* t, sbyte* first, sbyte* next, sbyte* last);
+    internal static extern unsafe void setg(std.basic_streambuf* t, sbyte* first, sbyte* next, sbyte* last);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void setp(std.hm* t, sbyte* first, sbyte* last);
+    internal static extern unsafe void setp(std.basic_streambuf* t, sbyte* first, sbyte* last);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void destroyIos(std.hu* t);
+    internal static extern unsafe void destroyIos(std.basic_ios* t);
 
     /// <summary>
     /// IsLoggingEnabled chains getLogDistributor, getTopicName and this call, passing the default
@@ -338,7 +338,7 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern unsafe bool isLogEnabled(TL.Logging.TLLogDistributor* t, std.ap* topic, TL.Logging.TLLogLevel level);
+    internal static extern unsafe bool isLogEnabled(TL.Logging.TLLogDistributor* t, std.basic_string* topic, TL.Logging.TLLogLevel level);
 
     [DllImport("LugW32", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -348,7 +348,7 @@ internal partial class Module1
     [DllImport("LugW32", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ap* getTopicName(TL.Logging.TLLogTopic* t, uint theme, uint subTheme);
+    internal static extern unsafe std.basic_string* getTopicName(TL.Logging.TLLogTopic* t, uint theme, uint subTheme);
 
     [DllImport("LugW32", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -363,12 +363,12 @@ internal partial class Module1
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.hv* flush(std.hv* t);
+    internal static extern unsafe std.basic_ostream* flush(std.basic_ostream* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.hv* tie(std.hu* t);
+    internal static extern unsafe std.basic_ostream* tie(std.basic_ios* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -385,7 +385,7 @@ internal partial class Module1
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void osfx(std.hv* t);
+    internal static extern unsafe void osfx(std.basic_ostream* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -395,32 +395,32 @@ internal partial class Module1
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* epptr(std.hm* t);
+    internal static extern unsafe sbyte* epptr(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long sputn(std.hm* t, sbyte* text, long count);
+    internal static extern unsafe long sputn(std.basic_streambuf* t, sbyte* text, long count);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* nextPutPointer(std.hm* t);
+    internal static extern unsafe sbyte* nextPutPointer(std.basic_streambuf* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int sputc(std.hm* t, sbyte character);
+    internal static extern unsafe int sputc(std.basic_streambuf* t, sbyte character);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.hm* rdbuf(std.hu* t);
+    internal static extern unsafe std.basic_streambuf* rdbuf(std.basic_ios* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte fill(std.hu* t);
+    internal static extern unsafe sbyte fill(std.basic_ios* t);
 
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -440,32 +440,32 @@ internal partial class Module1
     [DllImport("MSVCP110", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void setstate(std.hu* t, int state, [MarshalAs(UnmanagedType.U1)] bool reraise);
+    internal static extern unsafe void setstate(std.basic_ios* t, int state, [MarshalAs(UnmanagedType.U1)] bool reraise);
 
     [DllImport("CLIPSQRC", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.gy* assignCString(ATL.gy* t, char* pszSrc);
+    internal static extern unsafe ATL.CStringT* assignCString(ATL.CStringT* t, char* pszSrc);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.gy* constructCString(ATL.gy* t, sbyte* pszSrc);
+    internal static extern unsafe ATL.CStringT* constructCString(ATL.CStringT* t, sbyte* pszSrc);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.gy* assignCString(ATL.gy* t, ATL.gy* str);
+    internal static extern unsafe ATL.CStringT* assignCString(ATL.CStringT* t, ATL.CStringT* str);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.gy* assignCString(ATL.gy* t, sbyte* pszSrc);
+    internal static extern unsafe ATL.CStringT* assignCString(ATL.CStringT* t, sbyte* pszSrc);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.he* constructSimpleString(ATL.he* t, ATL.IAtlStringMgr* manager);
+    internal static extern unsafe ATL.CSimpleStringT* constructSimpleString(ATL.CSimpleStringT* t, ATL.IAtlStringMgr* manager);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -475,12 +475,12 @@ internal partial class Module1
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void destroySimpleString(ATL.he* t);
+    internal static extern unsafe void destroySimpleString(ATL.CSimpleStringT* t);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.gy* constructCString(ATL.gy* t, ATL.gy* str);
+    internal static extern unsafe ATL.CStringT* constructCString(ATL.CStringT* t, ATL.CStringT* str);
 
     [DllImport("CLIPSQRC", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -532,7 +532,7 @@ internal partial class Module1
     internal static unsafe void HistHandlerAddBackupEntry(c.RequestCCHistHandlerInternal* t, std.ao* entry)
     {
         Torderel.Pws.Lug.Bazi.CommunicationCenterBackupEntry backupEntry = bnv(entry);
-        GcRootTarget((bm*)((byte*)t - 12)).AddBackupEntry(backupEntry);
+        GcRootTarget((GcRootBackupEntryInfoHandler*)((byte*)t - 12)).AddBackupEntry(backupEntry);
     }
 
     /// <summary>
@@ -542,7 +542,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistHandlerRequestAllBackups(c.RequestCCHistHandlerInternal* t)
     {
-        return GcRootTarget((bm*)((byte*)t - 12)).RequestAllBackups;
+        return GcRootTarget((GcRootBackupEntryInfoHandler*)((byte*)t - 12)).RequestAllBackups;
     }
 
     /// <summary>
@@ -572,7 +572,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DataHandlerAddUpdates(c.RequestCCDataHandlerInternal* t, std.aq* entryCollection)
     {
-        Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler handler = GcRootTarget((bl*)((byte*)t - 12));
+        Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler handler = GcRootTarget((GcRootBackupEntryDataHandler*)((byte*)t - 12));
         if (handler != null)
         {
             std.bg* entries = *(std.bg**)entryCollection;
@@ -729,7 +729,7 @@ internal partial class Module1
     /// and a target of another type makes the cast throw InvalidCastException.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfoHandler GcRootValue(bi* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfoHandler GcRootValue(GcRootProductivityInfoHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -737,7 +737,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfoHandler GcRootTarget(bi* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfoHandler GcRootTarget(GcRootProductivityInfoHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -750,7 +750,7 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe bi* GcRootAssign(bi* root, Torderel.Pws.Lug.Bazi.IRequestProductivityInfoHandler t)
+    internal static unsafe GcRootProductivityInfoHandler* GcRootAssign(GcRootProductivityInfoHandler* root, Torderel.Pws.Lug.Bazi.IRequestProductivityInfoHandler t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -764,7 +764,7 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void GcRootFree(bi* t)
+    internal static unsafe void GcRootFree(GcRootProductivityInfoHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -785,7 +785,7 @@ internal partial class Module1
     /// handler pointer.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler GcRootValue(bl* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler GcRootValue(GcRootBackupEntryDataHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -793,7 +793,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler GcRootTarget(bl* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler GcRootTarget(GcRootBackupEntryDataHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -802,7 +802,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe bl* GcRootAssign(bl* root, Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler t)
+    internal static unsafe GcRootBackupEntryDataHandler* GcRootAssign(GcRootBackupEntryDataHandler* root, Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -812,7 +812,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(bl* t)
+    internal static unsafe void GcRootFree(GcRootBackupEntryDataHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -825,7 +825,7 @@ internal partial class Module1
     /// HistHandlerRequestAllBackups resolve from t minus 12.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler GcRootValue(bm* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler GcRootValue(GcRootBackupEntryInfoHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -833,7 +833,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler GcRootTarget(bm* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler GcRootTarget(GcRootBackupEntryInfoHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -842,7 +842,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe bm* GcRootAssign(bm* root, Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler t)
+    internal static unsafe GcRootBackupEntryInfoHandler* GcRootAssign(GcRootBackupEntryInfoHandler* root, Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -852,7 +852,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void GcRootFree(bm* t)
+    internal static unsafe void GcRootFree(GcRootBackupEntryInfoHandler* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1077,7 +1077,7 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe bi* GcRootInit(bi* t)
+    internal static unsafe GcRootProductivityInfoHandler* GcRootInit(GcRootProductivityInfoHandler* t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)t = handle.ToInt32();
@@ -1086,7 +1086,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe bl* GcRootInit(bl* t)
+    internal static unsafe GcRootBackupEntryDataHandler* GcRootInit(GcRootBackupEntryDataHandler* t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)t = handle.ToInt32();
@@ -1095,7 +1095,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe bm* GcRootInit(bm* t)
+    internal static unsafe GcRootBackupEntryInfoHandler* GcRootInit(GcRootBackupEntryInfoHandler* t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)t = handle.ToInt32();
@@ -1153,7 +1153,7 @@ internal partial class Module1
     /// behind the pointer at offset 0 otherwise. With capacity 15 and new size 5, byte 5 of the
     /// inline area becomes zero. The new size must not exceed the capacity.
     /// </summary>
-    internal static unsafe void SetStringSize(std.ap* t, uint _Newsize)
+    internal static unsafe void SetStringSize(std.basic_string* t, uint _Newsize)
     {
         *(int*)((byte*)t + 16) = (int)_Newsize;
         sbyte* pitem = (sbyte*)t;
@@ -1167,7 +1167,7 @@ internal partial class Module1
     /// <summary>
     /// A fixed limit that does not depend on the string.
     /// </summary>
-    internal static unsafe uint MaxSize(std.ap* t)
+    internal static unsafe uint MaxSize(std.basic_string* t)
     {
         return 2147483647u;
     }
@@ -1320,7 +1320,7 @@ internal partial class Module1
     /// bytes are kept. The inline-or-pointer choice follows the capacity word at offset 20, as in
     /// SetStringSize.
     /// </summary>
-    internal static unsafe string ToManagedString(std.ap* _from_obj)
+    internal static unsafe string ToManagedString(std.basic_string* _from_obj)
     {
         uint length_prim = *(uint*)((byte*)_from_obj + 16);
         sbyte* bytes = (sbyte*)_from_obj;
@@ -1331,7 +1331,7 @@ internal partial class Module1
         return bfy(bytes, length_prim);
     }
 
-    internal static unsafe string MarshalString(std.ap* value)
+    internal static unsafe string MarshalString(std.basic_string* value)
     {
         return ToManagedString(value);
     }
@@ -1380,7 +1380,7 @@ internal partial class Module1
     /// already set in one step.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogParameters GcRootValue(fk* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogParameters GcRootValue(GcRootCCDataManagementDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1388,7 +1388,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogParameters GcRootTarget(fk* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogParameters GcRootTarget(GcRootCCDataManagementDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1397,7 +1397,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fk* t)
+    internal static unsafe void GcRootFree(GcRootCCDataManagementDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1410,7 +1410,7 @@ internal partial class Module1
     /// garbage collector until GcRootFree releases the handle. The slot's previous word is
     /// overwritten, not freed.
     /// </summary>
-    internal static unsafe fk* GcRootInit(fk* root, Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogParameters t)
+    internal static unsafe GcRootCCDataManagementDialogParameters* GcRootInit(GcRootCCDataManagementDialogParameters* root, Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogParameters t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1422,7 +1422,7 @@ internal partial class Module1
     /// same handle after the slot is created.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult GcRootValue(fl* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult GcRootValue(GcRootCCDataManagementDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1430,7 +1430,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult GcRootTarget(fl* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult GcRootTarget(GcRootCCDataManagementDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1439,7 +1439,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe fl* GcRootAssign(fl* root, Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult t)
+    internal static unsafe GcRootCCDataManagementDialogResult* GcRootAssign(GcRootCCDataManagementDialogResult* root, Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -1449,7 +1449,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void GcRootFree(fl* t)
+    internal static unsafe void GcRootFree(GcRootCCDataManagementDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1457,7 +1457,7 @@ internal partial class Module1
         *(int*)t = 0;
     }
 
-    internal static unsafe fl* GcRootInit(fl* root, Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult t)
+    internal static unsafe GcRootCCDataManagementDialogResult* GcRootInit(GcRootCCDataManagementDialogResult* root, Torderel.Pws.Lug.Bazi.CommunicationCenterDataManagementDialogResult t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1465,7 +1465,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogParameters GcRootValue(fm* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogParameters GcRootValue(GcRootDatapathDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1473,7 +1473,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogParameters GcRootTarget(fm* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogParameters GcRootTarget(GcRootDatapathDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1482,7 +1482,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fm* t)
+    internal static unsafe void GcRootFree(GcRootDatapathDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1494,7 +1494,7 @@ internal partial class Module1
     /// Same one-step creation as the other parameter slots; the datapath parameters object stays
     /// fixed for the life of the handle.
     /// </summary>
-    internal static unsafe fm* GcRootInit(fm* root, Torderel.Pws.Lug.Bazi.DatapathDialogParameters t)
+    internal static unsafe GcRootDatapathDialogParameters* GcRootInit(GcRootDatapathDialogParameters* root, Torderel.Pws.Lug.Bazi.DatapathDialogParameters t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1502,7 +1502,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogResult GcRootValue(fn* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogResult GcRootValue(GcRootDatapathDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1510,7 +1510,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogResult GcRootTarget(fn* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.DatapathDialogResult GcRootTarget(GcRootDatapathDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1519,7 +1519,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe fn* GcRootAssign(fn* root, Torderel.Pws.Lug.Bazi.DatapathDialogResult t)
+    internal static unsafe GcRootDatapathDialogResult* GcRootAssign(GcRootDatapathDialogResult* root, Torderel.Pws.Lug.Bazi.DatapathDialogResult t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -1529,7 +1529,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fn* t)
+    internal static unsafe void GcRootFree(GcRootDatapathDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1537,7 +1537,7 @@ internal partial class Module1
         *(int*)t = 0;
     }
 
-    internal static unsafe fn* GcRootInit(fn* root, Torderel.Pws.Lug.Bazi.DatapathDialogResult t)
+    internal static unsafe GcRootDatapathDialogResult* GcRootInit(GcRootDatapathDialogResult* root, Torderel.Pws.Lug.Bazi.DatapathDialogResult t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1545,7 +1545,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.StreamDatabaseParameters GcRootValue(fo* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.StreamDatabaseParameters GcRootValue(GcRootStreamDatabaseParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1553,7 +1553,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.StreamDatabaseParameters GcRootTarget(fo* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.StreamDatabaseParameters GcRootTarget(GcRootStreamDatabaseParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1562,7 +1562,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fo* t)
+    internal static unsafe void GcRootFree(GcRootStreamDatabaseParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1574,7 +1574,7 @@ internal partial class Module1
     /// Stream-database parameters follow the same init, read and free cycle, with no reassignment
     /// in between.
     /// </summary>
-    internal static unsafe fo* GcRootInit(fo* root, Torderel.Pws.Lug.Bazi.StreamDatabaseParameters t)
+    internal static unsafe GcRootStreamDatabaseParameters* GcRootInit(GcRootStreamDatabaseParameters* root, Torderel.Pws.Lug.Bazi.StreamDatabaseParameters t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1582,7 +1582,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogParameters GcRootValue(fp* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogParameters GcRootValue(GcRootShowImportDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1590,7 +1590,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogParameters GcRootTarget(fp* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogParameters GcRootTarget(GcRootShowImportDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1599,7 +1599,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fp* t)
+    internal static unsafe void GcRootFree(GcRootShowImportDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1607,7 +1607,7 @@ internal partial class Module1
         *(int*)t = 0;
     }
 
-    internal static unsafe fp* GcRootInit(fp* root, Torderel.Pws.Lug.Bazi.ShowImportDialogParameters t)
+    internal static unsafe GcRootShowImportDialogParameters* GcRootInit(GcRootShowImportDialogParameters* root, Torderel.Pws.Lug.Bazi.ShowImportDialogParameters t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1615,7 +1615,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogResult GcRootValue(fq* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogResult GcRootValue(GcRootShowImportDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1623,7 +1623,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogResult GcRootTarget(fq* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowImportDialogResult GcRootTarget(GcRootShowImportDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1632,7 +1632,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe fq* GcRootAssign(fq* root, Torderel.Pws.Lug.Bazi.ShowImportDialogResult t)
+    internal static unsafe GcRootShowImportDialogResult* GcRootAssign(GcRootShowImportDialogResult* root, Torderel.Pws.Lug.Bazi.ShowImportDialogResult t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -1642,7 +1642,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fq* t)
+    internal static unsafe void GcRootFree(GcRootShowImportDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1654,7 +1654,7 @@ internal partial class Module1
     /// The import-dialog result slot starts with the given object, and GcRootAssign may swap it
     /// later.
     /// </summary>
-    internal static unsafe fq* GcRootInit(fq* root, Torderel.Pws.Lug.Bazi.ShowImportDialogResult t)
+    internal static unsafe GcRootShowImportDialogResult* GcRootInit(GcRootShowImportDialogResult* root, Torderel.Pws.Lug.Bazi.ShowImportDialogResult t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1662,7 +1662,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ImportParameters GcRootValue(fr* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ImportParameters GcRootValue(GcRootImportParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1670,7 +1670,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ImportParameters GcRootTarget(fr* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ImportParameters GcRootTarget(GcRootImportParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1679,7 +1679,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fr* t)
+    internal static unsafe void GcRootFree(GcRootImportParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1687,7 +1687,7 @@ internal partial class Module1
         *(int*)t = 0;
     }
 
-    internal static unsafe fr* GcRootInit(fr* root, Torderel.Pws.Lug.Bazi.ImportParameters t)
+    internal static unsafe GcRootImportParameters* GcRootInit(GcRootImportParameters* root, Torderel.Pws.Lug.Bazi.ImportParameters t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1695,7 +1695,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogParameters GcRootValue(fs* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogParameters GcRootValue(GcRootShowExportDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1703,7 +1703,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogParameters GcRootTarget(fs* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogParameters GcRootTarget(GcRootShowExportDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1712,7 +1712,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fs* t)
+    internal static unsafe void GcRootFree(GcRootShowExportDialogParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1720,7 +1720,7 @@ internal partial class Module1
         *(int*)t = 0;
     }
 
-    internal static unsafe fs* GcRootInit(fs* root, Torderel.Pws.Lug.Bazi.ShowExportDialogParameters t)
+    internal static unsafe GcRootShowExportDialogParameters* GcRootInit(GcRootShowExportDialogParameters* root, Torderel.Pws.Lug.Bazi.ShowExportDialogParameters t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1728,7 +1728,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogResult GcRootValue(ft* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogResult GcRootValue(GcRootShowExportDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1736,7 +1736,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogResult GcRootTarget(ft* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ShowExportDialogResult GcRootTarget(GcRootShowExportDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1745,7 +1745,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe ft* GcRootAssign(ft* root, Torderel.Pws.Lug.Bazi.ShowExportDialogResult t)
+    internal static unsafe GcRootShowExportDialogResult* GcRootAssign(GcRootShowExportDialogResult* root, Torderel.Pws.Lug.Bazi.ShowExportDialogResult t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -1755,7 +1755,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void GcRootFree(ft* t)
+    internal static unsafe void GcRootFree(GcRootShowExportDialogResult* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1763,7 +1763,7 @@ internal partial class Module1
         *(int*)t = 0;
     }
 
-    internal static unsafe ft* GcRootInit(ft* root, Torderel.Pws.Lug.Bazi.ShowExportDialogResult t)
+    internal static unsafe GcRootShowExportDialogResult* GcRootInit(GcRootShowExportDialogResult* root, Torderel.Pws.Lug.Bazi.ShowExportDialogResult t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -1771,7 +1771,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ExportParameters GcRootValue(fu* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ExportParameters GcRootValue(GcRootExportParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1779,7 +1779,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.ExportParameters GcRootTarget(fu* t)
+    internal static unsafe Torderel.Pws.Lug.Bazi.ExportParameters GcRootTarget(GcRootExportParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1788,7 +1788,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void GcRootFree(fu* t)
+    internal static unsafe void GcRootFree(GcRootExportParameters* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -1796,7 +1796,7 @@ internal partial class Module1
         *(int*)t = 0;
     }
 
-    internal static unsafe fu* GcRootInit(fu* root, Torderel.Pws.Lug.Bazi.ExportParameters t)
+    internal static unsafe GcRootExportParameters* GcRootInit(GcRootExportParameters* root, Torderel.Pws.Lug.Bazi.ExportParameters t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)root = handle.ToInt32();
@@ -2117,14 +2117,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int PutBack(std.hn* t, int _Meta)
     {
-        sbyte* p = gptr((std.hm*)t);
-        if (p != null && p > eback((std.hm*)t))
+        sbyte* p = gptr((std.basic_streambuf*)t);
+        if (p != null && p > eback((std.basic_streambuf*)t))
         {
             if (-1 == _Meta || (sbyte)_Meta == p[-1] || (*(int*)((byte*)t + 60) & 2) == 0)
             {
-                gbump((std.hm*)t, -1);
+                gbump((std.basic_streambuf*)t, -1);
                 if (-1 != _Meta)
-                    *gptr((std.hm*)t) = (sbyte)_Meta;
+                    *gptr((std.basic_streambuf*)t) = (sbyte)_Meta;
                 return (_Meta == -1) ? 0 : _Meta;
             }
         }
@@ -2139,7 +2139,7 @@ internal partial class Module1
     {
         std.ho* _Mycoll = (std.ho*)((byte*)t + 104);
         bmy(_Mycoll);
-        destroyIos((std.hu*)_Mycoll);
+        destroyIos((std.basic_ios*)_Mycoll);
     }
 
     /// <summary>
@@ -2158,7 +2158,7 @@ internal partial class Module1
     /// characters come from the inline area or from the pointer at offset 0, depending on the
     /// capacity word at offset 20.
     /// </summary>
-    internal static unsafe std.hv* WriteString(std.hv* _Ostr, std.ap* _Str)
+    internal static unsafe std.basic_ostream* WriteString(std.basic_ostream* _Ostr, std.basic_string* _Str)
     {
         uint _Size0 = *(uint*)((byte*)_Str + 16);
         sbyte* _Ptr0 = (sbyte*)_Str;
@@ -2187,7 +2187,7 @@ internal partial class Module1
     /// at index 2. An empty stored string equals only an empty argument.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringEquals(std.ap* t, sbyte* _Ptr)
+    internal static unsafe bool StringEquals(std.basic_string* t, sbyte* _Ptr)
     {
         sbyte* end = _Ptr;
         if (*_Ptr != 0)
@@ -2230,7 +2230,7 @@ internal partial class Module1
     /// and tableName to the string at offset 4. If no entity has that type, nothing changes and no
     /// entity is added.
     /// </summary>
-    internal static unsafe void SetTechnicalEntityNames(BAMI.PackageDescription* t, BAMI.TechnicalEntityType.E type, ATL.gy* schema, ATL.gy* tableName)
+    internal static unsafe void SetTechnicalEntityNames(BAMI.PackageDescription* t, BAMI.TechnicalEntityType.E type, ATL.CStringT* schema, ATL.CStringT* tableName)
     {
         std.ii* _Mycont = *(std.ii**)((byte*)t + 8);
         byte* _Ptr = *(byte**)_Mycont;
@@ -2239,8 +2239,8 @@ internal partial class Module1
         {
             if (*(int*)(_Ptr + 8) == (int)type)
             {
-                assignCString((ATL.gy*)_Ptr, schema);
-                assignCString((ATL.gy*)(_Ptr + 4), tableName);
+                assignCString((ATL.CStringT*)_Ptr, schema);
+                assignCString((ATL.CStringT*)(_Ptr + 4), tableName);
                 return;
             }
         }
@@ -2543,10 +2543,10 @@ internal partial class Module1
     internal static unsafe BAMI.Productivity* CopyAssign(BAMI.Productivity* t, BAMI.Productivity* source)
     {
         *(int*)((byte*)t + 4) = *(int*)((byte*)source + 4);
-        CopyAssign((std.ap*)((byte*)t + 8), (std.ap*)((byte*)source + 8));
+        CopyAssign((std.basic_string*)((byte*)t + 8), (std.basic_string*)((byte*)source + 8));
         *(int*)((byte*)t + 32) = *(int*)((byte*)source + 32);
-        CopyAssign((std.ap*)((byte*)t + 36), (std.ap*)((byte*)source + 36));
-        CopyAssign((std.ap*)((byte*)t + 60), (std.ap*)((byte*)source + 60));
+        CopyAssign((std.basic_string*)((byte*)t + 36), (std.basic_string*)((byte*)source + 36));
+        CopyAssign((std.basic_string*)((byte*)t + 60), (std.basic_string*)((byte*)source + 60));
         return t;
     }
 
@@ -2572,13 +2572,13 @@ internal partial class Module1
     internal static unsafe BAMI.CCBackupEntry* CopyAssign(BAMI.CCBackupEntry* t, BAMI.CCBackupEntry* source)
     {
         *(int*)t = *(int*)source;
-        assignCString((ATL.gy*)((byte*)t + 4), (ATL.gy*)((byte*)source + 4));
+        assignCString((ATL.CStringT*)((byte*)t + 4), (ATL.CStringT*)((byte*)source + 4));
         *(int*)((byte*)t + 8) = *(int*)((byte*)source + 8);
         *(int*)((byte*)t + 12) = *(int*)((byte*)source + 12);
-        assignCString((ATL.gy*)((byte*)t + 16), (ATL.gy*)((byte*)source + 16));
+        assignCString((ATL.CStringT*)((byte*)t + 16), (ATL.CStringT*)((byte*)source + 16));
         *(int*)((byte*)t + 20) = *(int*)((byte*)source + 20);
-        assignCString((ATL.gy*)((byte*)t + 24), (ATL.gy*)((byte*)source + 24));
-        assignCString((ATL.gy*)((byte*)t + 28), (ATL.gy*)((byte*)source + 28));
+        assignCString((ATL.CStringT*)((byte*)t + 24), (ATL.CStringT*)((byte*)source + 24));
+        assignCString((ATL.CStringT*)((byte*)t + 28), (ATL.CStringT*)((byte*)source + 28));
         *(int*)((byte*)t + 32) = *(int*)((byte*)source + 32);
         *(int*)((byte*)t + 36) = *(int*)((byte*)source + 36);
         *(int*)((byte*)t + 40) = *(int*)((byte*)source + 40);
@@ -2595,13 +2595,13 @@ internal partial class Module1
     internal static unsafe BAMI.CCBackupEntry* CopyConstruct(BAMI.CCBackupEntry* t, BAMI.CCBackupEntry* source)
     {
         *(int*)t = *(int*)source;
-        constructCString((ATL.gy*)((byte*)t + 4), (ATL.gy*)((byte*)source + 4));
+        constructCString((ATL.CStringT*)((byte*)t + 4), (ATL.CStringT*)((byte*)source + 4));
         *(int*)((byte*)t + 8) = *(int*)((byte*)source + 8);
         *(int*)((byte*)t + 12) = *(int*)((byte*)source + 12);
-        constructCString((ATL.gy*)((byte*)t + 16), (ATL.gy*)((byte*)source + 16));
+        constructCString((ATL.CStringT*)((byte*)t + 16), (ATL.CStringT*)((byte*)source + 16));
         *(int*)((byte*)t + 20) = *(int*)((byte*)source + 20);
-        constructCString((ATL.gy*)((byte*)t + 24), (ATL.gy*)((byte*)source + 24));
-        constructCString((ATL.gy*)((byte*)t + 28), (ATL.gy*)((byte*)source + 28));
+        constructCString((ATL.CStringT*)((byte*)t + 24), (ATL.CStringT*)((byte*)source + 24));
+        constructCString((ATL.CStringT*)((byte*)t + 28), (ATL.CStringT*)((byte*)source + 28));
         *(int*)((byte*)t + 32) = *(int*)((byte*)source + 32);
         *(int*)((byte*)t + 36) = *(int*)((byte*)source + 36);
         *(int*)((byte*)t + 40) = *(int*)((byte*)source + 40);
@@ -2618,7 +2618,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe BAMI.PackageDescription* CopyAssign(BAMI.PackageDescription* t, BAMI.PackageDescription* source)
     {
-        assignCString((ATL.gy*)((byte*)t + 4), (ATL.gy*)((byte*)source + 4));
+        assignCString((ATL.CStringT*)((byte*)t + 4), (ATL.CStringT*)((byte*)source + 4));
         *(int*)((byte*)t + 8) = *(int*)((byte*)source + 8);
         return t;
     }
@@ -2705,12 +2705,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe BAMI.ShowExportDialogResult* CopyAssign(BAMI.ShowExportDialogResult* t, BAMI.ShowExportDialogResult* source)
     {
-        CopyAssign((std.ap*)((byte*)t + 4), (std.ap*)((byte*)source + 4));
-        CopyAssign((std.ap*)((byte*)t + 28), (std.ap*)((byte*)source + 28));
-        CopyAssign((std.ap*)((byte*)t + 52), (std.ap*)((byte*)source + 52));
+        CopyAssign((std.basic_string*)((byte*)t + 4), (std.basic_string*)((byte*)source + 4));
+        CopyAssign((std.basic_string*)((byte*)t + 28), (std.basic_string*)((byte*)source + 28));
+        CopyAssign((std.basic_string*)((byte*)t + 52), (std.basic_string*)((byte*)source + 52));
         CopyAssign((BAMI.PasswordContainer*)((byte*)t + 76), (BAMI.PasswordContainer*)((byte*)source + 76));
-        CopyAssign((std.ap*)((byte*)t + 92), (std.ap*)((byte*)source + 92));
-        CopyAssign((std.ap*)((byte*)t + 116), (std.ap*)((byte*)source + 116));
+        CopyAssign((std.basic_string*)((byte*)t + 92), (std.basic_string*)((byte*)source + 92));
+        CopyAssign((std.basic_string*)((byte*)t + 116), (std.basic_string*)((byte*)source + 116));
         return t;
     }
 
@@ -2722,11 +2722,11 @@ internal partial class Module1
     {
         cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         cia((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
-        CopyAssign((std.ap*)((byte*)t + 24), (std.ap*)((byte*)source + 24));
-        CopyAssign((std.ap*)((byte*)t + 48), (std.ap*)((byte*)source + 48));
+        CopyAssign((std.basic_string*)((byte*)t + 24), (std.basic_string*)((byte*)source + 24));
+        CopyAssign((std.basic_string*)((byte*)t + 48), (std.basic_string*)((byte*)source + 48));
         CopyAssign((BAMI.PasswordContainer*)((byte*)t + 72), (BAMI.PasswordContainer*)((byte*)source + 72));
-        CopyAssign((std.ap*)((byte*)t + 88), (std.ap*)((byte*)source + 88));
-        CopyAssign((std.ap*)((byte*)t + 112), (std.ap*)((byte*)source + 112));
+        CopyAssign((std.basic_string*)((byte*)t + 88), (std.basic_string*)((byte*)source + 88));
+        CopyAssign((std.basic_string*)((byte*)t + 112), (std.basic_string*)((byte*)source + 112));
         return t;
     }
 
@@ -2735,19 +2735,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MoveFrom(BAMI.ShowCCImportDialogResult* t, BAMI.ShowCCImportDialogResult* other)
     {
-        bls((std.ap*)t, (std.ap*)other);
+        bls((std.basic_string*)t, (std.basic_string*)other);
         bkm((std.aq*)((byte*)t + 24), (std.aq*)((byte*)other + 24));
     }
 
     internal static unsafe BAMI.DatapathDialogResult* CopyAssign(BAMI.DatapathDialogResult* t, BAMI.DatapathDialogResult* source)
     {
-        CopyAssign((std.ap*)((byte*)t + 4), (std.ap*)((byte*)source + 4));
+        CopyAssign((std.basic_string*)((byte*)t + 4), (std.basic_string*)((byte*)source + 4));
         return t;
     }
 
     internal static unsafe void MoveFrom(BAMI.QueryFileMetadataResult* t, BAMI.QueryFileMetadataResult* other)
     {
-        bls((std.ap*)t, (std.ap*)other);
+        bls((std.basic_string*)t, (std.basic_string*)other);
         cbn((std.fv*)((byte*)t + 24), (std.fv*)((byte*)other + 24));
     }
 
@@ -2761,16 +2761,16 @@ internal partial class Module1
         cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         cia((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
         *(int*)((byte*)t + 28) = *(int*)((byte*)source + 28);
-        assignCString((ATL.gy*)((byte*)t + 32), (ATL.gy*)((byte*)source + 32));
-        assignCString((ATL.gy*)((byte*)t + 36), (ATL.gy*)((byte*)source + 36));
+        assignCString((ATL.CStringT*)((byte*)t + 32), (ATL.CStringT*)((byte*)source + 32));
+        assignCString((ATL.CStringT*)((byte*)t + 36), (ATL.CStringT*)((byte*)source + 36));
         BAMI.PasswordContainer* sourcePassword = (BAMI.PasswordContainer*)((byte*)source + 40);
         BAMI.PasswordContainer* password = (BAMI.PasswordContainer*)((byte*)t + 40);
         *(int*)password = *(int*)sourcePassword;
         CopyAssign((std.gz*)((byte*)password + 4), (std.gz*)((byte*)sourcePassword + 4));
-        assignCString((ATL.gy*)((byte*)t + 56), (ATL.gy*)((byte*)source + 56));
-        assignCString((ATL.gy*)((byte*)t + 60), (ATL.gy*)((byte*)source + 60));
-        assignCString((ATL.gy*)((byte*)t + 64), (ATL.gy*)((byte*)source + 64));
-        assignCString((ATL.gy*)((byte*)t + 68), (ATL.gy*)((byte*)source + 68));
+        assignCString((ATL.CStringT*)((byte*)t + 56), (ATL.CStringT*)((byte*)source + 56));
+        assignCString((ATL.CStringT*)((byte*)t + 60), (ATL.CStringT*)((byte*)source + 60));
+        assignCString((ATL.CStringT*)((byte*)t + 64), (ATL.CStringT*)((byte*)source + 64));
+        assignCString((ATL.CStringT*)((byte*)t + 68), (ATL.CStringT*)((byte*)source + 68));
         *(int*)((byte*)t + 72) = *(int*)((byte*)source + 72);
         return t;
     }
@@ -2790,13 +2790,13 @@ internal partial class Module1
         cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         *(int*)((byte*)t + 16) = *(int*)((byte*)source + 16);
         cia((std.fi*)((byte*)t + 24), (std.fi*)((byte*)source + 24));
-        assignCString((ATL.gy*)((byte*)t + 32), (ATL.gy*)((byte*)source + 32));
+        assignCString((ATL.CStringT*)((byte*)t + 32), (ATL.CStringT*)((byte*)source + 32));
         BAMI.PasswordContainer* sourcePassword = (BAMI.PasswordContainer*)((byte*)source + 36);
         BAMI.PasswordContainer* password = (BAMI.PasswordContainer*)((byte*)t + 36);
         *(int*)password = *(int*)sourcePassword;
         CopyAssign((std.gz*)((byte*)password + 4), (std.gz*)((byte*)sourcePassword + 4));
-        assignCString((ATL.gy*)((byte*)t + 52), (ATL.gy*)((byte*)source + 52));
-        assignCString((ATL.gy*)((byte*)t + 56), (ATL.gy*)((byte*)source + 56));
+        assignCString((ATL.CStringT*)((byte*)t + 52), (ATL.CStringT*)((byte*)source + 52));
+        assignCString((ATL.CStringT*)((byte*)t + 56), (ATL.CStringT*)((byte*)source + 56));
         *((byte*)t + 60) = *((byte*)source + 60);
         *(int*)((byte*)t + 64) = *(int*)((byte*)source + 64);
         *(int*)((byte*)t + 68) = *(int*)((byte*)source + 68);
@@ -2846,8 +2846,8 @@ internal partial class Module1
         cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         cia((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
         *(int*)((byte*)t + 28) = *(int*)((byte*)source + 28);
-        assignCString((ATL.gy*)((byte*)t + 32), (ATL.gy*)((byte*)source + 32));
-        assignCString((ATL.gy*)((byte*)t + 36), (ATL.gy*)((byte*)source + 36));
+        assignCString((ATL.CStringT*)((byte*)t + 32), (ATL.CStringT*)((byte*)source + 32));
+        assignCString((ATL.CStringT*)((byte*)t + 36), (ATL.CStringT*)((byte*)source + 36));
         *(int*)((byte*)t + 40) = *(int*)((byte*)source + 40);
         *(int*)((byte*)t + 44) = *(int*)((byte*)source + 44);
         return t;
@@ -2917,7 +2917,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe std.ap* CopyAssign(std.ap* t, std.ap* _Right)
+    internal static unsafe std.basic_string* CopyAssign(std.basic_string* t, std.basic_string* _Right)
     {
         if (t != _Right)
         {
@@ -3137,7 +3137,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* t)
     {
-        GcRootAssign((kr*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        GcRootAssign((GcRootString*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         ccw();
     }
 
@@ -3149,7 +3149,7 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe void InitializeUninitializer(b.LanguageSupport* t)
     {
-        GcRootAssign((kr*)t, "The C++ module failed to load during registration for the unload events.\n");
+        GcRootAssign((GcRootString*)t, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
 
@@ -3241,14 +3241,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* t)
     {
-        GcRootInit((kr*)t);
+        GcRootInit((GcRootString*)t);
         return t;
     }
 
     [SecurityCritical]
     internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* t)
     {
-        GcRootFree((kr*)t);
+        GcRootFree((GcRootString*)t);
     }
 
     /// <summary>
@@ -3267,7 +3267,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            GcRootAssign((kr*)t, "The C++ module failed to load.\n");
+            GcRootAssign((GcRootString*)t, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -3285,7 +3285,7 @@ internal partial class Module1
             {
                 Cleanup(t, exception);
             }
-            ThrowModuleLoadException(GcRootValue((kr*)t), exception);
+            ThrowModuleLoadException(GcRootValue((GcRootString*)t), exception);
         }
         catch
         {
@@ -3295,7 +3295,7 @@ internal partial class Module1
             }
             // Throws of objects that are not Exception end up here; they are reported with a null
             // inner exception.
-            ThrowModuleLoadException(GcRootValue((kr*)t), (Exception)null);
+            ThrowModuleLoadException(GcRootValue((GcRootString*)t), (Exception)null);
         }
     }
 
@@ -3304,7 +3304,7 @@ internal partial class Module1
     /// cast throw InvalidCastException.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe string GcRootValue(kr* t)
+    internal static unsafe string GcRootValue(GcRootString* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -3313,7 +3313,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe kr* GcRootAssign(kr* root, string t)
+    internal static unsafe GcRootString* GcRootAssign(GcRootString* root, string t)
     {
         IntPtr handle = new IntPtr(*(int*)root);
         GCHandle handleframe = (GCHandle)handle;
@@ -3323,7 +3323,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void GcRootFree(kr* t)
+    internal static unsafe void GcRootFree(GcRootString* t)
     {
         IntPtr handle = new IntPtr(*(int*)t);
         GCHandle handleframe = (GCHandle)handle;
@@ -3333,7 +3333,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe kr* GcRootInit(kr* t)
+    internal static unsafe GcRootString* GcRootInit(GcRootString* t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)t = handle.ToInt32();

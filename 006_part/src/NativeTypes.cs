@@ -46,63 +46,63 @@ internal struct _s__ThrowInfo
 {
 }
 
-internal struct bi
+internal struct GcRootProductivityInfoHandler
 {
 }
 
-internal struct bl
+internal struct GcRootBackupEntryDataHandler
 {
 }
 
-internal struct bm
+internal struct GcRootBackupEntryInfoHandler
 {
 }
 
-internal struct fk
+internal struct GcRootCCDataManagementDialogParameters
 {
 }
 
-internal struct fl
+internal struct GcRootCCDataManagementDialogResult
 {
 }
 
-internal struct fm
+internal struct GcRootDatapathDialogParameters
 {
 }
 
-internal struct fn
+internal struct GcRootDatapathDialogResult
 {
 }
 
-internal struct fo
+internal struct GcRootStreamDatabaseParameters
 {
 }
 
-internal struct fp
+internal struct GcRootShowImportDialogParameters
 {
 }
 
-internal struct fq
+internal struct GcRootShowImportDialogResult
 {
 }
 
-internal struct fr
+internal struct GcRootImportParameters
 {
 }
 
-internal struct fs
+internal struct GcRootShowExportDialogParameters
 {
 }
 
-internal struct ft
+internal struct GcRootShowExportDialogResult
 {
 }
 
-internal struct fu
+internal struct GcRootExportParameters
 {
 }
 
-internal struct kr
+internal struct GcRootString
 {
 }
 
@@ -116,11 +116,11 @@ namespace ATL
     {
     }
 
-    internal struct gy
+    internal struct CStringT
     {
     }
 
-    internal struct he
+    internal struct CSimpleStringT
     {
     }
 }
@@ -421,7 +421,7 @@ namespace std
     {
     }
 
-    internal struct ap
+    internal struct basic_string
     {
     }
 
@@ -641,7 +641,7 @@ namespace std
     {
     }
 
-    internal struct hm
+    internal struct basic_streambuf
     {
     }
 
@@ -653,11 +653,11 @@ namespace std
     {
     }
 
-    internal struct hu
+    internal struct basic_ios
     {
     }
 
-    internal struct hv
+    internal struct basic_ostream
     {
     }
 
