@@ -15,17 +15,17 @@ internal partial class Module1
 
     internal static bool axk;
 
-    internal static int axl;
+    internal static int domainCount;
 
     internal static bool axo;
 
     internal static bool axr;
 
-    internal static unsafe delegate*<void>* ayb;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
 
-    internal static uint ayc;
+    internal static uint __exit_list_size_m;
 
-    internal static unsafe delegate*<void>* ayf;
+    internal static unsafe delegate*<void>* __onexitend_m;
 
     internal static uint __scrt_native_dllmain_reason;
 

@@ -3193,9 +3193,9 @@ internal partial class Module1
     {
         if (initialized != 0 && Interlocked.Exchange(ref uninitialized, 1) == 0)
         {
-            // With two Initialize calls counted, the first unload leaves axl at 1 and skips cdn;
-            // only the call that brings axl to 0 runs cdn after the exit callbacks.
-            bool lastDomain = Interlocked.Decrement(ref axl) == 0;
+            // With two Initialize calls counted, the first unload leaves domainCount at 1 and skips cdn;
+            // only the call that brings domainCount to 0 runs cdn after the exit callbacks.
+            bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
             UninitializeAppDomain();
             if (lastDomain)
             {
@@ -3205,7 +3205,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Undoes the count Initialize took after a failure: decrements axl, runs the app-domain exit
+    /// Undoes the count Initialize took after a failure: decrements domainCount, runs the app-domain exit
     /// callbacks, and calls cdn when the count reaches zero. Any error here is wrapped by
     /// ThrowNestedModuleLoadException together with the original failure, so the first exception is
     /// kept.
@@ -3217,7 +3217,7 @@ internal partial class Module1
     {
         try
         {
-            bool lastDomain = Interlocked.Decrement(ref axl) == 0;
+            bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
             UninitializeAppDomain();
             if (lastDomain)
             {
@@ -3252,7 +3252,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs module startup. The failure message is set first. axl is then incremented inside the
+    /// Runs module startup. The failure message is set first. domainCount is then incremented inside the
     /// finally block of a constrained region, so the increment and domainCounted change together
     /// and a thread abort cannot separate them. cdk does the remaining work. On any failure,
     /// Cleanup reverses the count only if it was taken, and a ModuleLoadException is thrown
@@ -3274,7 +3274,7 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref axl);
+                Interlocked.Increment(ref domainCount);
                 domainCounted = true;
             }
             cdk(t);
@@ -3555,7 +3555,7 @@ internal partial class Module1
 
     /// <summary>
     /// Sets up the module exit list: 128 bytes of HGlobal memory hold 32 four-byte entries, begin
-    /// and end start equal and are stored encoded, and ayc records the capacity. It returns 1 only
+    /// and end start equal and are stored encoded, and __exit_list_size_m records the capacity. It returns 1 only
     /// when the lock exists; otherwise nothing is allocated and 0 is returned.
     /// </summary>
     [SecurityCritical]
@@ -3566,9 +3566,9 @@ internal partial class Module1
         if (InitializeLock())
         {
             IntPtr memory = Marshal.AllocHGlobal(128);
-            ayb = (delegate*<void>*)EncodePointer(memory.ToPointer());
-            ayf = ayb;
-            ayc = 32u;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(memory.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             result = 1;
         }
         return result;
