@@ -35,43 +35,43 @@ internal partial class Module1
     #region Native functions
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void aze(c.ba* t, BAMI.CallbackHandlerStatusCode* statusCode);
+    internal static extern unsafe void ProductivityHandlerBaseReportStatus(c.ba* t, BAMI.CallbackHandlerStatusCode* statusCode);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void aze(c.ba* t, CException* pException);
+    internal static extern unsafe void ProductivityHandlerBaseReportStatus(c.ba* t, CException* pException);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void aze(c.ba* t, int* statusCode, sbyte* errorText);
+    internal static extern unsafe void ProductivityHandlerBaseReportStatus(c.ba* t, int* statusCode, sbyte* errorText);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void azh(c.bc* t, BAMI.CallbackHandlerStatusCode* statusCode);
+    internal static extern unsafe void DataHandlerBaseReportStatus(c.bc* t, BAMI.CallbackHandlerStatusCode* statusCode);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void azh(c.bc* t, CException* pException);
+    internal static extern unsafe void DataHandlerBaseReportStatus(c.bc* t, CException* pException);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void azh(c.bc* t, int* statusCode, sbyte* errorText);
+    internal static extern unsafe void DataHandlerBaseReportStatus(c.bc* t, int* statusCode, sbyte* errorText);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void azk(c.be* t, BAMI.CallbackHandlerStatusCode* statusCode);
+    internal static extern unsafe void HistHandlerBaseReportStatus(c.be* t, BAMI.CallbackHandlerStatusCode* statusCode);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void azk(c.be* t, CException* pException);
+    internal static extern unsafe void HistHandlerBaseReportStatus(c.be* t, CException* pException);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void azk(c.be* t, int* statusCode, sbyte* errorText);
+    internal static extern unsafe void HistHandlerBaseReportStatus(c.be* t, int* statusCode, sbyte* errorText);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void azp(std.bg* t, std.ao* _Arg);
+    internal static extern unsafe void EmplaceBackWithUnusedCapacity(std.bg* t, std.ao* _Arg);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -79,7 +79,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bak(std.bg* t, uint _Newcapacity);
+    internal static extern unsafe void Reallocate(std.bg* t, uint _Newcapacity);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -87,11 +87,11 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ban(std.an* t, uint _Newcapacity);
+    internal static extern unsafe void Reallocate(std.an* t, uint _Newcapacity);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bbb(std.bg* t, std.ao* _Where, std.ao* _Arg);
+    internal static extern unsafe void EmplaceReallocate(std.bg* t, std.ao* _Where, std.ao* _Arg);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -107,11 +107,11 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe string bfy(sbyte* _from_object, uint _Count);
+    internal static extern unsafe string ToManagedString(sbyte* _from_object, uint _Count);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void bgc(uint _Bytes);
+    internal static extern void ReleaseReference(uint _Bytes);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -119,7 +119,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bkm(std.aq* t, std.aq* other);
+    internal static extern unsafe void MoveAssign(std.aq* t, std.aq* other);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -127,7 +127,7 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bls(std.basic_string* t, std.basic_string* other);
+    internal static extern unsafe void MoveAssign(std.basic_string* t, std.basic_string* other);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -139,23 +139,23 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.basic_string* bnk(std.basic_string* t, sbyte* _Ptr, uint _Count);
+    internal static extern unsafe std.basic_string* Assign(std.basic_string* t, sbyte* _Ptr, uint _Count);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.basic_ostream* bnn(std.basic_ostream* _Ostr, sbyte* _Data, uint _Size);
+    internal static extern unsafe std.basic_ostream* WriteString(std.basic_ostream* _Ostr, sbyte* _Data, uint _Size);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterBackupEntry bnv(std.ao* entry);
+    internal static extern unsafe Torderel.Pws.Lug.Bazi.CommunicationCenterBackupEntry ToManagedBackupEntry(std.ao* entry);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void boj(BAMI.CCBackupEntry* t);
+    internal static extern unsafe void Destruct(BAMI.CCBackupEntry* t);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bow(void* container, TL.Collections.fw* pckgDescCollection);
+    internal static extern unsafe void GetPackageDescriptions(void* container, TL.Collections.fw* pckgDescCollection);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -175,27 +175,27 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bqt(BAMI.TechnicalEntity* _Ptr, BAMI.TechnicalEntity* _Val);
+    internal static extern unsafe void CopyConstruct(BAMI.TechnicalEntity* _Ptr, BAMI.TechnicalEntity* _Val);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bqz(BAMI.TechnicalEntity* _First, BAMI.TechnicalEntity* _Last, std.it* _Al);
+    internal static extern unsafe void DestroyEntities(BAMI.TechnicalEntity* _First, BAMI.TechnicalEntity* _Last, std.it* _Al);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void brd(std.ii* t, BAMI.TechnicalEntity* _Where, BAMI.TechnicalEntity* _Val);
+    internal static extern unsafe void EmplaceReallocate(std.ii* t, BAMI.TechnicalEntity* _Where, BAMI.TechnicalEntity* _Val);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void bso(std.gz* t);
+    internal static extern unsafe void FreeStorage(std.gz* t);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void cbn(std.fv* t, std.fv* other);
+    internal static extern unsafe void MoveAssign(std.fv* t, std.fv* other);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void cbp(void* container, TL.Collections.at* pCollection);
+    internal static extern unsafe void GetProductivities(void* container, TL.Collections.at* pCollection);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -207,11 +207,11 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void cbt(std.gz* t, std.gz* _Right);
+    internal static extern unsafe void CopyConstruct(std.gz* t, std.gz* _Right);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void cbw(std.gz* t, byte* _First, byte* _Last, std.forward_iterator_tag tag);
+    internal static extern unsafe void AssignRange(std.gz* t, byte* _First, byte* _Last, std.forward_iterator_tag tag);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -235,23 +235,23 @@ internal partial class Module1
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void cdz(object value);
+    internal static extern void StoreLockObject(object value);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern object cea();
+    internal static extern object GetLockObject();
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ceb();
+    internal static extern void DestroyLockObject();
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void cia(std.fi* t, std.fi* source);
+    internal static extern unsafe void CopyAssign(std.fi* t, std.fi* source);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void cib(std.gx* t, std.gx* source);
+    internal static extern unsafe void CopyAssign(std.gx* t, std.gx* source);
 
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]

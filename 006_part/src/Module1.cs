@@ -524,14 +524,14 @@ internal partial class Module1
     #region Methods
     /// <summary>
     /// Native history-handler callback. The GCHandle slot sits 12 bytes before the handler pointer,
-    /// so t minus 12 is read as the slot. bnv turns the native entry into a managed
+    /// so t minus 12 is read as the slot. ToManagedBackupEntry turns the native entry into a managed
     /// CommunicationCenterBackupEntry, and the slot's target receives it. If the target is still
     /// null, as right after GcRootInit, the call throws NullReferenceException, because unlike
     /// DataHandlerAddUpdates it does not check for null.
     /// </summary>
     internal static unsafe void HistHandlerAddBackupEntry(c.RequestCCHistHandlerInternal* t, std.ao* entry)
     {
-        Torderel.Pws.Lug.Bazi.CommunicationCenterBackupEntry backupEntry = bnv(entry);
+        Torderel.Pws.Lug.Bazi.CommunicationCenterBackupEntry backupEntry = ToManagedBackupEntry(entry);
         GcRootTarget((GcRootBackupEntryInfoHandler*)((byte*)t - 12)).AddBackupEntry(backupEntry);
     }
 
@@ -546,22 +546,22 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The report-status overloads only reinterpret t and forward it to azk. The three variants
+    /// The report-status overloads only reinterpret t and forward it to HistHandlerBaseReportStatus. The three variants
     /// carry a status code, a native exception pointer, or a code plus narrow error text.
     /// </summary>
     internal static unsafe void HistHandlerReportStatus(c.RequestCCHistHandlerInternal* t, BAMI.CallbackHandlerStatusCode* statusCode)
     {
-        azk((c.be*)t, statusCode);
+        HistHandlerBaseReportStatus((c.be*)t, statusCode);
     }
 
     internal static unsafe void HistHandlerReportStatus(c.RequestCCHistHandlerInternal* t, CException* pException)
     {
-        azk((c.be*)t, pException);
+        HistHandlerBaseReportStatus((c.be*)t, pException);
     }
 
     internal static unsafe void HistHandlerReportStatus(c.RequestCCHistHandlerInternal* t, int* statusCode, sbyte* errorText)
     {
-        azk((c.be*)t, statusCode, errorText);
+        HistHandlerBaseReportStatus((c.be*)t, statusCode, errorText);
     }
 
     /// <summary>
@@ -582,7 +582,7 @@ internal partial class Module1
             {
                 do
                 {
-                    Torderel.Pws.Lug.Bazi.CommunicationCenterBackupEntry backupEntry = bnv(entry);
+                    Torderel.Pws.Lug.Bazi.CommunicationCenterBackupEntry backupEntry = ToManagedBackupEntry(entry);
                     handler.AddUpdate(backupEntry);
                     // Advances by the 8-byte element stride. The loop stops only when it lands
                     // exactly on end, so end must be a whole number of strides past begin.
@@ -594,44 +594,44 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same forwarding pattern as the history handler, but to azh.
+    /// Same forwarding pattern as the history handler, but to DataHandlerBaseReportStatus.
     /// </summary>
     internal static unsafe void DataHandlerReportStatus(c.RequestCCDataHandlerInternal* t, BAMI.CallbackHandlerStatusCode* statusCode)
     {
-        azh((c.bc*)t, statusCode);
+        DataHandlerBaseReportStatus((c.bc*)t, statusCode);
     }
 
     internal static unsafe void DataHandlerReportStatus(c.RequestCCDataHandlerInternal* t, CException* pException)
     {
-        azh((c.bc*)t, pException);
+        DataHandlerBaseReportStatus((c.bc*)t, pException);
     }
 
     internal static unsafe void DataHandlerReportStatus(c.RequestCCDataHandlerInternal* t, int* statusCode, sbyte* errorText)
     {
-        azh((c.bc*)t, statusCode, errorText);
+        DataHandlerBaseReportStatus((c.bc*)t, statusCode, errorText);
     }
 
     /// <summary>
-    /// Forwarded to aze; the productivity handler has only status reports here and no entry-adding
+    /// Forwarded to ProductivityHandlerBaseReportStatus; the productivity handler has only status reports here and no entry-adding
     /// callback.
     /// </summary>
     internal static unsafe void ProductivityHandlerReportStatus(c.RequestProductivityHandlerInternal* t, BAMI.CallbackHandlerStatusCode* statusCode)
     {
-        aze((c.ba*)t, statusCode);
+        ProductivityHandlerBaseReportStatus((c.ba*)t, statusCode);
     }
 
     internal static unsafe void ProductivityHandlerReportStatus(c.RequestProductivityHandlerInternal* t, CException* pException)
     {
-        aze((c.ba*)t, pException);
+        ProductivityHandlerBaseReportStatus((c.ba*)t, pException);
     }
 
     internal static unsafe void ProductivityHandlerReportStatus(c.RequestProductivityHandlerInternal* t, int* statusCode, sbyte* errorText)
     {
-        aze((c.ba*)t, statusCode, errorText);
+        ProductivityHandlerBaseReportStatus((c.ba*)t, statusCode, errorText);
     }
 
     /// <summary>
-    /// Every ReleaseShared overload reads the word at offset 4 and passes it to bgc only when it is
+    /// Every ReleaseShared overload reads the word at offset 4 and passes it to ReleaseReference only when it is
     /// nonzero. An object whose second word is zero, such as an std.aq source after MoveConstruct,
     /// releases nothing, and the first word is never touched.
     /// </summary>
@@ -640,7 +640,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -649,7 +649,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -658,13 +658,13 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
     /// <summary>
     /// Capacity is the word at offset 8 minus the word at offset 0, shifted right by 3 for 8-byte
-    /// elements. For example, 80 bytes of storage is capacity 10, so a request for 12 reaches bak
+    /// elements. For example, 80 bytes of storage is capacity 10, so a request for 12 reaches Reallocate
     /// while a request of 10 or less returns at once. Counts above 536870911, the largest whose
     /// byte size fits in 32 bits, go through baj first.
     /// </summary>
@@ -676,13 +676,13 @@ internal partial class Module1
             {
                 baj();
             }
-            bak(t, _Newcapacity);
+            Reallocate(t, _Newcapacity);
         }
     }
 
     /// <summary>
     /// Compares the end-of-storage word at offset 8 with the end word at offset 4. When they differ
-    /// there is spare room and azp appends; otherwise bbb receives the current end as the insertion
+    /// there is spare room and EmplaceBackWithUnusedCapacity appends; otherwise EmplaceReallocate receives the current end as the insertion
     /// point.
     /// </summary>
     internal static unsafe void PushBackEntry(std.bg* t, std.ao* _Arg)
@@ -690,11 +690,11 @@ internal partial class Module1
         uint entryLast = *(uint*)((byte*)t + 4);
         if (*(uint*)((byte*)t + 8) != entryLast)
         {
-            azp(t, _Arg);
+            EmplaceBackWithUnusedCapacity(t, _Arg);
         }
         else
         {
-            bbb(t, (std.ao*)entryLast, _Arg);
+            EmplaceReallocate(t, (std.ao*)entryLast, _Arg);
         }
     }
 
@@ -703,7 +703,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -719,7 +719,7 @@ internal partial class Module1
             {
                 bam();
             }
-            ban(t, _Newcapacity);
+            Reallocate(t, _Newcapacity);
         }
     }
 
@@ -947,7 +947,7 @@ internal partial class Module1
 
     /// <summary>
     /// Visits each 8-byte entry from first to last and releases the word at offset 4 of each
-    /// through bgc when it is nonzero; the memory itself stays allocated. The cursor starts at
+    /// through ReleaseReference when it is nonzero; the memory itself stays allocated. The cursor starts at
     /// offset 4, so the loop test subtracts 4 before comparing with the boundary. With three
     /// entries it reads offsets 4, 12 and 20 and stops when the cursor reaches 28. An empty range
     /// does nothing.
@@ -962,7 +962,7 @@ internal partial class Module1
                 uint Bytes = *(uint*)_Next;
                 if (Bytes != 0u)
                 {
-                    bgc(Bytes);
+                    ReleaseReference(Bytes);
                 }
                 _Next = _Next + 8;
             }
@@ -1204,7 +1204,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Counts bytes up to the terminating zero and passes the pointer and count to bfy. Null input
+    /// Counts bytes up to the terminating zero and passes the pointer and count to ToManagedString(sbyte*, uint). Null input
     /// returns null, an empty string passes a count of 0, and "abc" passes 3.
     /// </summary>
     internal static unsafe string ToManagedString(sbyte* _from_object)
@@ -1223,7 +1223,7 @@ internal partial class Module1
             while (*s != 0);
         }
         int count = (int)(s - _from_object);
-        return bfy(_from_object, (uint)count);
+        return ToManagedString(_from_object, (uint)count);
     }
 
     internal static unsafe void ReleaseShared(std.aw* t)
@@ -1231,7 +1231,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -1240,7 +1240,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -1249,7 +1249,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -1328,7 +1328,7 @@ internal partial class Module1
         {
             bytes = *(sbyte**)_from_obj;
         }
-        return bfy(bytes, length_prim);
+        return ToManagedString(bytes, length_prim);
     }
 
     internal static unsafe string MarshalString(std.basic_string* value)
@@ -1341,7 +1341,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -1363,7 +1363,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -1808,7 +1808,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -1863,7 +1863,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Releases the word at offset 8 through bgc when it is nonzero, then frees the 12-byte node;
+    /// Releases the word at offset 8 through ReleaseReference when it is nonzero, then frees the 12-byte node;
     /// Allocate for std.gk hands out nodes of that size.
     /// </summary>
     internal static unsafe void FreeNode(std.fy* t, std.ge* _Pnode)
@@ -1871,7 +1871,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)_Pnode + 8);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
         delete(_Pnode, 12u);
     }
@@ -1995,7 +1995,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -2004,7 +2004,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)t + 4);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
     }
 
@@ -2071,7 +2071,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// 16-byte node version of FreeNode: the word at offset 12 goes to bgc before the node is
+    /// 16-byte node version of FreeNode: the word at offset 12 goes to ReleaseReference before the node is
     /// freed.
     /// </summary>
     internal static unsafe void FreeNode(std.hh* t, std.fa* _Pnode)
@@ -2079,7 +2079,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)_Pnode + 12);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
         delete(_Pnode, 16u);
     }
@@ -2166,15 +2166,15 @@ internal partial class Module1
         {
             _Ptr0 = *(sbyte**)_Str;
         }
-        return bnn(_Ostr, _Ptr0, _Size0);
+        return WriteString(_Ostr, _Ptr0, _Size0);
     }
 
     /// <summary>
-    /// The entry inside starts 12 bytes in and is handed to boj.
+    /// The entry inside starts 12 bytes in and is handed to Destruct.
     /// </summary>
     internal static unsafe void DestroyBackupEntry(std.ij* t)
     {
-        boj((BAMI.CCBackupEntry*)((byte*)t + 12));
+        Destruct((BAMI.CCBackupEntry*)((byte*)t + 12));
     }
 
     internal static unsafe void Destruct(std.ij* t)
@@ -2247,11 +2247,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Passes the object behind the pointer at offset 4 to bow, not the container itself.
+    /// Passes the object behind the pointer at offset 4 to the void* overload of GetPackageDescriptions, not the container itself.
     /// </summary>
     internal static unsafe void GetPackageDescriptions(BAMI.PackageDescriptionContainer* t, TL.Collections.fw* pckgDescCollection)
     {
-        bow(*(void**)((byte*)t + 4), pckgDescCollection);
+        GetPackageDescriptions(*(void**)((byte*)t + 4), pckgDescCollection);
     }
 
     internal static unsafe void DestroyContainer(std.io* t)
@@ -2293,7 +2293,7 @@ internal partial class Module1
         uint Bytes = *(uint*)((byte*)_Pnode + 12);
         if (Bytes != 0u)
         {
-            bgc(Bytes);
+            ReleaseReference(Bytes);
         }
         delete(_Pnode, 16u);
     }
@@ -2411,33 +2411,33 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Passes begin, end and the allocator pointer from the first three words to bqz.
+    /// Passes begin, end and the allocator pointer from the first three words to DestroyEntities.
     /// </summary>
     internal static unsafe void DestroyContainer(std.ja* t)
     {
-        bqz(*(BAMI.TechnicalEntity**)t, *(BAMI.TechnicalEntity**)((byte*)t + 4), *(std.it**)((byte*)t + 8));
+        DestroyEntities(*(BAMI.TechnicalEntity**)t, *(BAMI.TechnicalEntity**)((byte*)t + 4), *(std.it**)((byte*)t + 8));
     }
 
     internal static unsafe void DestroyRange(std.ii* t, BAMI.TechnicalEntity* _First, BAMI.TechnicalEntity* _Last)
     {
-        bqz(_First, _Last, (std.it*)t);
+        DestroyEntities(_First, _Last, (std.it*)t);
     }
 
     /// <summary>
-    /// Appends one 12-byte entity. With spare room, bqt builds it at the old end and the end word
-    /// advances by 12; otherwise brd receives the old end and handles the full case.
+    /// Appends one 12-byte entity. With spare room, CopyConstruct builds it at the old end and the end word
+    /// advances by 12; otherwise EmplaceReallocate receives the old end and handles the full case.
     /// </summary>
     internal static unsafe void PushBackEntity(std.ii* t, BAMI.TechnicalEntity* _Val)
     {
         byte* _Old_last = *(byte**)((byte*)t + 4);
         if (*(byte**)((byte*)t + 8) != _Old_last)
         {
-            bqt((BAMI.TechnicalEntity*)_Old_last, _Val);
+            CopyConstruct((BAMI.TechnicalEntity*)_Old_last, _Val);
             *(int*)((byte*)t + 4) = *(int*)((byte*)t + 4) + 12;
             return;
         }
 
-        brd(t, (BAMI.TechnicalEntity*)_Old_last, _Val);
+        EmplaceReallocate(t, (BAMI.TechnicalEntity*)_Old_last, _Val);
     }
 
     /// <summary>
@@ -2510,7 +2510,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyPassword(BAMI.PasswordContainer* t)
     {
-        bso((std.gz*)((byte*)t + 4));
+        FreeStorage((std.gz*)((byte*)t + 4));
     }
 
     /// <summary>
@@ -2552,15 +2552,15 @@ internal partial class Module1
 
     internal static unsafe void GetProductivities(BAMI.ProductivityContainer* t, TL.Collections.at* pCollection)
     {
-        cbp(*(void**)((byte*)t + 4), pCollection);
+        GetProductivities(*(void**)((byte*)t + 4), pCollection);
     }
 
     /// <summary>
-    /// Only the part at offset 4 is assigned, through cib.
+    /// Only the part at offset 4 is assigned, through CopyAssign.
     /// </summary>
     internal static unsafe BAMI.ProductivityContainer* CopyAssign(BAMI.ProductivityContainer* t, BAMI.ProductivityContainer* source)
     {
-        cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
+        CopyAssign((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         return t;
     }
 
@@ -2625,7 +2625,7 @@ internal partial class Module1
 
     internal static unsafe BAMI.PackageDescriptionContainer* CopyAssign(BAMI.PackageDescriptionContainer* t, BAMI.PackageDescriptionContainer* source)
     {
-        cia((std.fi*)((byte*)t + 4), (std.fi*)((byte*)source + 4));
+        CopyAssign((std.fi*)((byte*)t + 4), (std.fi*)((byte*)source + 4));
         return t;
     }
 
@@ -2668,13 +2668,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the first word and copy-constructs the byte vector through cbt. The move overloads
+    /// Copies the first word and copy-constructs the byte vector through CopyConstruct. The move overloads
     /// below transfer the vector instead and leave the source empty.
     /// </summary>
     internal static unsafe BAMI.PasswordContainer* CopyConstruct(BAMI.PasswordContainer* t, BAMI.PasswordContainer* _Right)
     {
         *(int*)t = *(int*)_Right;
-        cbt((std.gz*)((byte*)t + 4), (std.gz*)((byte*)_Right + 4));
+        CopyConstruct((std.gz*)((byte*)t + 4), (std.gz*)((byte*)_Right + 4));
         return t;
     }
 
@@ -2715,13 +2715,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The cib and cia parts at 4 and 16 are assigned first, then the strings and the password at
+    /// The parts at 4 and 16 are assigned first through CopyAssign, then the strings and the password at
     /// 72 in the same stride pattern.
     /// </summary>
     internal static unsafe BAMI.ShowImportDialogResult* CopyAssign(BAMI.ShowImportDialogResult* t, BAMI.ShowImportDialogResult* source)
     {
-        cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
-        cia((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
+        CopyAssign((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
+        CopyAssign((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
         CopyAssign((std.basic_string*)((byte*)t + 24), (std.basic_string*)((byte*)source + 24));
         CopyAssign((std.basic_string*)((byte*)t + 48), (std.basic_string*)((byte*)source + 48));
         CopyAssign((BAMI.PasswordContainer*)((byte*)t + 72), (BAMI.PasswordContainer*)((byte*)source + 72));
@@ -2731,12 +2731,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Moves field by field: the string at 0 through bls and the part at 24 through bkm.
+    /// Moves field by field through MoveAssign: the string at 0 and the part at 24.
     /// </summary>
     internal static unsafe void MoveFrom(BAMI.ShowCCImportDialogResult* t, BAMI.ShowCCImportDialogResult* other)
     {
-        bls((std.basic_string*)t, (std.basic_string*)other);
-        bkm((std.aq*)((byte*)t + 24), (std.aq*)((byte*)other + 24));
+        MoveAssign((std.basic_string*)t, (std.basic_string*)other);
+        MoveAssign((std.aq*)((byte*)t + 24), (std.aq*)((byte*)other + 24));
     }
 
     internal static unsafe BAMI.DatapathDialogResult* CopyAssign(BAMI.DatapathDialogResult* t, BAMI.DatapathDialogResult* source)
@@ -2747,8 +2747,8 @@ internal partial class Module1
 
     internal static unsafe void MoveFrom(BAMI.QueryFileMetadataResult* t, BAMI.QueryFileMetadataResult* other)
     {
-        bls((std.basic_string*)t, (std.basic_string*)other);
-        cbn((std.fv*)((byte*)t + 24), (std.fv*)((byte*)other + 24));
+        MoveAssign((std.basic_string*)t, (std.basic_string*)other);
+        MoveAssign((std.fv*)((byte*)t + 24), (std.fv*)((byte*)other + 24));
     }
 
     /// <summary>
@@ -2758,8 +2758,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe BAMI.ExportParameters* CopyAssign(BAMI.ExportParameters* t, BAMI.ExportParameters* source)
     {
-        cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
-        cia((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
+        CopyAssign((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
+        CopyAssign((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
         *(int*)((byte*)t + 28) = *(int*)((byte*)source + 28);
         assignCString((ATL.CStringT*)((byte*)t + 32), (ATL.CStringT*)((byte*)source + 32));
         assignCString((ATL.CStringT*)((byte*)t + 36), (ATL.CStringT*)((byte*)source + 36));
@@ -2777,7 +2777,7 @@ internal partial class Module1
 
     internal static unsafe BAMI.ShowExportDialogParameters* CopyAssign(BAMI.ShowExportDialogParameters* t, BAMI.ShowExportDialogParameters* source)
     {
-        cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
+        CopyAssign((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         return t;
     }
 
@@ -2787,9 +2787,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe BAMI.ImportParameters* CopyAssign(BAMI.ImportParameters* t, BAMI.ImportParameters* source)
     {
-        cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
+        CopyAssign((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         *(int*)((byte*)t + 16) = *(int*)((byte*)source + 16);
-        cia((std.fi*)((byte*)t + 24), (std.fi*)((byte*)source + 24));
+        CopyAssign((std.fi*)((byte*)t + 24), (std.fi*)((byte*)source + 24));
         assignCString((ATL.CStringT*)((byte*)t + 32), (ATL.CStringT*)((byte*)source + 32));
         BAMI.PasswordContainer* sourcePassword = (BAMI.PasswordContainer*)((byte*)source + 36);
         BAMI.PasswordContainer* password = (BAMI.PasswordContainer*)((byte*)t + 36);
@@ -2836,15 +2836,15 @@ internal partial class Module1
 
     internal static unsafe BAMI.DatapathDialogParameters* CopyAssign(BAMI.DatapathDialogParameters* t, BAMI.DatapathDialogParameters* source)
     {
-        cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
+        CopyAssign((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
         *(int*)((byte*)t + 12) = *(int*)((byte*)source + 12);
         return t;
     }
 
     internal static unsafe BAMI.StreamDatabaseParameters* CopyAssign(BAMI.StreamDatabaseParameters* t, BAMI.StreamDatabaseParameters* source)
     {
-        cib((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
-        cia((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
+        CopyAssign((std.gx*)((byte*)t + 4), (std.gx*)((byte*)source + 4));
+        CopyAssign((std.fi*)((byte*)t + 16), (std.fi*)((byte*)source + 16));
         *(int*)((byte*)t + 28) = *(int*)((byte*)source + 28);
         assignCString((ATL.CStringT*)((byte*)t + 32), (ATL.CStringT*)((byte*)source + 32));
         assignCString((ATL.CStringT*)((byte*)t + 36), (ATL.CStringT*)((byte*)source + 36));
@@ -2872,7 +2872,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Self-assignment is skipped; otherwise cbw receives the source's begin and end bytes and a
+    /// Self-assignment is skipped; otherwise AssignRange receives the source's begin and end bytes and a
     /// forward-iterator tag.
     /// </summary>
     internal static unsafe std.gz* CopyAssign(std.gz* t, std.gz* _Right)
@@ -2880,21 +2880,21 @@ internal partial class Module1
         if (t != _Right)
         {
             std.forward_iterator_tag forward_iterator_tag2 = default(std.forward_iterator_tag);
-            cbw(t, *(byte**)_Right, *(byte**)((byte*)_Right + 4), forward_iterator_tag2);
+            AssignRange(t, *(byte**)_Right, *(byte**)((byte*)_Right + 4), forward_iterator_tag2);
         }
 
         return t;
     }
 
     /// <summary>
-    /// Releases t's own storage through bso first, then takes all three words from _Right and
+    /// Releases t's own storage through FreeStorage first, then takes all three words from _Right and
     /// zeroes them, so exactly one vector owns the block afterwards. Self-assignment does nothing.
     /// </summary>
     internal static unsafe std.gz* MoveAssign(std.gz* t, std.gz* _Right)
     {
         if (t != _Right)
         {
-            bso(t);
+            FreeStorage(t);
             *(int*)t = *(int*)_Right;
             *(int*)((byte*)t + 4) = *(int*)((byte*)_Right + 4);
             *(int*)((byte*)t + 8) = *(int*)((byte*)_Right + 8);
@@ -2926,7 +2926,7 @@ internal partial class Module1
             {
                 _Ptr0 = *(sbyte**)_Right;
             }
-            bnk(t, _Ptr0, *(uint*)((byte*)_Right + 16));
+            Assign(t, _Ptr0, *(uint*)((byte*)_Right + 16));
         }
 
         return t;
@@ -3356,7 +3356,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Clears lockHandle before passing the object to cdz, so GetLockHandle returns null until a
+    /// Clears lockHandle before passing the object to StoreLockObject, so GetLockHandle returns null until a
     /// new handle is stored.
     /// </summary>
     [SecurityCritical]
@@ -3364,7 +3364,7 @@ internal partial class Module1
     internal static unsafe void SetLockObject(object value)
     {
         lockHandle = null;
-        cdz(value);
+        StoreLockObject(value);
     }
 
     [SecurityCritical]
@@ -3372,11 +3372,11 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        return cea() != null;
+        return GetLockObject() != null;
     }
 
     /// <summary>
-    /// Creates the lock object on first use, detected by cea() returning null, and resets the count
+    /// Creates the lock object on first use, detected by GetLockObject() returning null, and resets the count
     /// to 0 at that moment. Each call then adds one, so after three calls the count is 3.
     /// </summary>
     [DebuggerStepThrough]
@@ -3392,8 +3392,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Drops one reference and calls ceb when the count reaches exactly 0. A count already at 0
-    /// goes to -1, and ceb is not called.
+    /// Drops one reference and calls DestroyLockObject when the count reaches exactly 0. A count already at 0
+    /// goes to -1, and DestroyLockObject is not called.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -3402,7 +3402,7 @@ internal partial class Module1
         lockRefCount = lockRefCount - 1;
         if (lockRefCount == 0)
         {
-            ceb();
+            DestroyLockObject();
         }
     }
 
@@ -3410,14 +3410,14 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(cea());
+        Monitor.Enter(GetLockObject());
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static void ExitLock()
     {
-        Monitor.Exit(cea());
+        Monitor.Exit(GetLockObject());
     }
 
     /// <summary>
@@ -3663,7 +3663,7 @@ internal partial class Module1
     internal static unsafe void* lockHandle;
 
     /// <summary>
-    /// Number of outstanding lock references; ReleaseLockReference calls ceb when it falls to 0.
+    /// Number of outstanding lock references; ReleaseLockReference calls DestroyLockObject when it falls to 0.
     /// </summary>
     [FixedAddressValueType]
     internal static int lockRefCount;
