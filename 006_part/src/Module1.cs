@@ -3052,8 +3052,7 @@ internal partial class Module1
     internal static unsafe Guid ToManagedGuid(_GUID* guid)
     {
         byte* bytes = (byte*)guid;
-        Guid result = new Guid(*(uint*)bytes, *(ushort*)(bytes + 4), *(ushort*)(bytes + 6), bytes[8], bytes[9], bytes[10], bytes[11], bytes[12], bytes[13], bytes[14], bytes[15]);
-        return result;
+        return new Guid(*(uint*)bytes, *(ushort*)(bytes + 4), *(ushort*)(bytes + 6), bytes[8], bytes[9], bytes[10], bytes[11], bytes[12], bytes[13], bytes[14], bytes[15]);
     }
 
     /// <summary>
