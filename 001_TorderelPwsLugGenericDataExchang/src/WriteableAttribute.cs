@@ -65,16 +65,16 @@ namespace Torderel.Pws.Lug.GenericDataExchange
             }
             else if (DTString.IsOfType(result))
             {
-                var value2 = (string) value;
+                var stringValue = (string) value;
                 var dtString = DTString.Upcast(result);
 
                 // Only the string, short, decimal and Abrechnungsdatum branches can reject a
                 // value; the others assign it without a check.
-                success = dtString.IsCorrect(value2);
+                success = dtString.IsCorrect(stringValue);
 
                 if (success)
                 {
-                    dtString.Assign(value2);
+                    dtString.Assign(stringValue);
                 }
             }
             else if (OMEnumeration.IsOfType(result))
@@ -87,10 +87,10 @@ namespace Torderel.Pws.Lug.GenericDataExchange
             }
             else if (DTShort.IsOfType(result))
             {
-                var value2 = (short) value;
+                var shortValue = (short) value;
                 var dtShort = DTShort.Upcast(result);
 
-                success = dtShort.IsCorrect(value2);
+                success = dtShort.IsCorrect(shortValue);
 
                 if (success)
                 {
@@ -137,14 +137,14 @@ namespace Torderel.Pws.Lug.GenericDataExchange
             {
                 // The value must be boxed as a double; a boxed decimal or int fails this unboxing
                 // cast.
-                var value2 = (double) value;
+                var doubleValue = (double) value;
                 var dtDecimal = DTDecimal.Upcast(result);
 
-                success = dtDecimal.IsCorrect(value2);
+                success = dtDecimal.IsCorrect(doubleValue);
 
                 if (success)
                 {
-                    dtDecimal.Assign(value2);
+                    dtDecimal.Assign(doubleValue);
                 }
             }
             else if (SV_Nummer.IsOfType(result))

@@ -208,10 +208,10 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 					// The exception is detached only while the handler runs and is put back
 					// afterwards. The handler sees a plain information message, while the caller's
 					// message object keeps its exception.
-					var endresult = message.Exception;
+					var exception = message.Exception;
 					message.Exception = null;
 					ExecutionContext?.HandleMessage(message);
-					message.Exception = endresult;
+					message.Exception = exception;
 				}
 			}
 		}
@@ -234,10 +234,10 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 				message = OnCreateMessage(message);
 				if (message != null)
 				{
-					var endresult = message.Exception;
+					var exception = message.Exception;
 					message.Exception = null;
 					ExecutionContext?.HandleMessage(message);
-					message.Exception = endresult;
+					message.Exception = exception;
 				}
 			}
 		}
@@ -634,7 +634,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 			else if (ownerOwnerAttribute != null &&
 				ownerOwnerAttribute.AttributeType == StimMetaAttribute.EAttributeType.eHist)
 			{
-				apiValue = ApiValueforConnectionInHistAttribute(executionContext, fieldId,
+				apiValue = ApiValueForConnectionInHistAttribute(executionContext, fieldId,
 					ownerOwnerAttribute, ownerAttribute, stimAttribute);
 			}
 			else
@@ -649,8 +649,8 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 				// For enum attributes the value must already be a string, which
 				// ConvertToPrimitiveType yields for enumerations. The client setting is looked up
 				// by the target class id and the field id.
-				int clientId = executionContext.BusinessObjectHierarchy.GetTargetElement().MetaPersAgg.ClassId;
-				apiValue = executionContext.ExtensionsFacade.GetEnumLikeClientSetting(clientId, stimAttribute.FieldId,
+				int classId = executionContext.BusinessObjectHierarchy.GetTargetElement().MetaPersAgg.ClassId;
+				apiValue = executionContext.ExtensionsFacade.GetEnumLikeClientSetting(classId, stimAttribute.FieldId,
 					(string) apiValue);
 
 				//Enumeration values without user-client setting: e.g. EkOlku '' is not found in the Api
@@ -662,7 +662,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.DataProviders
 			return apiValue;
 		}
 
-		private static object ApiValueforConnectionInHistAttribute(ExecutionContext executionContext
+		private static object ApiValueForConnectionInHistAttribute(ExecutionContext executionContext
 			, int fieldId, StimMetaAttribute ownerOwnerAttribute, StimMetaAttribute ownerAttribute
 			, StimMetaAttribute stimAttribute)
 		{

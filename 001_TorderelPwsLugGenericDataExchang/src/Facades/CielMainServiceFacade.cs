@@ -102,9 +102,9 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Facades
             }
             // The check-intensity object asks for SDK checks including object class checks on the
             // written value, and it is disposed once the call returns.
-            using (var checkIntesity = Torderel.Pws.Lug.Wrap.OM.OMCheckIntensity.CreateInstance(Torderel.Pws.Lug.Wrap.OM.OMCheckIntensity.ECheckIntensity.WITH_OBJ_CLASS_SDK_CHECKS))
+            using (var checkIntensity = Torderel.Pws.Lug.Wrap.OM.OMCheckIntensity.CreateInstance(Torderel.Pws.Lug.Wrap.OM.OMCheckIntensity.ECheckIntensity.WITH_OBJ_CLASS_SDK_CHECKS))
             {
-                return Instance.SetAttribute(instance, attriplex, attributeValue, checkIntesity) == CIELDefines.WRAP_CIEL_OK;
+                return Instance.SetAttribute(instance, attriplex, attributeValue, checkIntensity) == CIELDefines.WRAP_CIEL_OK;
             }
         }
 

@@ -73,9 +73,9 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Facades
         /// </summary>
         public void InsertContextGraphElement(int index, IContextGraphElement contextGraphElement)
         {
-            if (contextGraphElement is ContextGraphElement contextGraouElementInternal)
+            if (contextGraphElement is ContextGraphElement contextGraphElementInternal)
             {
-                context.ContextGraph.Insert(index, contextGraouElementInternal);
+                context.ContextGraph.Insert(index, contextGraphElementInternal);
             }
         }
 
