@@ -224,7 +224,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange
             // exception below leaves the previous handle in place.
             var persAggHandle = CDLCIEL_HandleAggHandle.CreateInstance();
 
-            var activeAttriplex = (string)null;
+            string activeAttriplex = null;
 
             if (!string.IsNullOrEmpty(MetaPersAgg.SetAttriplex))
             {
@@ -565,12 +565,10 @@ namespace Torderel.Pws.Lug.GenericDataExchange
 
             using (updateInfo)
             {
-                int result = context.CielMainService.SelectNewHist(
+                return context.CielMainService.SelectNewHist(
                     handle,
                     updateInfo,
                     OMCheckIntensity.CreateInstance(OMCheckIntensity.ECheckIntensity.OM_SAA_QUICKCHECK));
-
-                return result;
             }
         }
         #endregion

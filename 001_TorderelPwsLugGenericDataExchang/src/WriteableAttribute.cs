@@ -94,7 +94,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange
 
                 if (success)
                 {
-                    dtShort.Assign((short) value);
+                    dtShort.Assign(shortValue);
                 }
             }
             else if (Wahrheit.IsOfType(result))
