@@ -208,7 +208,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Facades
 
             switch (classId)
             {
-                case 660:
+                case GeneralConstants.LugClassIds.Festbe_abzug:
                     using (var casted = CIEL_HandleAggHandle_Festbe_abzug.ReinterpretCast(instance))
                     {
                         casted.CreateHistId();
