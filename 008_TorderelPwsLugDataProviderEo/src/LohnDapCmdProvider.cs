@@ -71,11 +71,11 @@ namespace Torderel.Pws.Lug.DataProviderEo
             // and the first lookup that returns ends the loop. So programmPath stays empty only
             // when every lookup threw or the path found is itself empty.
             string[] aProgs = new string[] { "P0000000", "P0000041" };
-            foreach (string progam in aProgs)
+            foreach (string componentId in aProgs)
             {
                 try
                 {
-                    programmPath = ConfigDb.GetComponent(progam).ProgPathLocal;
+                    programmPath = ConfigDb.GetComponent(componentId).ProgPathLocal;
                 }
                 catch (Exception)
                 {

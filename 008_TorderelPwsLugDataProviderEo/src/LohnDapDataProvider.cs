@@ -94,8 +94,8 @@ namespace Torderel.Pws.Lug.DataProviderEo
         private static bool IsStartedFromLuG()
         {
             bool bIsCommonLug = false;
-            string currentProces = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
-            if (currentProces.StartsWith("WLRC") || currentProces.StartsWith("WLMASQRC"))
+            string currentProcessName = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
+            if (currentProcessName.StartsWith("WLRC") || currentProcessName.StartsWith("WLMASQRC"))
             {
                 bIsCommonLug = true;
             }
