@@ -303,7 +303,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
                     };
 
                     WorkOrder workorder = new WorkOrder(environment);
-                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivity, ElsaParamOutBase>(120, paramIn, ref paramOut, ref errorText);
+                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivity, ElsaParamOutBase>(NilsWorkOrderIds.ExistsBeraterMandant, paramIn, ref paramOut, ref errorText);
                     if (!bRun)
                     {
                         bRet = false;
@@ -321,7 +321,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
                     };
 
                     WorkOrder workorder = new WorkOrder(environment);
-                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivityInclPNr, ElsaParamOutBase>(121, paramIn, ref paramOut, ref errorText);
+                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivityInclPNr, ElsaParamOutBase>(NilsWorkOrderIds.ExistsBeraterMandantPersNr, paramIn, ref paramOut, ref errorText);
                     if (!bRun)
                     {
                         bRet = false;
@@ -552,7 +552,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
                         AktiverDatenpfad = strDataPath
                     };
                     WorkOrder workorder = new WorkOrder(environment);
-                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivity, GetBearbeitungsmonatParamOut>(122, paramIn, ref paramOut, ref errorText);
+                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivity, GetBearbeitungsmonatParamOut>(NilsWorkOrderIds.GetBearbeitungsmonat, paramIn, ref paramOut, ref errorText);
                     if (!bRun)
                     {
                         bRet = false;
@@ -633,7 +633,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
                     WorkOrder workorder = new WorkOrder(environment);
                     // Work order 119 receives the personnel number as given; the summary above
                     // states 0 as the request for all employees.
-                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivityInclPNr, GetMitarbeiterInfosParamOut>(119, paramIn, ref paramOut, ref errorText);
+                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivityInclPNr, GetMitarbeiterInfosParamOut>(NilsWorkOrderIds.GetMitarbeiterInfos, paramIn, ref paramOut, ref errorText);
                     if (!bRun)
                     {
                         bRet = false;
@@ -729,7 +729,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
                         AktiverDatenpfad = strDataPath
                     };
                     WorkOrder workorder = new WorkOrder(environment);
-                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivity, GetSchnellInfoLohnParamOut>(115, paramIn, ref paramOut, ref errorText);
+                    bool bRun = workorder.StartExecSyncNoCallback<ElsaProductivity, GetSchnellInfoLohnParamOut>(NilsWorkOrderIds.GetSchnellInfoLohn, paramIn, ref paramOut, ref errorText);
                     if (!bRun)
                     {
                         bRet = false;
@@ -858,7 +858,7 @@ namespace Torderel.Pws.Lug.DataProviderEo
                     };
 
                     WorkOrder workorder = new WorkOrder(environment);
-                    bool bRun = workorder.StartExecSyncNoCallback<VgDapSaveBemerkungParamIn, VgDapSaveBemerkungParamOut>(117, paramIn, ref paramOut, ref errorText);
+                    bool bRun = workorder.StartExecSyncNoCallback<VgDapSaveBemerkungParamIn, VgDapSaveBemerkungParamOut>(NilsWorkOrderIds.VgDapSaveBemerkung, paramIn, ref paramOut, ref errorText);
                     if (!bRun)
                     {
                         bRet = false;
