@@ -95,13 +95,12 @@ namespace Torderel.Pws.Lug.DataProviderEo
 
             if (bRet)
             {
-                string commandline = string.Empty;
                 string addPersNr = bPersNrAvailable ? $" -Ma={personalNr}" : string.Empty;
                 string addFieldId = (fieldId > 0) ? $" -FieldId={fieldId}" : string.Empty;
                 // Example: client 1234, personnel number 5, field id 0 and path C:\Data give
                 // -Md=1234 -Ma=5 -MDUPATH="C:\Data". The quotes keep a path that contains spaces
                 // in one argument.
-                commandline = $"-Md={productivity.ClientNumber}{addPersNr}{addFieldId} -MDUPATH=\"{strDataPath}\"";
+                string commandline = $"-Md={productivity.ClientNumber}{addPersNr}{addFieldId} -MDUPATH=\"{strDataPath}\"";
 
                 string file = Path.Combine(programmPath, bPersNrAvailable ? "WLMASQRC.EXE" : "WLRC.EXE");
                 // Prozessstart.
