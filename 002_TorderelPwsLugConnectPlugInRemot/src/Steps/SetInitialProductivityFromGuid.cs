@@ -66,12 +66,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps
         /// </summary>
         private string GetInstalledLugProgramNumber()
         {
-            if (ConfigDb.GetComponent("P0000041").IsSuccessfullyInstalled())
+            if (ConfigDb.GetComponent(Contracts.GeneralConstants.ComponentIds.LugCompact).IsSuccessfullyInstalled())
             {
-                return "304";
+                return Contracts.GeneralConstants.ProgramNumbers.LugCompact;
             }
 
-            return "301";
+            return Contracts.GeneralConstants.ProgramNumbers.Lug;
         }
     }
 }
