@@ -26,14 +26,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector
 
         public DataPath GenerateDataPath()
         {
-            var dataPath = new DataPath
+            return new DataPath
             {
                 Id = dataPathGuid.ToString(),
                 Path = dataPathDir,
                 Clients = clients.Values.ToArray()
             };
-
-            return dataPath;
         }
 
         /// <summary>
