@@ -10,7 +10,7 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
 
     public class JasperMetaInfo
     {
-        private int _ausfuehrungsmodus = 2;
+        private int _ausfuehrungsmodus = (int) ClassMapping.OutputMode.SaveToFile;
         private int _beraterNR = 0;
         private int _mandantenNR = 0;
 
