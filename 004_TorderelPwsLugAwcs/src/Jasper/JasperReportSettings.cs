@@ -217,9 +217,7 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
         {
             internalError = string.Empty;
 
-            var result = true;
-
-            return result;
+            return true;
         }
     }
 }

@@ -264,8 +264,7 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
                 return null;
             }
 
-            Stream result = null;
-            result = CreateSingleReport(jasperService, reportSettings, jasperMetaInfo);
+            Stream result = CreateSingleReport(jasperService, reportSettings, jasperMetaInfo);
 
             // Logs the stream length, or "<N/A>" when no stream came back.
             _props.Log.InfoFormat(CultureInfo.InvariantCulture,
@@ -503,15 +502,14 @@ namespace Torderel.Pws.Lug.Awcs.Jasper
             missingReports = new List<Tuple<string, long>>();
             foreach (var tuple in _myDataRequests)
             {
-                var tupleLookup = new Tuple<string, long>(tuple.Item1, tuple.Item2);
                 // Example: requests (g,1) and (g,2) with a single result (g,1) leave (g,2) missing
                 // and return false; an empty request list returns true.
-                if (_myReportResults.Any(tuple1 => tuple1.Item1.Equals(tupleLookup.Item1) && tuple1.Item2.Equals(tupleLookup.Item2)))
+                if (_myReportResults.Any(tuple1 => tuple1.Item1.Equals(tuple.Item1) && tuple1.Item2.Equals(tuple.Item2)))
                 {
                     continue;
                 }
 
-                missingReports.Add(tupleLookup);
+                missingReports.Add(tuple);
             }
 
             return missingReports.Count == 0;
