@@ -66,7 +66,7 @@ namespace Torderel.Pws.Lug.Bazi
         /// <summary>
         /// Gets or sets the callback method that will check existing productivities.
         /// </summary>
-        internal RequestProductivityInfo RequestExistingProductiviesCallback { get; set; }
+        internal RequestProductivityInfo RequestExistingProductivitiesCallback { get; set; }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="CommunicationCenterDataManagementDialogParameters"/> class.
@@ -207,13 +207,13 @@ namespace Torderel.Pws.Lug.Bazi
         /// <summary>
         /// Sets the request check functionality of existing productivities.
         /// </summary>
-        /// <param name="requestProductivies">The request productivies.</param>
-        public void SetRequestProductivityInfoCallback(RequestProductivityInfo requestProductivies)
+        /// <param name="requestProductivities">The request productivities.</param>
+        public void SetRequestProductivityInfoCallback(RequestProductivityInfo requestProductivities)
         {
-            // Stored in RequestExistingProductiviesCallback after the guard.
-            Guard.ArgumentNotNull(requestProductivies, "requestProductivies");            
+            // Stored in RequestExistingProductivitiesCallback after the guard.
+            Guard.ArgumentNotNull(requestProductivities, "requestProductivities");            
 
-            this.RequestExistingProductiviesCallback = requestProductivies;
+            this.RequestExistingProductivitiesCallback = requestProductivities;
         }
     }
 }

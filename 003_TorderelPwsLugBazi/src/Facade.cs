@@ -79,7 +79,7 @@ namespace Torderel.Pws.Lug.Bazi
         /// this facade.
         /// </summary>
         /// <param name="componentId">An identifying string for your component.</param>
-        /// <param name="programNumber">The progam number of your component.</param>
+        /// <param name="programNumber">The program number of your component.</param>
         /// <remarks>
         /// This method must be called before using any features of this facade.
         /// </remarks>
@@ -96,7 +96,7 @@ namespace Torderel.Pws.Lug.Bazi
         /// Adds component information for which a package is consider compatible.
         /// </summary>
         /// <param name="componentId">An identifying string for the compatible component.</param>
-        /// <param name="programNumber">The progam number of the compatible component.</param>
+        /// <param name="programNumber">The program number of the compatible component.</param>
         /// <remarks>
         /// This method must be called after <see cref="SetComponentInformation"/>.
         /// </remarks>
@@ -347,12 +347,12 @@ namespace Torderel.Pws.Lug.Bazi
                             // Metadata is requested for a one-element array, so only the first
                             // entry matters. If the service returns null or an empty sequence,
                             // isShuttleFile keeps its earlier true value.
-                            var uvtCaller = shell.Service<IDBMService>()
+                            var shuttleFileMetaData = shell.Service<IDBMService>()
                                 .ReadMetaDataFromShuttleFiles(new[] {path});
 
-                            if (uvtCaller != null)
+                            if (shuttleFileMetaData != null)
                             {
-                                var metaData = uvtCaller.FirstOrDefault();
+                                var metaData = shuttleFileMetaData.FirstOrDefault();
                                 if (metaData != null)
                                 {
                                     // Failures come back through the excep field rather than as
@@ -942,8 +942,8 @@ namespace Torderel.Pws.Lug.Bazi
                             "Torderel.Pws.LugW32.Dbm.BackupDescriptionContainsInvalidCharacters");
                     var behaviour = GetExportDialogBehaviour(workItem);
                     var productivities = (ProductivityCollection) parameters.Productivities;
-                    var diaglogTitle = behaviour.GetDialogTitle(productivities);
-                    parametersForMessageBox.SetTitleParameters(new object[] {diaglogTitle});
+                    var dialogTitle = behaviour.GetDialogTitle(productivities);
+                    parametersForMessageBox.SetTitleParameters(new object[] {dialogTitle});
                     var messageBoxResult = ShowMessage(parametersForMessageBox);
                     // The answers are flags, so the Ok bit is tested rather than compared for
                     // equality.

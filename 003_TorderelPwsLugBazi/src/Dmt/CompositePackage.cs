@@ -46,7 +46,7 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
         /// Parsing splits at the last occurrence, so a name that itself contains "__" keeps it and
         /// only the final part is treated as the type label.
         /// </summary>
-        private const string PackageNameAndTypeSeperator = @"__";
+        private const string PackageNameAndTypeSeparator = @"__";
 
         #region Properties
 
@@ -91,7 +91,7 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
                 return PackageName;
             }
 
-            return PackageName + PackageNameAndTypeSeperator + packageTypeDisplayName;
+            return PackageName + PackageNameAndTypeSeparator + packageTypeDisplayName;
         }
 
         /// <summary>
@@ -103,22 +103,22 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
             // Null or empty input throws here instead of returning false.
             Guard.ArgumentNotNullOrEmptyString(shuttleFilePackageName, nameof(shuttleFilePackageName));
             
-            var packageNameSeperatorPosition =
-                shuttleFilePackageName.LastIndexOf(PackageNameAndTypeSeperator, StringComparison.OrdinalIgnoreCase);
+            var packageNameSeparatorPosition =
+                shuttleFilePackageName.LastIndexOf(PackageNameAndTypeSeparator, StringComparison.OrdinalIgnoreCase);
 
             string packageName;
             // This stays Unknown when the input has no separator, which matches what
             // CreateShuttleFilePackageName writes for Unknown.
             CompositePackageType packageType = CompositePackageType.Unknown;
 
-            if (packageNameSeperatorPosition >= 0)
+            if (packageNameSeparatorPosition >= 0)
             {
                 // Example: "Payroll__Kanzlei" gives the name "Payroll" and the label "Kanzlei",
                 // which maps to ChanceryData.
-                packageName = shuttleFilePackageName.Substring(0, packageNameSeperatorPosition);
+                packageName = shuttleFilePackageName.Substring(0, packageNameSeparatorPosition);
                 var packageTypeDisplayName =
-                    shuttleFilePackageName.Substring(packageNameSeperatorPosition +
-                                                     PackageNameAndTypeSeperator.Length);
+                    shuttleFilePackageName.Substring(packageNameSeparatorPosition +
+                                                     PackageNameAndTypeSeparator.Length);
 
                 if (!CompositePackageTypeDisplayNamesToPackageTypes.TryGetValue(
                     packageTypeDisplayName,

@@ -106,13 +106,13 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
 				// exception from File.Open below.
 				EnsureDirectory(importDirectory);
 
-				var extesion = Path.GetExtension(content.PackageName);
+				var extension = Path.GetExtension(content.PackageName);
 				var filenameWithoutExt = Path.GetFileNameWithoutExtension(content.PackageName);
 				var filenameWithExt = filenameWithoutExt;
 
 				// The comparison is ordinal and case-sensitive, so "x.ASC" is skipped as a wrong
 				// extension.
-				if (string.CompareOrdinal(extesion, ".asc") != 0)
+				if (string.CompareOrdinal(extension, ".asc") != 0)
 				{
 					if (Tracer.ShouldTrace(Level.Information, TraceCategories.DefaultBazi))
 						Tracer.TraceMethod(TraceCategories.DefaultBazi, "Skipped package \"{0}\" because it has the wrong file extension.", content.PackageName);
@@ -313,9 +313,9 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
 		{
 			// The text is the display text of the productivity followed by the package name. With
 			// null content it ends in a trailing space.
-			var ordingsbegriff = Facade.GetOrdnungsbegriffDisplayText(productivity);
+			var ordnungsbegriff = Facade.GetOrdnungsbegriffDisplayText(productivity);
 
-			return "Importiere Inhalte der Datensicherung " + ordingsbegriff + " " + content?.PackageName;
+			return "Importiere Inhalte der Datensicherung " + ordnungsbegriff + " " + content?.PackageName;
 		}
 
 		/// <summary>

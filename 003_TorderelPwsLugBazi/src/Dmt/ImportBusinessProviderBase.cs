@@ -94,13 +94,13 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
         /// </summary>
         protected float CurrentProgress =>
             (NumberOfImportedPackagesOfCurrentProductivity / Math.Max(1, NumberOfPackagesOfCurrentProductivity) * ProgressPartPerProductivity) +
-                (NumberOfImportedProductivites * ProgressPartPerProductivity);
+                (NumberOfImportedProductivities * ProgressPartPerProductivity);
 
         /// <summary>
         /// The counters are floats so that the division in CurrentProgress is not integer division;
         /// Import casts them to int only for the message text.
         /// </summary>
-        private float NumberOfImportedProductivites { get; set; } = 0;
+        private float NumberOfImportedProductivities { get; set; } = 0;
 
         private float NumberOfPackagesOfCurrentProductivity { get; set; } = 0;
 
@@ -275,7 +275,7 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
                 Import(productivity, productivityContent.DataStreamContents);
                 // Incremented only after all packages are done, so the finished productivity is
                 // counted as a full share in CurrentProgress.
-                NumberOfImportedProductivites++;
+                NumberOfImportedProductivities++;
             }
         }
 

@@ -191,9 +191,9 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
 
             for (int i = 0; i < categoryCount; i++)
             {
-                DmtAPP.DMTAPPKategorie category2 = category.GetSubKategorie(i);
+                DmtAPP.DMTAPPKategorie subCategory = category.GetSubKategorie(i);
 
-                this.AnalyzeCategory(context, category2, depth + 1);
+                this.AnalyzeCategory(context, subCategory, depth + 1);
             }
         }
 
@@ -339,9 +339,9 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
                 .Select(s => s.Trim())
                 .Select(s =>
                 {
-                    var seperatorPos = s.IndexOf('=');
-                    var key = s.Substring(0, seperatorPos).ToLower(CultureInfo.InvariantCulture);
-                    var value = s.Substring(seperatorPos + 1);
+                    var separatorPos = s.IndexOf('=');
+                    var key = s.Substring(0, separatorPos).ToLower(CultureInfo.InvariantCulture);
+                    var value = s.Substring(separatorPos + 1);
                     return new KeyValuePair<string, string>(key, value);
                 });
 

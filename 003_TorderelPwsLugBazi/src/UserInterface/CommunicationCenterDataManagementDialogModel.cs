@@ -508,7 +508,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
 			this.RequestBackupEntryDataCallback = parameters.RequestBackupEntryDataCallback;
 			this.RequestBackupEntryInfoCallback = parameters.RequestBackupEntryInfoCallback;
 			this.RequestBackupEntryStatusCallback = parameters.RequestBackupEntryStatusCallback;
-			this.RequestProductivityInfoCallback = parameters.RequestExistingProductiviesCallback;
+			this.RequestProductivityInfoCallback = parameters.RequestExistingProductivitiesCallback;
 			this.RequestBackupEntryStatusResetCallback = parameters.RequestBackupEntryStatusResetCallback;
 
 			//switch dialog behavior

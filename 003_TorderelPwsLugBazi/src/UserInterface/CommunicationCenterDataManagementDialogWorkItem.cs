@@ -42,7 +42,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
         /// grid settings use this context with a name of their own.
         /// </summary>
         private const string SettingsContext = "Torderel.Pws.LugW32.Dbm.SettingsContext.User";
-        private const string settingsfilename = "Torderel.Pws.LugW32.Dbm.Settings.User";
+        private const string SettingsFileName = "Torderel.Pws.LugW32.Dbm.Settings.User";
 
         /// <summary>
         /// The UI thread enqueues pending actions and the worker thread dequeues them. A concurrent
@@ -69,7 +69,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
         /// <summary>
         /// Requests the backup entry data.
         /// </summary>
-        private void RequestBackupEntyData()
+        private void RequestBackupEntryData()
         {
             // Runs on the queue thread. The handler is disposed as soon as the model call returns,
             // and disposal drops the Completed subscription. Completion must therefore be raised
@@ -94,7 +94,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
             // Begin runs on the raising thread before the action is queued, so the view shows its
             // busy state even while earlier actions are still running.
             View.BeginRequestBackupEntryData();
-            StartOrEnqueue(this.RequestBackupEntyData);
+            StartOrEnqueue(this.RequestBackupEntryData);
         }
 
         private void OnBackupEntryDataRequestCompleted(object sender, UnhandledExceptionEventArgs e)
@@ -435,7 +435,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
                 // never stops the dialog from opening.
                 try
                 {
-                    var settings = settingsManager.ReadSettings<DbmSettings>(SettingsContext, settingsfilename,
+                    var settings = settingsManager.ReadSettings<DbmSettings>(SettingsContext, SettingsFileName,
                                                                               true, default(NotPresentBehavior));
 
                     if (settings != null)
@@ -475,7 +475,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
                 {
                     // A null result falls back to fresh settings, so the current flag is still
                     // written when nothing was read.
-                    var settings = settingsManager.ReadSettings<DbmSettings>(SettingsContext, settingsfilename,
+                    var settings = settingsManager.ReadSettings<DbmSettings>(SettingsContext, SettingsFileName,
                                                                               false, default(NotPresentBehavior))
                                    ?? new DbmSettings();
 
@@ -483,7 +483,7 @@ namespace Torderel.Pws.Lug.Bazi.UserInterface
                     {
                         settings.RequestAllBackups = Model.RequestAllBackups;
 
-                        settingsManager.WriteSettings(SettingsContext, settings, settingsfilename);
+                        settingsManager.WriteSettings(SettingsContext, settings, SettingsFileName);
                     }
 
                     // The layout is taken from the grid itself, and a result that is not

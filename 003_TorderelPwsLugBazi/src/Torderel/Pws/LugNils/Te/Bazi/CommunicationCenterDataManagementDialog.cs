@@ -870,7 +870,7 @@ namespace Torderel.Pws.LugNils.Te.Bazi
             {
                 this.RaiseBackupInfoRequested();
                 this.RaiseBackupStatusRequested();
-                this.RaiseProductivtiyInfoRequested();
+                this.RaiseProductivityInfoRequested();
             }
         }
 
@@ -918,7 +918,7 @@ namespace Torderel.Pws.LugNils.Te.Bazi
             }
         }
 
-        private void RaiseProductivtiyInfoRequested()
+        private void RaiseProductivityInfoRequested()
         {
             using (Tracer.TraceMethod(this))
             {
@@ -1162,7 +1162,7 @@ namespace Torderel.Pws.LugNils.Te.Bazi
                 // Requests status and productivity info as soon as the dialog is shown, rather
                 // than waiting ten seconds for the first tick.
                 this.RaiseBackupStatusRequested();
-                this.RaiseProductivtiyInfoRequested();
+                this.RaiseProductivityInfoRequested();
 
                 // Sets the buttons before any data has arrived, which disables refresh until a
                 // valid consultant number is entered.
