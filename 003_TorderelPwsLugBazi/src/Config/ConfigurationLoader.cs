@@ -245,8 +245,8 @@ namespace Torderel.Pws.Lug.Bazi.Config
             // The missing-element case and the unparsable case both fall back through ??. For
             // example, "abc" or "99999999999" gives null, which becomes 100. Nothing checks the
             // range, so 0 or negative numbers pass through.
-            int batchSize = element?.Element("batch_size".ToXName())?.Value?.AsInt32() ?? 100;
-            int timeout = element?.Element("timeout".ToXName())?.Value?.AsInt32() ?? 3600;
+            int batchSize = element?.Element("batch_size".ToXName())?.Value?.AsInt32() ?? Constants.Internals.DefaultBulkSizeInRows;
+            int timeout = element?.Element("timeout".ToXName())?.Value?.AsInt32() ?? Constants.Internals.DefaultTimeOutInSeconds;
 
             return new RuntimeBulkConfiguration(batchSize, timeout); 
         }

@@ -16,7 +16,7 @@ namespace Torderel.Pws.Lug.Bazi.Config
 
         private static RuntimeBulkConfiguration CreateDefaultRuntimeBulkConfiguration()
         {
-            return new RuntimeBulkConfiguration(100, 3600);
+            return new RuntimeBulkConfiguration(Constants.Internals.DefaultBulkSizeInRows, Constants.Internals.DefaultTimeOutInSeconds);
         }
     }
 

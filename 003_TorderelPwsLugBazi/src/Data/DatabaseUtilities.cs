@@ -106,9 +106,9 @@ namespace Torderel.Pws.Lug.Bazi.Data
             // unchanged, so the copy runs inside the caller's transaction.
             return new SqlBulkCopy(targetConnection, options, transaction)
             {
-                NotifyAfter = bulkConfiguration?.BatchSizeInRows ?? 100,
-                BatchSize = bulkConfiguration?.BatchSizeInRows ?? 100,
-                BulkCopyTimeout = bulkConfiguration?.TimeoutInSeconds ?? 3600,
+                NotifyAfter = bulkConfiguration?.BatchSizeInRows ?? Constants.Internals.DefaultBulkSizeInRows,
+                BatchSize = bulkConfiguration?.BatchSizeInRows ?? Constants.Internals.DefaultBulkSizeInRows,
+                BulkCopyTimeout = bulkConfiguration?.TimeoutInSeconds ?? Constants.Internals.DefaultTimeOutInSeconds,
                 // Stream the rows instead of buffering the whole source data set.
                 EnableStreaming = true
             };

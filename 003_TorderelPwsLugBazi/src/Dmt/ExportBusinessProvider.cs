@@ -438,7 +438,7 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
                     selectCommand.Connection = dbConn;
                     // Uses the bulk timeout from the runtime configuration, falling back to 3600
                     // seconds when any link in that chain is null.
-                    selectCommand.CommandTimeout = this.ConfigurationService?.RuntimeConfiguration?.Bulk?.TimeoutInSeconds ?? 3600;
+                    selectCommand.CommandTimeout = this.ConfigurationService?.RuntimeConfiguration?.Bulk?.TimeoutInSeconds ?? Bazi.Constants.Internals.DefaultTimeOutInSeconds;
                     exportProvider = ExportContentsToStream(destination, selectCommand);
                 }
                 catch (Exception ex)
