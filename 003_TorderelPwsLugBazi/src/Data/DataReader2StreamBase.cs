@@ -85,7 +85,7 @@ namespace Torderel.Pws.Lug.Bazi.Data
                     {
                         if (ordinals[i] >= 0)
                         {
-                            row[ordinals[i]] = fields[i] == null ? (object)DBNull.Value : Parse(fields[i], table.Columns[ordinals[i]].DataType);
+                            row[ordinals[i]] = fields[i] == null ? DBNull.Value : Parse(fields[i], table.Columns[ordinals[i]].DataType);
                         }
                     }
 

@@ -209,7 +209,7 @@ namespace Torderel.Pws.Lug.Bazi.Dbm
                         CultureInfo.CurrentCulture,
                         Resources.CopyProgressText,
                         (int)currentPackage,
-                        (int)packageCount,
+                        packageCount,
                         currentDescription.LogicalName);
 
                     // The literal "{0}" passed as an argument survives this first format, leaving
@@ -218,7 +218,7 @@ namespace Torderel.Pws.Lug.Bazi.Dbm
                         CultureInfo.CurrentCulture,
                         Resources.CopyProgressTextWithRows,
                         (int)currentPackage,
-                        (int)packageCount,
+                        packageCount,
                         currentDescription.LogicalName,
                         "{0}");
 
