@@ -31,8 +31,7 @@ namespace Torderel.Pws.Lug.Bazi.Config
                     .Element("dbm".ToXName())?.Element("config".ToXName())?.Element("runtime".ToXName());
                 XElement configElement = runtimeConfigElement?.Element("defaults".ToXName())?.Element("bulk".ToXName());
 
-                RuntimeConfiguration configuration = new RuntimeConfiguration(ReadAsRuntimeBulkConfiguration(configElement));
-                return configuration;
+                return new RuntimeConfiguration(ReadAsRuntimeBulkConfiguration(configElement));
             }
         }
 

@@ -204,8 +204,7 @@ namespace Torderel.Pws.Lug.Bazi.Dmt
             // throws InvalidOperationException when ProductivityComparer finds no match. Unlike
             // the other members, this one has no null guard or trace.
             var context = ((ProductivityCollection)this.BusinessProviderComponent.Parameters.Productivities).First(p => productivityComparer.Equals(p, productivity));
-            var clientName = context.GetClientName(); ;
-            return clientName;
+            return context.GetClientName();
         }
 
         public IEnumerable<string> GetPackagesToSave(Torderel.Framework.ServiceBus.Contracts.Productivity productivity)
