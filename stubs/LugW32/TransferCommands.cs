@@ -4,7 +4,7 @@
  */
 using System;
 using Torderel.Pws.LugNils.TE.MAUF;
-using WindowsFormsApplication1.Encoding;
+using Torderel.Pws.LugNils.TE.MAUF.Encoding;
 
 namespace LugW32
 {

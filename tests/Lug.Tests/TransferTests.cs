@@ -5,8 +5,8 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Torderel.Pws.LugNils.TE.MAUF;
-using WindowsFormsApplication1.Encoding;
-using WindowsFormsApplication1.Presentation;
+using Torderel.Pws.LugNils.TE.MAUF.Encoding;
+using Torderel.Pws.LugNils.TE.MAUF.Presentation;
 using Xunit;
 
 namespace Lug.Tests

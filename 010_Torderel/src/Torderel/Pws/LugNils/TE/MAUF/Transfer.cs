@@ -7,8 +7,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WindowsFormsApplication1.Encoding;
-using WindowsFormsApplication1.Presentation;
+using Torderel.Pws.LugNils.TE.MAUF.Encoding;
+using Torderel.Pws.LugNils.TE.MAUF.Presentation;
 
 namespace Torderel.Pws.LugNils.TE.MAUF
 {

@@ -8,9 +8,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WindowsFormsApplication1.Encoding;
+using Torderel.Pws.LugNils.TE.MAUF.Encoding;
 
-namespace WindowsFormsApplication1.Presentation
+namespace Torderel.Pws.LugNils.TE.MAUF.Presentation
 {
 	public class frmEmployeeUnicodeName : Form
 	{

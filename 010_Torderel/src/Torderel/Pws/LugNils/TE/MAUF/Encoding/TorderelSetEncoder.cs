@@ -14,7 +14,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 
-namespace WindowsFormsApplication1.Encoding
+namespace Torderel.Pws.LugNils.TE.MAUF.Encoding
 {
 	/// <summary>
 	/// Static and without fields: every call builds its own dictionaries and StringBuilder, so
