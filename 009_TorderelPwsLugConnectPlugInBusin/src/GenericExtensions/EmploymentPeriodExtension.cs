@@ -11,7 +11,7 @@ using GeneralConstants = Torderel.Pws.Lug.GenericDataExchange.Contracts.GeneralC
 
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 {
-    internal sealed class EmplyomentPeriodExtension : BusinessObjectExtensionBase
+    internal sealed class EmploymentPeriodExtension : BusinessObjectExtensionBase
     {
         public override Type BusinessObjectType
         {
@@ -25,7 +25,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
             if (!(dataTransferObject is EmploymentPeriod employmentPeriod))
                 return;
 
-            //Id of our oflEmploymentPeriod is changed because of known issue on REST Services
+            //Keeps the last 12 characters of the Id, without leading zeros
             employmentPeriod.Id = employmentPeriod.Id?.Substring(employmentPeriod.Id.Length - 12, 12).TrimStart('0');
 
             context.ResultList.Add(dataTransferObject);
