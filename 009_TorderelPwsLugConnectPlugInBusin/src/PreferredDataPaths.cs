@@ -1,7 +1,7 @@
 /*
  * Keeps a thread-shared map from a client GUID to its preferred data path, with every key
  * upper-cased invariantly so that GUID lookups ignore case. Add and Get edit and read the map.
- * ReadFromXmlFile and WriteToXmllFile load and save it as a "preferredDataPaths" XML list of
+ * ReadFromXmlFile and WriteToXmlFile load and save it as a "preferredDataPaths" XML list of
  * clientId/dataPath attribute pairs. RemoveUnpreferredDataPaths uses the map to narrow a
  * single-client data-path list to one path. Every access to the map takes a lock on the instance.
  */
@@ -115,7 +115,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
             }
         }
 
-        public void WriteToXmllFile(string fileName)
+        public void WriteToXmlFile(string fileName)
         {
             lock (this)
             {

@@ -40,8 +40,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
             }
 
             // The Employee element's id, which the object in the body must belong to.
-            var idFromConfigSet = context.DataTree.GetContextGraphElementByType(typeof(Employee))?.FilterId;
-            if (idFromConfigSet == null)
+            var employeeId = context.DataTree.GetContextGraphElementByType(typeof(Employee))?.FilterId;
+            if (employeeId == null)
             {
                 throw new ConceptualException(GeneralConstants.Messages.MandatoryFieldIsMissing("id"));
             }
@@ -49,12 +49,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
             // Leading zeros are stripped before the ordinal comparison, so 00042 and 42 match. For
             // 42 against 43, IdMismatch is raised with the Employee id first and this type's id
             // second.
-            if (string.CompareOrdinal(idFromUrl.TrimStart('0'), idFromConfigSet.TrimStart('0')) != 0)
+            if (string.CompareOrdinal(idFromUrl.TrimStart('0'), employeeId.TrimStart('0')) != 0)
             {
                 throw new ConceptualException(Contracts.GeneralConstants.Messages.IdMismatch(
                     typeof(Employee).Name,
                     this.BusinessObjectType.Name,
-                    idFromConfigSet,
+                    employeeId,
                     idFromUrl));
             }
         }

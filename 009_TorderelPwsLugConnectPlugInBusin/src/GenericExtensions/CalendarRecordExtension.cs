@@ -182,8 +182,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
             if (propertyFieldId == (int) CalendarRecordFieldIds.ZeileAbgerechnet 
                 || propertyFieldId == (int) CalendarRecordFieldIds.LetzteAenderung)
             {
-                var activityElement = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
-                context.DataAccessService.GetAttribute(activityElement.Handle,
+                var calendarRecordElement = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
+                context.DataAccessService.GetAttribute(calendarRecordElement.Handle,
                     "IstAbgerechnet", out var alreadyAccounted);
 
                 // While IstAbgerechnet is "N", returning null instead of the value leaves
@@ -197,8 +197,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
             else if (propertyFieldId == (int) CalendarRecordFieldIds.BezugsMonat
                      || propertyFieldId == (int) CalendarRecordFieldIds.IntersectionStatus)
             {
-                var handle = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
-                context.DataAccessService.GetAttribute(handle.Handle, "Tag",
+                var calendarRecordElement = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
+                context.DataAccessService.GetAttribute(calendarRecordElement.Handle, "Tag",
                 out var closingDay);
 
                 // The incoming value must be a string that parses as a month and is combined with

@@ -27,7 +27,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
         private const string IntervalQuarterly = "quarterly";
 
-        private const string IntervalAnnualy = "annualy";
+        private const string IntervalAnnually = "annualy";
 
         /// <inheritdoc />
         public override Type BusinessObjectType => typeof(GrossPayment);
@@ -92,7 +92,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
                     months.Add(validFromDate.Value.AddMonths(6).Month);
                     months.Add(validFromDate.Value.AddMonths(9).Month);
                     break;
-                case IntervalAnnualy:
+                case IntervalAnnually:
                     // Annual payment uses only the valid-from month.
                     months.Add(validFromDate.Value.Month);
                     break;

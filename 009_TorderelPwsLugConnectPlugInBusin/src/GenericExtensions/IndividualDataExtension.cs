@@ -62,21 +62,21 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
                 throw new ConceptualException(GeneralConstants.Messages.MandatoryFieldIsMissing("id"));
             }
 
-            var idFromConfigSet = context.DataTree.GetContextGraphElementByType(typeof(PersonalData))?.FilterId;
-            if (idFromConfigSet == null)
+            var personalDataId = context.DataTree.GetContextGraphElementByType(typeof(PersonalData))?.FilterId;
+            if (personalDataId == null)
             {
                 throw new ConceptualException(GeneralConstants.Messages.MandatoryFieldIsMissing("id"));
             }
 
             // Leading zeros are ignored, so 007 and 7 match. Any other difference raises
             // IdMismatch with the Employee id first and the PersonalData id second.
-            if (string.CompareOrdinal(idFromUrl.TrimStart('0'), idFromConfigSet.TrimStart('0')) != 0)
+            if (string.CompareOrdinal(idFromUrl.TrimStart('0'), personalDataId.TrimStart('0')) != 0)
             {
                 throw new ConceptualException(Contracts.GeneralConstants.Messages.IdMismatch(
                     typeof(Employee).Name,
                     typeof(PersonalData).Name,
                     idFromUrl,
-                    idFromConfigSet));
+                    personalDataId));
             }
         }
     }

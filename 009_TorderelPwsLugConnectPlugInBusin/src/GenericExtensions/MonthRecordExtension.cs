@@ -106,14 +106,14 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
                     GeneralConstants.Messages.UnknownExceptionCause(
                         "The client does not contain a valid accounting month."));
 
-            var lugDate = context.DataAccessService.ConvertDateToLugMonth(finalDateOfEmergence);
+            var lugMonth = context.DataAccessService.ConvertDateToLugMonth(finalDateOfEmergence);
 
             var thisBusinessObjectHierarchyElement = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
             // Only the Abr_Datum attribute receives the chosen month; the Bezugsmonat entry in the
             // dictionary stays as sent.
             if (thisBusinessObjectHierarchyElement != null)
                 context.DataAccessService.SetAttribute(thisBusinessObjectHierarchyElement.Handle,
-                    "Abr_Datum", lugDate);
+                    "Abr_Datum", lugMonth);
             else
                 throw new TechnicalException(Contracts.GeneralConstants.Messages.HierarchyElementNotFound(BusinessObjectType));
 
@@ -153,8 +153,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
             if ((context.ExecutionMode & ExecutionModes.DeleteOperation) != 0)
                 return;
 
-            var handle = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
-            context.DataAccessService.SelectFilter(handle.Handle, handle.Filter);
+            var monthRecordElement = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
+            context.DataAccessService.SelectFilter(monthRecordElement.Handle, monthRecordElement.Filter);
         }
     }
 }

@@ -130,16 +130,16 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
                    context );
 
       // The handle is fetched on every call, even when the field is not the provision field.
-      IPersAggHandle targetPersAggHande = context.DataTree
-                                                 .GetTargetBusinessObjectHierarchyElement()
-                                                 .Handle;
+      IPersAggHandle targetPersAggHandle = context.DataTree
+                                                  .GetTargetBusinessObjectHierarchyElement()
+                                                  .Handle;
 
       if( propertyFieldId == (int)BusFields.SocialInsuranceProvision )
       {
         // If the historical attribute cannot be read at the reference date, a TechnicalException
         // is thrown naming the target class ID and field ID.
         if( !context.DataAccessService
-                    .GetHistAttribute( targetPersAggHande,
+                    .GetHistAttribute( targetPersAggHandle,
                                        context.ReferenceDate,
                                        "Hist_Array_Kennz_NBL von MA_SV von MA_Statistik",
                                        "Wahr",

@@ -178,16 +178,16 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
       Arg.NotNull( nameof( context ),
                    context );
 
-      IPersAggHandle targetPersAggHande = context.DataTree
-                                                 .GetTargetBusinessObjectHierarchyElement()
-                                                 .Handle;
+      IPersAggHandle targetPersAggHandle = context.DataTree
+                                                  .GetTargetBusinessObjectHierarchyElement()
+                                                  .Handle;
 
       if( propertyFieldId == (int)BusFields.VoluntaryInsuranceCategory )
       {
         // Both attributes must be readable before any mapping is done; a failed read of either one
         // throws a TechnicalException naming the class ID and field ID.
         if( !context.DataAccessService
-                    .GetAttribute( targetPersAggHande,
+                    .GetAttribute( targetPersAggHandle,
                                    "PV_frw_AG_Zuschuss_aus_Entgelt",
                                    out string calculatingAutomaticallyOnPayment ) )
         {
@@ -198,7 +198,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
         }
 
         if( !context.DataAccessService
-                    .GetAttribute( targetPersAggHande,
+                    .GetAttribute( targetPersAggHandle,
                                    "PV_freiwillig",
                                    out string voluntarilyInsured ) )
         {
