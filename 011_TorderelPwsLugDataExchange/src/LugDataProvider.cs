@@ -687,11 +687,11 @@ namespace Torderel.Pws.Lug.DataExchange
             {
                 using (var wrapperLifetimeManager = new WrapperLifetimeManager())
                 {
-                    using (var ommTransaction = OMTransaction.CreateInstance())
+                    using (var omTransaction = OMTransaction.CreateInstance())
                     {
                         // The transaction begins before the client lookup, so an unknown client
                         // also returns without EndTransaction being called.
-                        ommTransaction.BeginTransaction();
+                        omTransaction.BeginTransaction();
 
                         var mandant = Mandant.CreateInstance();
                         if (!mandant.Select(consultantNumber, clientNumber))
@@ -704,7 +704,7 @@ namespace Torderel.Pws.Lug.DataExchange
                         // disposed, and the failing result is returned.
                         if (operationResult.Success)
                         {
-                            ommTransaction.EndTransaction();
+                            omTransaction.EndTransaction();
                         }
                         return operationResult;
                     }
@@ -723,9 +723,9 @@ namespace Torderel.Pws.Lug.DataExchange
             {
                 using (var wrapperLifetimeManager = new WrapperLifetimeManager())
                 {
-                    using (var ommTransaction = OMTransaction.CreateInstance())
+                    using (var omTransaction = OMTransaction.CreateInstance())
                     {
-                        ommTransaction.BeginTransaction();
+                        omTransaction.BeginTransaction();
 
                         var mandant = Mandant.CreateInstance();
                         if (!mandant.Select(consultantNumber, clientNumber))
@@ -736,7 +736,7 @@ namespace Torderel.Pws.Lug.DataExchange
                         var operationResult = WriteAllInternal(consultantNumber, clientNumber, mandant, employeeNumberFunc, idFunc, dataObjects, referenceDate, createIfNotExisting);
                         if (operationResult.Success)
                         {
-                            ommTransaction.EndTransaction();
+                            omTransaction.EndTransaction();
                         }
                         return operationResult;
                     }

@@ -354,7 +354,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
             // client's first month still to be closed. Otherwise it is that first open month. With
             // first open month 6, an employee reference month of 8 bills from 8, and one of 3 or 6
             // bills from 6.
-            if (isValidCommencentOfEmployment(mandant, employee))
+            if (IsValidCommencementOfEmployment(mandant, employee))
             {
                 paramIn.m_ParamInNeuanlageMa.m_ErsterAbzurechnMonat.Assign(employee.GetReferenceDate());
             }
@@ -452,7 +452,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
         /// The comparison is strict: an employee reference month equal to the client's first month
         /// to close gives false.
         /// </summary>
-        private static bool isValidCommencentOfEmployment([NotNull] Mandant mandant, [NotNull] DomainModel.Employee employee)
+        private static bool IsValidCommencementOfEmployment([NotNull] Mandant mandant, [NotNull] DomainModel.Employee employee)
         {
             return HistorienHelper.IsGreaterThan(employee.GetReferenceDate(), mandant.MDTVerarbeitungsstand.M_ErsterAbzuschlMonat);
         }

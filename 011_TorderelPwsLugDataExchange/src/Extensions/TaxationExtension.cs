@@ -28,14 +28,14 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 		{
 			taxation.TaxIdentificationNumber = maAbrechnungSteuer.IdentifikationsNr.Value().Nullify();
 
-			DT.Hist_ElsterII_Anmeldedaten votHist = DT.Hist_ElsterII_Anmeldedaten.CreateInstance();
+			DT.Hist_ElsterII_Anmeldedaten hist_EL2Anmeldedaten = DT.Hist_ElsterII_Anmeldedaten.CreateInstance();
 
-			if (maAbrechnungSteuer.liefere_Hist_Array_ElsterII_Anmeldedaten(referenceDate, votHist))
+			if (maAbrechnungSteuer.liefere_Hist_Array_ElsterII_Anmeldedaten(referenceDate, hist_EL2Anmeldedaten))
 			{
 				// The allowance is read as a nullable double and cast to int?, which drops any
 				// fraction, so 1200.75 becomes 1200; null stays null.
-				taxation.RequestedAnnualAllowance = ((int?)((OM.DTDecimal)votHist.Gewuenschter_Freibetrag).GetIfDefined());
-				taxation.EmploymentType = votHist.Kennz_Arbeitgeber.MapToDeid1079();
+				taxation.RequestedAnnualAllowance = ((int?)((OM.DTDecimal)hist_EL2Anmeldedaten.Gewuenschter_Freibetrag).GetIfDefined());
+				taxation.EmploymentType = hist_EL2Anmeldedaten.Kennz_Arbeitgeber.MapToDeid1079();
 			}				
 		}
 
