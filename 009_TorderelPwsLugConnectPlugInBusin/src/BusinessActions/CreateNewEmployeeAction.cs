@@ -60,7 +60,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessActions
             var accountantHandle = executionContext.DataAccessService.CreateNewHandle();
 
             if (!executionContext.DataAccessService.CreateNewPersAgg(
-                300,
+                GeneralConstants.LugClassIds.Kanzlei,
                 null,
                 null,
                 null,
@@ -142,7 +142,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessActions
         {
             var handle = executionContext.DataAccessService.CreateNewHandle();
             if (!executionContext.DataAccessService.CreateNewPersAgg(
-                 550,
+                 GeneralConstants.LugClassIds.Mitarbeiter,
                  null,
                  clientHandle,
                  "Arbeitnehmer",
@@ -179,7 +179,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessActions
 
             // Use the previously created filter to fill the new handle.
             if (!executionContext.DataAccessService.CreateNewPersAgg(
-                 714,
+                 GeneralConstants.LugClassIds.Mandant,
                  filter,
                  null,
                  null,

@@ -11,6 +11,6 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     internal sealed class AusbildungsverhaeltnisseExtension : UseObjectIdAsIdPersAggExtensionBase
     {
 
-        public override int ClassId => 921;
+        public override int ClassId => GenericDataExchange.Contracts.GeneralConstants.LugClassIds.Ausbildungsverhaeltnisse;
     }
 }

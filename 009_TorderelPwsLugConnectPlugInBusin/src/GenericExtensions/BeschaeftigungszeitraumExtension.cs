@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
     internal sealed class BeschaeftigungszeitraumExtension : EmptyPersAggExtension
     {
-        public override int ClassId => 514;
+        public override int ClassId => GenericDataExchange.Contracts.GeneralConstants.LugClassIds.Beschaeftigungszeitraum;
 
         public override string CreateSelectFilter(IExecutionContext context, string filterId, Func<string> defaultCreateFilter)
         {

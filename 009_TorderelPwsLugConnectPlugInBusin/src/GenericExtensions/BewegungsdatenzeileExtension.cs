@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
     internal sealed class BewegungsdatenzeileExtension : EmptyPersAggExtension
     {
-        public override int ClassId => 680;
+        public override int ClassId => GenericDataExchange.Contracts.GeneralConstants.LugClassIds.Bewegungsdatenzeile;
 
         public override string CreateSelectFilter(IExecutionContext context, string filterId, Func<string> defaultCreateFilter)
         {

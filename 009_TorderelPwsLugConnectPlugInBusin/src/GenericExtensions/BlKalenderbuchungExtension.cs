@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
     internal sealed class BlKalenderbuchungExtension : EmptyPersAggExtension
     {
-        public override int ClassId => 594;
+        public override int ClassId => GenericDataExchange.Contracts.GeneralConstants.LugClassIds.BlKalenderbuchung;
 
         public override string CreateSelectFilter(IExecutionContext context, string filterId, Func<string> defaultCreateFilter)
         {

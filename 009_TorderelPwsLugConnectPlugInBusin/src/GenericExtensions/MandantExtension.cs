@@ -11,7 +11,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 {
     internal sealed class MandantExtension : EmptyPersAggExtension
     {
-        public override int ClassId => 714;
+        public override int ClassId => GenericDataExchange.Contracts.GeneralConstants.LugClassIds.Mandant;
 
         public override string CreateSelectFilter(IExecutionContext context, string filterId,
             System.Func<string> defaultCreateFilter)

@@ -18,7 +18,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 {
     internal sealed class MitarbeiterExtension : EmptyPersAggExtension
     {
-        public override int ClassId => 550;
+        public override int ClassId => GenericDataExchange.Contracts.GeneralConstants.LugClassIds.Mitarbeiter;
 
         public override string CreateSelectFilter(IExecutionContext context, string filterId, Func<string> defaultCreateFilter)
         {
