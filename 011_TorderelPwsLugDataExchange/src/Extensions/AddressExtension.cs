@@ -25,18 +25,18 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 		/// </summary>
 		public static void MapFromMitarbeiteranschrift(this Address address, PS.Mitarbeiteranschrift mitarbeiteranschrift)
 		{
-			address.AddressAffix = (string) mitarbeiteranschrift.Anschriftenzusatz;
-			address.City = (string) mitarbeiteranschrift.MA_Ort;
+			address.AddressAffix = mitarbeiteranschrift.Anschriftenzusatz;
+			address.City = mitarbeiteranschrift.MA_Ort;
 			DT.Nationalitaet nationalitaet = DT.Nationalitaet.CreateInstance();
 		
 			if (mitarbeiteranschrift.liefere_VerbNation(nationalitaet) && nationalitaet.Duevo_KZ.IsDefined())
 			{
-				address.Country = (string) nationalitaet.Duevo_KZ;
+				address.Country = nationalitaet.Duevo_KZ;
 			}
 
-			address.HouseNumber = (string) mitarbeiteranschrift.MA_Hausnr;
-			address.PostalCode = (string) mitarbeiteranschrift.Duevo_PLZ;
-			address.Street = (string) mitarbeiteranschrift.MA_Strasse;
+			address.HouseNumber = mitarbeiteranschrift.MA_Hausnr;
+			address.PostalCode = mitarbeiteranschrift.Duevo_PLZ;
+			address.Street = mitarbeiteranschrift.MA_Strasse;
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 			int personnelNumber;
 			// Text that is not a whole Int32, such as "A12" or a number beyond its range, leaves
 			// the personnel number null and unspecified.
-			if (Int32.TryParse((string)mitarbeiter.Mitarbeiternummer, out personnelNumber))
+			if (Int32.TryParse(mitarbeiter.Mitarbeiternummer, out personnelNumber))
 			{
 				employee.PersonnelNumber = personnelNumber;
 				employee.PersonnelNumberSpecified = true;
@@ -36,15 +36,15 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 				employee.PersonnelNumberSpecified = false;
 			}
 
-			employee.Guid = (string)mitarbeiter.MA_LOVIGuid;
+			employee.Guid = mitarbeiter.MA_LOVIGuid;
 
 			// An empty GUID string is stored as null.
 			if (string.IsNullOrEmpty(employee.Guid))
 			{
 				employee.Guid = null;
 			}
-			employee.FirstName = (string) mitarbeiter.MA_Allgemeine_Daten.Name.Vorname;
-			employee.Surname = (string) mitarbeiter.MA_Allgemeine_Daten.Name.Familienname;
+			employee.FirstName = mitarbeiter.MA_Allgemeine_Daten.Name.Vorname;
+			employee.Surname = mitarbeiter.MA_Allgemeine_Daten.Name.Familienname;
 			employee.DateOfCommencementOfEmploymentSpecified = abrechenbarerMitarbeiter.Eintritt.IsDefined();
 			if (employee.DateOfCommencementOfEmploymentSpecified)
 			{
