@@ -187,8 +187,7 @@ namespace Torderel.Lug.ZIDataExchange
             // The data access object is built here with the initial values of
             // contractIdentifier and dataEnvironment, which ZiZugriff keeps in its own readonly
             // fields; the setters of ContractIdentifier and DataEnvironment build it anew.
-            var wi = DflApplication.GlobalRootWorkItem;
-            ziZugriff = new ZiZugriff(wi, contractIdentifier, dataEnvironment);
+            ziZugriff = new ZiZugriff(DflApplication.GlobalRootWorkItem, contractIdentifier, dataEnvironment);
         }
         #endregion Klassenkonstruktor
         #region Interfacemethoden (public || (async &< LOKALEmETHODEN )
@@ -678,8 +677,7 @@ namespace Torderel.Lug.ZIDataExchange
                             // holds one entry per matching element, duplicates included.
                             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == ziZugriff.GetElementName())
                             {
-                                var value = readValue(xmlReader, bezeichnung);
-                                toUpdate.Add(value);
+                                toUpdate.Add(readValue(xmlReader, bezeichnung));
                             }
                         }
                     }
@@ -698,7 +696,6 @@ namespace Torderel.Lug.ZIDataExchange
 
         private string readValue(XmlReader reader, string bezeichnung)
         {
-            var readValue = "";
             if (bezeichnung[0] == '@')
             {
                 // If the attribute is missing, MoveToAttribute leaves the reader on the element,
@@ -716,7 +713,7 @@ namespace Torderel.Lug.ZIDataExchange
                     }
                 }
             }
-            return readValue;
+            return "";
         }
 
         /// <summary>
