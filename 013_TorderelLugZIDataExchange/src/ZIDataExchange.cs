@@ -206,23 +206,9 @@ namespace Torderel.Lug.ZIDataExchange
             ziZugriff.SetElemenetName("LASTCHANGE");
             try
             {
-                // Same text as ZiFilter.GlobalesAenderungsdatumFilter: it selects rows whose Art
-                // equals ALL and returns only the LastChange column.
-                var filter =
-                    @"
-            <FilterExpression>         
-                    <ComparisonExpression operator=""Equals"">
-                        <LeftOperand>
-                            <Field name=""Art""/>
-                        </LeftOperand>
-                        <RightOperand>
-                            <Literal type=""String"" value=""ALL""/>
-                        </RightOperand>
-                    </ComparisonExpression>
-                <ShowColumns list=""LastChange""/>
-        </FilterExpression>";
-
-                using (var response = ziZugriff.CollectionZugriff(filter))
+                // ZiFilter.GlobalesAenderungsdatumFilter selects rows whose Art equals ALL and
+                // returns only the LastChange column.
+                using (var response = ziZugriff.CollectionZugriff(ZiFilter.GlobalesAenderungsdatumFilter))
                 {
                     // An empty response is reported as XmlDocumentLoadFail with file and method
                     // name in the text, and globalDat stays empty.
@@ -282,32 +268,9 @@ namespace Torderel.Lug.ZIDataExchange
             ziZugriff.SetElemenetName("SETTINGS");
             try
             {
-                // The OR matches either of the two settings keys, so one response holds both
-                // Key/Value pairs. Same text as ZiFilter.RzDatum.
-                var filter =
-                    @"
-    <FilterExpression>
-        <BooleanExpression operator =""OR"">
-            <ComparisonExpression operator=""Equals""> 
-                <LeftOperand> 
-                    <Field name=""TORDEREL.u_iv_EINSTELLUNGEN.EINSTELLUNG""/>
-                </LeftOperand>
-                <RightOperand>
-                    <Literal type=""String"" value=""RZ-Benutzer#AktDatum""/>
-                </RightOperand>
-            </ComparisonExpression>
-                <ComparisonExpression operator=""Equals"">
-                    <LeftOperand>
-                        <Field name=""TORDEREL.u_iv_EINSTELLUNGEN.EINSTELLUNG""/>
-                    </LeftOperand>
-                    <RightOperand>
-                        <Literal type=""String"" value=""RZ-Benutzer#AktZeit""/>
-                    </RightOperand>
-                </ComparisonExpression>
-        </BooleanExpression>
-      </FilterExpression>";
-
-                using (var reponse = ziZugriff.CollectionZugriff(filter))
+                // The OR of ZiFilter.RzDatum matches either of the two settings keys, so one
+                // response holds both Key/Value pairs.
+                using (var reponse = ziZugriff.CollectionZugriff(ZiFilter.RzDatum))
                 {
                     if (!reponse.HasData)
                     {
@@ -827,7 +790,7 @@ namespace Torderel.Lug.ZIDataExchange
     internal class ZiFilter
     {
         /// <summary>
-        /// Same filter as the inline one in ZIGetGlobalDat.
+        /// Filter of ZIGetGlobalDat.
         /// </summary>
         public const string GlobalesAenderungsdatumFilter =
             @"
@@ -921,7 +884,7 @@ namespace Torderel.Lug.ZIDataExchange
         }
 
         /// <summary>
-        /// Same text as the inline filter in ZIGetRZDat.
+        /// Filter of ZIGetRZDat.
         /// </summary>
         public const string RzDatum = @"
     <FilterExpression>
