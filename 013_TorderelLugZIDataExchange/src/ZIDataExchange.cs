@@ -203,7 +203,7 @@ namespace Torderel.Lug.ZIDataExchange
             globalDat = string.Empty;
             // The element name must be set before CollectionZugriff because ZiZugriff puts its
             // current elementName into the request, and other methods overwrite it between calls.
-            ziZugriff.SetElemenetName("LASTCHANGE");
+            ziZugriff.SetElementName("LASTCHANGE");
             try
             {
                 // ZiFilter.GlobalesAenderungsdatumFilter selects rows whose Art equals ALL and
@@ -265,14 +265,14 @@ namespace Torderel.Lug.ZIDataExchange
             var rzDatum = string.Empty;
             var rzZeit = string.Empty;
 
-            ziZugriff.SetElemenetName("SETTINGS");
+            ziZugriff.SetElementName("SETTINGS");
             try
             {
                 // The OR of ZiFilter.RzDatum matches either of the two settings keys, so one
                 // response holds both Key/Value pairs.
-                using (var reponse = ziZugriff.CollectionZugriff(ZiFilter.RzDatum))
+                using (var response = ziZugriff.CollectionZugriff(ZiFilter.RzDatum))
                 {
-                    if (!reponse.HasData)
+                    if (!response.HasData)
                     {
                         result = SddErrorCodes.XmlDocumentLoadFail;
                         var msg = string.Format(CultureInfo.InvariantCulture, "{0}, {1}: Response has no Data", Filename,
@@ -281,7 +281,7 @@ namespace Torderel.Lug.ZIDataExchange
                     }
                     else
                     {
-                        var xmlReader = reponse.CreateReader();
+                        var xmlReader = response.CreateReader();
                         // Each Key element's text names the setting. After a matching key, the
                         // reader jumps to the next Value element and reads its text. The loop
                         // stops as soon as both values have been read.
@@ -345,7 +345,7 @@ namespace Torderel.Lug.ZIDataExchange
         {
             var result = SddErrorCodes.NoError;
             globalDatInst = "";
-            ziZugriff.SetElemenetName("LASTCHANGE");
+            ziZugriff.SetElementName("LASTCHANGE");
             try
             {
                 // An empty filter string is passed, and the whole response Data string is handed
@@ -385,7 +385,7 @@ namespace Torderel.Lug.ZIDataExchange
             var result = SddErrorCodes.NoError;
             sBg = string.Empty;
 
-            ziZugriff.SetElemenetName("BGN");
+            ziZugriff.SetElementName("BGN");
             try
             {
                 // GetBgn("@Nr") has two placeholders: {0} is filled with sBgn and {1} with the
@@ -526,7 +526,7 @@ namespace Torderel.Lug.ZIDataExchange
             exists = false;
             // elementName serves twice: as the requested element for ZiZugriff and as the element
             // name searched for in the response.
-            ziZugriff.SetElemenetName(elementName);
+            ziZugriff.SetElementName(elementName);
             string filter;
             if (elementName == "KRG")
             {
@@ -601,7 +601,7 @@ namespace Torderel.Lug.ZIDataExchange
         /// <returns></returns>
         private ArrayList SearchInstToUpdate(string elementName, string[] instList, string globalDat, string bezeichnung)
         {
-            ziZugriff.SetElemenetName(elementName);
+            ziZugriff.SetElementName(elementName);
             // The BGS switch looks only at the last list entry. If it is longer than three
             // characters, BetriebsnummerDue is filtered and shown instead of the passed
             // bezeichnung. instList is never empty here because ZIGetIVData checks its length
@@ -613,17 +613,17 @@ namespace Torderel.Lug.ZIDataExchange
             }
 
             //kopiere InstListe
-            var acceptableParameters = instList.Select(i => i as object).ToArray();
+            var formatArguments = instList.Select(i => i as object).ToArray();
             // The argument layout must match GlobalesAenderungsdatumInstFilterSetofInst: {0} to
             // {n-1} are the institutions, {n} is the caller date and {n+1} is the nation. Example:
             // instList A,B and date X give arguments A,B,X,DE for placeholders {0},{1},{2},{3}.
-            Array.Resize(ref acceptableParameters, acceptableParameters.Length + 2);
-            acceptableParameters[acceptableParameters.Length - 2] = globalDat;
-            acceptableParameters[acceptableParameters.Length - 1] = "DE";
+            Array.Resize(ref formatArguments, formatArguments.Length + 2);
+            formatArguments[formatArguments.Length - 2] = globalDat;
+            formatArguments[formatArguments.Length - 1] = "DE";
 
             // The template goes through string.Format, so any literal curly brace added to it must
             // be doubled.
-            var filter = string.Format(ZiFilter.GlobalesAenderungsdatumInstFilterSetofInst(instList.Length, bezeichnung), acceptableParameters);
+            var filter = string.Format(ZiFilter.GlobalesAenderungsdatumInstFilterSetofInst(instList.Length, bezeichnung), formatArguments);
 
             var toUpdate = new ArrayList();
             try
@@ -636,11 +636,11 @@ namespace Torderel.Lug.ZIDataExchange
                         while (xmlReader.Read())
                         {
                             // Each element named like the current element name is one matching
-                            // institution. readValue extracts its identifying value, so toUpdate
+                            // institution. ReadValue extracts its identifying value, so toUpdate
                             // holds one entry per matching element, duplicates included.
                             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == ziZugriff.GetElementName())
                             {
-                                toUpdate.Add(readValue(xmlReader, bezeichnung));
+                                toUpdate.Add(ReadValue(xmlReader, bezeichnung));
                             }
                         }
                     }
@@ -657,7 +657,7 @@ namespace Torderel.Lug.ZIDataExchange
             }
         }
 
-        private string readValue(XmlReader reader, string bezeichnung)
+        private string ReadValue(XmlReader reader, string bezeichnung)
         {
             if (bezeichnung[0] == '@')
             {
@@ -687,7 +687,7 @@ namespace Torderel.Lug.ZIDataExchange
         /// <returns></returns>
         private string HoleIvData(string elementName, ArrayList instListNecessary)
         {
-            ziZugriff.SetElemenetName(elementName);
+            ziZugriff.SetElementName(elementName);
             var builder = new StringBuilder();
             // Builds a plain list, not a filter expression: each entry is followed by ,DE and
             // entries are separated by semicolons. Example: entries 1 and 2 give <filter>1,DE;2,DE
@@ -1002,7 +1002,7 @@ namespace Torderel.Lug.ZIDataExchange
     /// Wraps the request helper and handler services. It stores contract, data environment and a
     /// mutable element name, and turns a filter string into a read request that it executes. The
     /// element name is read when the request is built, so callers set it first through
-    /// SetElemenetName.
+    /// SetElementName.
     /// </summary>
     internal class ZiZugriff
     {
@@ -1020,7 +1020,7 @@ namespace Torderel.Lug.ZIDataExchange
 
         /// <summary>
         /// Current element name used in every request. It starts as instArt and is overwritten by
-        /// SetElemenetName, so one instance serves all element types in turn.
+        /// SetElementName, so one instance serves all element types in turn.
         /// </summary>
         private string elementName;
 
@@ -1067,9 +1067,9 @@ namespace Torderel.Lug.ZIDataExchange
             return this.elementName;
         }
 
-        public void SetElemenetName(string instArt)
+        public void SetElementName(string elementName)
         {
-            this.elementName = instArt;
+            this.elementName = elementName;
         }
 
         #region öffentliche Methoden
