@@ -2,8 +2,8 @@
  * Picks the decryptor for a file from its name. Names starting with LuG, and every name whose
  * extension is not .cs_, get the whole-file decryptor; .cs_ files get the length-prefixed one.
  * Each factory keeps one instance per kind in static fields, built with the AES API passed on
- * first use, and later calls ignore their own API argument. The 2 variant works with
- * IAesEncryption, the other with IAesEncryptionCppLike.
+ * first use, and later calls ignore their own API argument. ExportDecryptorFactory works with
+ * IAesEncryption, ExportDecryptorCppLikeFactory with IAesEncryptionCppLike.
  */
 namespace ArchivDecryptNet.Decryption
 {
@@ -14,7 +14,7 @@ namespace ArchivDecryptNet.Decryption
     using ArchivDecryptNet.Interface;
     using ArchivInterface.Encryption;
 
-    internal class ExportDecryptorFactory2
+    internal class ExportDecryptorFactory
     {
         private static IExportDecryptor _decryptorLineByLine;
         private static IExportDecryptor _decryptorNormal;
@@ -30,21 +30,21 @@ namespace ArchivDecryptNet.Decryption
                     .Substring(0, 3)
                     .Contains("LuG"))
             {
-                return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormal2(aesEncryptionApi));
+                return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormal(aesEncryptionApi));
             }
 
             // The extension comparison is case-sensitive, so .CS_ falls through to the normal
             // decryptor.
             if (info.Extension.Equals(".cs_"))
             {
-                return _decryptorLineByLine ?? (_decryptorLineByLine = new ExportDecryptorLineByLine2(aesEncryptionApi));
+                return _decryptorLineByLine ?? (_decryptorLineByLine = new ExportDecryptorLineByLine(aesEncryptionApi));
             }
 
-            return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormal2(aesEncryptionApi));
+            return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormal(aesEncryptionApi));
         }
     }
 
-    internal class ExportDecryptorFactory
+    internal class ExportDecryptorCppLikeFactory
     {
         private static IExportDecryptor _decryptorLineByLine;
         private static IExportDecryptor _decryptorNormal;
@@ -57,15 +57,15 @@ namespace ArchivDecryptNet.Decryption
                     .Substring(0, 3)
                     .Contains("LuG"))
             {
-                return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormal(aesEncryptionApi));
+                return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormalCppLike(aesEncryptionApi));
             }
 
             if (info.Extension.Equals(".cs_"))
             {
-                return _decryptorLineByLine ?? (_decryptorLineByLine = new ExportDecryptorLineByLine(aesEncryptionApi));
+                return _decryptorLineByLine ?? (_decryptorLineByLine = new ExportDecryptorLineByLineCppLike(aesEncryptionApi));
             }
 
-            return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormal(aesEncryptionApi));
+            return _decryptorNormal ?? (_decryptorNormal = new ExportDecryptorNormalCppLike(aesEncryptionApi));
         }
     }
 }

@@ -1,8 +1,9 @@
 /*
- * Decrypts a file made of consecutive records, each a 4-byte unsigned length followed by that many
- * cipher bytes. Each record goes separately through IAesEncryptionCppLike.Decrypt with the
- * password. The results are joined in file order with no separator. This is the counterpart of
- * ExportDecryptorLineByLine2 for the key-based API from AesEncryptionApiFactory.
+ * Decrypts a file made of consecutive records. Each record is a 4-byte unsigned length in
+ * BitConverter order, which is little-endian on x86, followed by that many cipher bytes. Every
+ * record is decrypted on its own with IAesEncryption.DecryptText and the password. The plain texts
+ * are joined in file order with no separator. The instance holds only the API reference, so the
+ * factory can share it across parallel callers.
  */
 namespace ArchivDecryptNet.Decryption
 {
@@ -15,9 +16,9 @@ namespace ArchivDecryptNet.Decryption
 
     internal class ExportDecryptorLineByLine : IExportDecryptor
     {
-        private readonly IAesEncryptionCppLike _aesEncryptionApi;
+        private readonly IAesEncryption _aesEncryptionApi;
 
-        public ExportDecryptorLineByLine(IAesEncryptionCppLike aesEncryptionApi)
+        public ExportDecryptorLineByLine(IAesEncryption aesEncryptionApi)
         {
             _aesEncryptionApi = aesEncryptionApi;
         }
@@ -30,8 +31,8 @@ namespace ArchivDecryptNet.Decryption
                 // Read Uint32 bytes that contain the next length of encrypted bytes
                 var leftFileLength = fileStream.Length;
                 fileStream.Position = 0;
-                // Each pass takes the 4 header bytes plus the record length from the remaining
-                // count, and the loop ends once it reaches zero or below.
+                // leftFileLength drops by the 4 header bytes plus the record length on each pass,
+                // and the loop ends once it reaches zero or below.
                 while (leftFileLength > 0)
                 {
                     // Read cypher string length
@@ -39,7 +40,7 @@ namespace ArchivDecryptNet.Decryption
                     var readNextLength = new byte[readNextLengthBytesCount];
                     var readBytes = fileStream.Read(readNextLength, 0, readNextLengthBytesCount);
                     leftFileLength -= readNextLengthBytesCount;
-                    // The UInt32 is cast to int. Example: the bytes 20 00 00 00 give a 32-byte
+                    // The UInt32 is cast to int. Example: the bytes 10 00 00 00 give a 16-byte
                     // record.
                     var currentLength = (int)BitConverter.ToUInt32(readNextLength, 0);
                     var byteBuffer = new byte[currentLength];
@@ -48,7 +49,7 @@ namespace ArchivDecryptNet.Decryption
                     readBytes = fileStream.Read(byteBuffer, 0, currentLength);
                     leftFileLength -= currentLength;
 
-                    var decryptedString = _aesEncryptionApi.Decrypt(byteBuffer, pwd, null);
+                    var decryptedString = _aesEncryptionApi.DecryptText(byteBuffer, pwd, null);
                     // Appended as returned, so any line breaks must already be part of the
                     // decrypted record text.
                     decryptCsvString.Append(decryptedString);

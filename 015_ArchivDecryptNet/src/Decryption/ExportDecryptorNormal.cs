@@ -1,6 +1,6 @@
 /*
- * Decrypts a file as one block: all its bytes go with the password to
- * IAesEncryptionCppLike.Decrypt, and the result is returned unchanged.
+ * Decrypts a file as one block: all its bytes go with the password to IAesEncryption.DecryptText,
+ * and the text is returned unchanged.
  */
 namespace ArchivDecryptNet.Decryption
 {
@@ -11,9 +11,9 @@ namespace ArchivDecryptNet.Decryption
 
     internal class ExportDecryptorNormal : IExportDecryptor
     {
-        private readonly IAesEncryptionCppLike _aesEncryptionApi;
+        private readonly IAesEncryption _aesEncryptionApi;
 
-        public ExportDecryptorNormal(IAesEncryptionCppLike aesEncryptionApi)
+        public ExportDecryptorNormal(IAesEncryption aesEncryptionApi)
         {
             _aesEncryptionApi = aesEncryptionApi;
         }
@@ -23,7 +23,7 @@ namespace ArchivDecryptNet.Decryption
             // The whole file is held in memory, so memory use grows with file size.
             var byteBuffer = File.ReadAllBytes(path);
 
-            var decryptedString = _aesEncryptionApi.Decrypt(byteBuffer, pwd, null);
+            var decryptedString = _aesEncryptionApi.DecryptText(byteBuffer, pwd, null);
 
             return decryptedString;
         }

@@ -400,8 +400,8 @@ namespace ArchivDecryptNet.Presentation
             string decryptedContent;
             // Both factories keep their instances in static fields, so all parallel threads share
             // one AES API and one decryptor of each kind.
-            var aesEncryptionApi = AesEncryptionApiFactory2.GetInstance();
-            var decryptor = ExportDecryptorFactory2.GetInstance(path, aesEncryptionApi);
+            var aesEncryptionApi = AesEncryptionApiFactory.GetInstance();
+            var decryptor = ExportDecryptorFactory.GetInstance(path, aesEncryptionApi);
 
             try
             {

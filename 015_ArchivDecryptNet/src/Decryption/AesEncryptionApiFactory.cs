@@ -1,6 +1,6 @@
 /*
- * Lazily created single instances of the two AES APIs the decryptors use. AesEncryptionApiFactory2
- * takes IAesEncryption straight from InstanceCreator. AesEncryptionApiFactory first fetches a
+ * Lazily created single instances of the two AES APIs the decryptors use. AesEncryptionApiFactory
+ * takes IAesEncryption straight from InstanceCreator. AesEncryptionCppLikeApiFactory first fetches a
  * static key from IArchivDecryptNetApi and passes it when creating IAesEncryptionCppLike. After
  * the first call both return the cached object.
  */
@@ -9,7 +9,7 @@ namespace ArchivDecryptNet.Decryption
     using ArchivInterface;
     using ArchivInterface.Encryption;
 
-    internal class AesEncryptionApiFactory2
+    internal class AesEncryptionApiFactory
     {
         private static IAesEncryption _aesEncryptionApi;
 
@@ -19,7 +19,7 @@ namespace ArchivDecryptNet.Decryption
         }
     }
 
-    internal class AesEncryptionApiFactory
+    internal class AesEncryptionCppLikeApiFactory
     {
         private static IAesEncryptionCppLike _aesEncryptionApi;
 

@@ -1,6 +1,6 @@
 /*
- * Decrypts a file as one block: all its bytes go with the password to IAesEncryption.DecryptText,
- * and the text is returned unchanged.
+ * Decrypts a file as one block: all its bytes go with the password to
+ * IAesEncryptionCppLike.Decrypt, and the result is returned unchanged.
  */
 namespace ArchivDecryptNet.Decryption
 {
@@ -9,11 +9,11 @@ namespace ArchivDecryptNet.Decryption
     using ArchivDecryptNet.Interface;
     using ArchivInterface.Encryption;
 
-    internal class ExportDecryptorNormal2 : IExportDecryptor
+    internal class ExportDecryptorNormalCppLike : IExportDecryptor
     {
-        private readonly IAesEncryption _aesEncryptionApi;
+        private readonly IAesEncryptionCppLike _aesEncryptionApi;
 
-        public ExportDecryptorNormal2(IAesEncryption aesEncryptionApi)
+        public ExportDecryptorNormalCppLike(IAesEncryptionCppLike aesEncryptionApi)
         {
             _aesEncryptionApi = aesEncryptionApi;
         }
@@ -23,7 +23,7 @@ namespace ArchivDecryptNet.Decryption
             // The whole file is held in memory, so memory use grows with file size.
             var byteBuffer = File.ReadAllBytes(path);
 
-            var decryptedString = _aesEncryptionApi.DecryptText(byteBuffer, pwd, null);
+            var decryptedString = _aesEncryptionApi.Decrypt(byteBuffer, pwd, null);
 
             return decryptedString;
         }
