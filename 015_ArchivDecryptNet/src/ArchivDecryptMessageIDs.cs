@@ -20,8 +20,8 @@ namespace ArchivDecryptNet
 
         public const string PasswordInvalidTitle = "Ungültiges Passwort";
         /// <summary>
-        /// Same wording as the InvalidCredentialException that DecryptFile throws for any
-        /// decryption failure.
+        /// Message of the InvalidCredentialException that DecryptFile throws for any decryption
+        /// failure.
         /// </summary>
         public const string PasswordExceptionMessage = "Die Dateien konnten nicht entschlüsselt werden. Prüfen Sie, ob das eingegebene Passwort korrekt ist.";
     }

@@ -409,7 +409,7 @@ namespace ArchivDecryptNet.Presentation
             }
             catch (Exception)
             {
-                throw new InvalidCredentialException("Die Dateien konnten nicht entschlüsselt werden. Prüfen Sie, ob das eingegebene Passwort korrekt ist.");
+                throw new InvalidCredentialException(ArchivDecryptMessageIDs.PasswordExceptionMessage);
             }
 
             return decryptedContent;
