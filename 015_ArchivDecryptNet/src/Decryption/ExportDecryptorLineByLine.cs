@@ -38,7 +38,7 @@ namespace ArchivDecryptNet.Decryption
                     // Read cypher string length
                     const int readNextLengthBytesCount = 4;
                     var readNextLength = new byte[readNextLengthBytesCount];
-                    var readBytes = fileStream.Read(readNextLength, 0, readNextLengthBytesCount);
+                    fileStream.Read(readNextLength, 0, readNextLengthBytesCount);
                     leftFileLength -= readNextLengthBytesCount;
                     // The UInt32 is cast to int. Example: the bytes 10 00 00 00 give a 16-byte
                     // record.
@@ -46,7 +46,7 @@ namespace ArchivDecryptNet.Decryption
                     var byteBuffer = new byte[currentLength];
 
                     // Read actual cypher string
-                    readBytes = fileStream.Read(byteBuffer, 0, currentLength);
+                    fileStream.Read(byteBuffer, 0, currentLength);
                     leftFileLength -= currentLength;
 
                     var decryptedString = _aesEncryptionApi.DecryptText(byteBuffer, pwd, null);

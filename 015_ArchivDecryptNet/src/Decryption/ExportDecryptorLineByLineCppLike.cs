@@ -37,7 +37,7 @@ namespace ArchivDecryptNet.Decryption
                     // Read cypher string length
                     const int readNextLengthBytesCount = 4;
                     var readNextLength = new byte[readNextLengthBytesCount];
-                    var readBytes = fileStream.Read(readNextLength, 0, readNextLengthBytesCount);
+                    fileStream.Read(readNextLength, 0, readNextLengthBytesCount);
                     leftFileLength -= readNextLengthBytesCount;
                     // The UInt32 is cast to int. Example: the bytes 20 00 00 00 give a 32-byte
                     // record.
@@ -45,7 +45,7 @@ namespace ArchivDecryptNet.Decryption
                     var byteBuffer = new byte[currentLength];
 
                     // Read actual cypher string
-                    readBytes = fileStream.Read(byteBuffer, 0, currentLength);
+                    fileStream.Read(byteBuffer, 0, currentLength);
                     leftFileLength -= currentLength;
 
                     var decryptedString = _aesEncryptionApi.Decrypt(byteBuffer, pwd, null);

@@ -23,9 +23,7 @@ namespace ArchivDecryptNet.Decryption
             // The whole file is held in memory, so memory use grows with file size.
             var byteBuffer = File.ReadAllBytes(path);
 
-            var decryptedString = _aesEncryptionApi.DecryptText(byteBuffer, pwd, null);
-
-            return decryptedString;
+            return _aesEncryptionApi.DecryptText(byteBuffer, pwd, null);
         }
     }
 }
