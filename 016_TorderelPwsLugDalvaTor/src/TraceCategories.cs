@@ -3,7 +3,7 @@
  */
 namespace Torderel.Pws.Lug.DalvaTor
 {
-    internal static class TraceCategorys
+    internal static class TraceCategories
     {
         public const string Root = "Torderel.Pws.Lug.DalvaTor";
         public const string Critical = "Torderel.Pws.Lug.DalvaTor.Critical";
