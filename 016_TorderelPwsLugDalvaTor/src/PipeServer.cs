@@ -56,7 +56,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// </summary>
         internal ReturnCode Run()
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 try
                 {
@@ -81,13 +81,13 @@ namespace Torderel.Pws.Lug.DalvaTor
                     // back.
                     ReturnCode = ReturnCode.ProcessTimeout;
                     Console.WriteLine("Timeoutexception: {0}", e.Message);
-                    Tracer.ErrorException("Torderel.Pws.Lug.DalvaTor.Error", e);
+                    Tracer.ErrorException(TraceCategories.Error, e);
                 }
                 catch (Exception e)
                 {
                     ReturnCode = ReturnCode.ProcessFailed;
                     Console.WriteLine("Exception: {0}", e.Message);
-                    Tracer.ErrorException("Torderel.Pws.Lug.DalvaTor.Error", e);
+                    Tracer.ErrorException(TraceCategories.Error, e);
                 }
                 finally
                 {
@@ -127,7 +127,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private void CreateNamedPipe()
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 var pipeName = @"pws//lug//dco//" + _guid;
                 // The ACL grants read/write to the current user's SID alone and makes it owner, so
@@ -158,7 +158,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private void WaitForClientConnection()
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 try
                 {
@@ -184,7 +184,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private void ReadFromClientAndImmediatelySendReturnCode()
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 try
                 {
@@ -223,7 +223,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// </summary>
         private void ReadFromClient(PipeMessage pipeMessage)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 try
                 {
@@ -300,7 +300,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// </summary>
         private void WriteToClient(byte[] reply)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 try
                 {
@@ -327,7 +327,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// </summary>
         private void Stop()
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 try
                 {
@@ -346,7 +346,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private ReturnCode RestApiCall(string[] args)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 return RestFacade.ExecuteRequest(args);
             }

@@ -71,7 +71,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         {
             Tracer.TraceManager.TraceLevel = Level.Error;
 
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, null))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, null))
             {
                 try
                 {
@@ -88,7 +88,7 @@ namespace Torderel.Pws.Lug.DalvaTor
                 }
                 catch (Exception e)
                 {
-                    Tracer.ErrorException("Torderel.Pws.Lug.DalvaTor.Error", e);
+                    Tracer.ErrorException(TraceCategories.Error, e);
                     // ShutDown also copes with a pipe that was never created.
                     _pipeServer.ShutDown();
                     Terminate();
@@ -111,7 +111,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         private void SetMainUri()
         {
             Tracer.TraceManager.TraceLevel = Level.Error;
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, null))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, null))
             {
                 // Candidates are tried in this order, and the first one the config database
                 // returns decides both the config folder and LuGComponent.

@@ -64,7 +64,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// </summary>
         internal ReturnCode ExecuteRequest(string[] args)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 try
                 {
@@ -76,7 +76,7 @@ namespace Torderel.Pws.Lug.DalvaTor
                 }
                 catch (Exception e)
                 {
-                    Tracer.ErrorException("Torderel.Pws.Lug.DalvaTor.Error", e);
+                    Tracer.ErrorException(TraceCategories.Error, e);
                     // A failure after the checks (the service refused the request) is no success.
                     if (_returnCode == ReturnCode.Success)
                     {
@@ -92,7 +92,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private void ParseArguments(IReadOnlyCollection<string> args)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 // From the pipe this case does not occur, since splitting an empty request still
                 // yields one empty token, which then fails the dictionary lookup below.
@@ -259,7 +259,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// </summary>
         private void CheckRights()
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 var permission = DflApplication.GlobalRootWorkItem.Services.Get<IPermissionService>();
                 if (permission.IsIamActive())
@@ -286,7 +286,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// </summary>
         private void ExecuteRequest()
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
                 CheckRequestType();
                 CheckConsultantNumber();

@@ -70,7 +70,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         public void GetMetaData(int consultantNumber, int clientNumber, string path)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber, path))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber, path))
             {
                 try
                 {
@@ -98,7 +98,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         public void DownloadFile(int consultantNumber, int clientNumber, int fileId, string path)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber, fileId, path))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber, fileId, path))
             {
                 // Failures leave this method still wrapped in the AggregateException thrown by
                 // Wait.
@@ -114,7 +114,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         public void UploadInfo(int consultantNumber, int clientNumber, string jobId, string stateType)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber, jobId, stateType))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber, jobId, stateType))
             {
                 Task.Run(async () => { await UploadInfoAsync(consultantNumber, clientNumber, jobId, stateType); })
                     .Wait();
@@ -123,7 +123,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         public void DeleteFile(int consultantNumber, int clientNumber, int fileId)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber, fileId))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber, fileId))
             {
                 Task.Run(async () => { await DeleteAsync(consultantNumber, clientNumber, fileId); }).Wait();
             }
@@ -131,7 +131,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private async Task<Stream> GetMetaDataAsync(int consultantNumber, int clientNumber)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber))
             {
                 // Example for consultant 4711 and client 12: MainUri +
                 // "clients/0004711-00012/files?target_system=lug". Because the text is
@@ -155,7 +155,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private async Task<Stream> DownloadFileAsync(int consultantNumber, int clientNumber, int fileId)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber, fileId))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber, fileId))
             {
                 var path = Program.MainUri +
                            "clients/" +
@@ -182,7 +182,7 @@ namespace Torderel.Pws.Lug.DalvaTor
             string jobId,
             string stateType)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber, jobId))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber, jobId))
             {
                 var path = Program.MainUri +
                            "clients/" +
@@ -210,7 +210,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private async Task<HttpResponseMessage> DeleteAsync(int consultantNumber, int clientNumber, int fileId)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, consultantNumber, clientNumber, fileId))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, consultantNumber, clientNumber, fileId))
             {
                 var path = Program.MainUri +
                            "clients/" +
@@ -232,7 +232,7 @@ namespace Torderel.Pws.Lug.DalvaTor
 
         private async Task<HttpResponseMessage> SendRequestAsync(HttpRequestMessage request)
         {
-            using (Tracer.TraceMethod(Level.Error, "Torderel.Pws.Lug.DalvaTor", this, request))
+            using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this, request))
             {
                 var response = await Client.SendAsync(request);
 
