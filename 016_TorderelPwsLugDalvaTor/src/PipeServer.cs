@@ -30,16 +30,16 @@ namespace Torderel.Pws.Lug.DalvaTor
         /// Suffix of the pipe name, so a client can connect only if it knows this value; Program
         /// passes its first command-line argument or a fresh Guid.
         /// </summary>
-        private readonly string _guid;
+        private readonly string _pipeNameSuffix;
         /// <summary>
         /// Created in CreateNamedPipe and disposed either in Run's finally or in ShutDown; both
         /// paths check for null because creation can fail before it is assigned.
         /// </summary>
         private NamedPipeServerStream _pipeServer;
 
-        public PipeServer(string guid)
+        public PipeServer(string pipeNameSuffix)
         {
-            _guid = guid;
+            _pipeNameSuffix = pipeNameSuffix;
         }
 
         public RestApiFacade RestFacade { get; set; }
@@ -129,7 +129,7 @@ namespace Torderel.Pws.Lug.DalvaTor
         {
             using (Tracer.TraceMethod(Level.Error, TraceCategories.Root, this))
             {
-                var pipeName = @"pws//lug//dco//" + _guid;
+                var pipeName = @"pws//lug//dco//" + _pipeNameSuffix;
                 // The ACL grants read/write to the current user's SID alone and makes it owner, so
                 // other accounts cannot open the pipe; a null SID aborts with
                 // InvalidOperationException before any pipe exists.

@@ -41,8 +41,8 @@ namespace Torderel.Pws.Lug.DalvaTor
         {
             // The first argument becomes the pipe-name suffix, and without one a fresh Guid is
             // used.
-            var guid = args.Count > 0 ? args[0] : Guid.NewGuid().ToString();
-            _pipeServer = new PipeServer(guid);
+            var pipeNameSuffix = args.Count > 0 ? args[0] : Guid.NewGuid().ToString();
+            _pipeServer = new PipeServer(pipeNameSuffix);
         }
 
         /// <summary>
