@@ -199,10 +199,10 @@ namespace Torderel.Pws.Lug.DalvaTor
                     }
 
                     // Send the reply to the client.
-                    var reply = Encoding.ASCII.GetBytes(ReturnCode.GetHashCode() + "\0");
-                    // GetHashCode of an int-based enum is its numeric value, so this sends the
-                    // same digits-plus-NUL format as ReadFromClient. ReadFromClient then goes on to
-                    // read the next request through the normal cycle.
+                    var reply = Encoding.ASCII.GetBytes((int) ReturnCode + "\0");
+                    // The code's numeric value is sent in the same digits-plus-NUL format as
+                    // ReadFromClient. ReadFromClient then goes on to read the next request through
+                    // the normal cycle.
                     WriteToClient(reply);
                     ReadFromClient(new PipeMessage());
                 }

@@ -62,9 +62,8 @@ namespace Torderel.Pws.Lug.DalvaTor
         private static int Main(string[] args)
         {
             new Program(args).Run();
-            // GetHashCode of the enum yields its numeric value, so the exit code equals the
-            // ReturnCode number.
-            return _returnCode.GetHashCode();
+            // The exit code equals the ReturnCode number.
+            return (int)_returnCode;
         }
 
         protected override void Start()
