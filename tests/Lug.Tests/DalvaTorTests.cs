@@ -55,15 +55,15 @@ namespace Lug.Tests
             var config = Path.Combine(folder, "Torderel.Pws.Lug.DalvaTor.exe.config");
 
             File.WriteAllText(config, "<configuration><customParameter key='ApiHost' value='' /></configuration>");
-            Assert.Equal(7, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
+            Assert.Equal((int)ReturnCode.WrongMainUri, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
             File.WriteAllText(config, "<configuration><customParameter key='ApiHost' value='http://127.0.0.1:1/' /><customConfigurations key='Timeout' value='-5' /></configuration>");
-            Assert.Equal(9, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
+            Assert.Equal((int)ReturnCode.MissingParameter, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
             File.WriteAllText(config, "<configuration><customParameter key='ApiHost' value='http://127.0.0.1:1/' /></configuration>");
-            Assert.Equal(9, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
+            Assert.Equal((int)ReturnCode.MissingParameter, Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test", configDb: configDb).ExitCode);
 
             // The shipped settings lead on to the pipe, which Mono can't create (README): ProcessFailed.
             var (exitCode, output) = Programs.Run("Torderel.Pws.Lug.DalvaTor.exe", "test");
-            Assert.True(exitCode == 1, output);
+            Assert.True(exitCode == (int)ReturnCode.ProcessFailed, output);
             Assert.Contains("Exception: The method or operation is not implemented.", output);
         }
 
