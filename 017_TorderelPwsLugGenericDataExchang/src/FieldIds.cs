@@ -39,7 +39,7 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts
 
         Plausibilitaetslevel = 5889,
 
-        ZeileAusgerechnet = 13202,
+        ZeileAbgerechnet = 13202,
 
         LetzteAenderung = 14337,
 

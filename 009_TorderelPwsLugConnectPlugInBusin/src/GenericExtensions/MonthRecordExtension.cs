@@ -126,14 +126,14 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
         {
             Arg.NotNull(nameof(context), context);
 
-            if (propertyFieldId == (int)OflDbFieldIds.ZeileAusgerechnet
+            if (propertyFieldId == (int)OflDbFieldIds.ZeileAbgerechnet
                 || propertyFieldId == (int)OflDbFieldIds.LetzteAenderung)
             {
                 var existingMonthRecordDataHierarchyElement = context.DataTree.GetBusinessObjectHierarchyElementByType(BusinessObjectType);
                 context.DataAccessService.GetAttribute(existingMonthRecordDataHierarchyElement.Handle,
                     "Zeile_abgerechnet", out var alreadyAccounted);
 
-                // While Zeile_abgerechnet is "N", returning null leaves ZeileAusgerechnet and
+                // While Zeile_abgerechnet is "N", returning null leaves ZeileAbgerechnet and
                 // LetzteAenderung empty; other fields and states keep the value.
                 if (string.Equals(alreadyAccounted, "N"))
                 {
