@@ -42,10 +42,9 @@ namespace Torderel.Pws.Lug.GenericDataExchange.Contracts
 
 		public static bool ConvertApiStringToMonthOfEmergence(string monthString, out DateTime monthDate)
 		{
-			string MonthFormat = "yyyy-MM";
 			// A month-only pattern yields the first day of that month at midnight, so any day or
 			// time the caller had is not recovered.
-			return DateTime.TryParseExact(monthString, MonthFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out monthDate);
+			return DateTime.TryParseExact(monthString, "yyyy-MM", CultureInfo.InvariantCulture, DateTimeStyles.None, out monthDate);
 		}
 
 		public static string ConvertMonthOfEmergenceToApiString(DateTime monthDate)
