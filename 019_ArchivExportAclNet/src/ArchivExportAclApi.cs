@@ -45,8 +45,8 @@ namespace ArchivExportAclNet
         public object EncryptAclString(string plainText, string password)
         {
             // The AES instance is built from a key fetched through the native key replacer.
-            var method = ExternMethods.CallGetLaKeyReplacerKey(KeyReplacerMethodNames.GetTest010);
-            IAesEncryptionCppLike aes = InstanceCreator.GetInstanceOf<IAesEncryptionCppLike>(method);
+            var providedKey = ExternMethods.CallGetLaKeyReplacerKey(KeyReplacerMethodNames.GetTest010);
+            IAesEncryptionCppLike aes = InstanceCreator.GetInstanceOf<IAesEncryptionCppLike>(providedKey);
 
             var cipher = aes.Encrypt(plainText, password);
 

@@ -1,6 +1,6 @@
 /*
  * Runs test operations against one archive disc folder: a full raw-data export, a password check
- * and a probe of the C++-style AES encryption. The export walks every module and obg reported by
+ * and a probe of the C++-style AES encryption. The export walks every year and obg reported by
  * RawExportUtils. It builds a key set for each managed obg, wraps that in a communicator and hands
  * it to a data export manager from InstanceCreator. The other two calls go straight to
  * ExternMethods.
@@ -18,7 +18,7 @@ namespace ArchivExportAclNet
     public class ArchivExportTestDvdApi
     {
         /// <summary>
-        ///     Iterate modules and obgs and export every obg, which has raw data format
+        ///     Iterate years and their obgs and export every obg, which has raw data format
         /// </summary>
         /// <param name="lacdPath">Path to lacd</param>
         /// <param name="pathForExportFiles">Path where export is saved. Shell be empty folder</param>
@@ -28,11 +28,11 @@ namespace ArchivExportAclNet
             // The disc label is the last folder name of the given path, e.g. a path ending in
             // \LA01 gives LA01.
             var label = new DirectoryInfo(lacdPath).Name;
-            var client = RawExportUtils.GetBerater(lacdPath);
+            var consultant = RawExportUtils.GetBerater(lacdPath);
 
-            var modulesAndObgs = RawExportUtils.GetAllObgs(lacdPath);
+            var obgsByYear = RawExportUtils.GetAllObgs(lacdPath);
 
-            // All modules are exported with Standard before OnlyJson starts, so each managed obg
+            // All years are exported with Standard before OnlyJson starts, so each managed obg
             // is exported once per method.
             DataExportMethod[] exportMethods = {DataExportMethod.Standard, DataExportMethod.OnlyJson};
             // Every run after the first adds its tables to the folder's index.
@@ -40,16 +40,16 @@ namespace ArchivExportAclNet
 
             foreach (var method in exportMethods)
             {
-                foreach (var moduleKey in modulesAndObgs.Keys)
+                foreach (var year in obgsByYear.Keys)
                 {
-                    foreach (var obgName in modulesAndObgs[moduleKey])
+                    foreach (var clientNr in obgsByYear[year])
                     {
-                        var rawDataFormat = RawExportUtils.GetRawDataFormat(lacdPath, obgName, moduleKey);
+                        var rawDataFormat = RawExportUtils.GetRawDataFormat(lacdPath, clientNr, year);
 
                         if (rawDataFormat != RawDataFormat.Managed) continue;
 
-                        var exportKeySet = RawExportUtils.CreateManagedExportKeySet(client, obgName,
-                            moduleKey, lacdPath, pathForExportFiles, label, "", method);
+                        var exportKeySet = RawExportUtils.CreateManagedExportKeySet(consultant, clientNr,
+                            year, lacdPath, pathForExportFiles, label, "", method);
                         ((DataExportKeySet) exportKeySet).AppendExport |= append;
                         append = true;
 

@@ -69,7 +69,7 @@ namespace ArchivExportAclNet
 
         private Stream GetSpecFileFromZip(string zipFilePath, string specFileName, bool bFileEncryption)
         {
-            var replacerKeyPacked =
+            var zipPwd =
                 ExternMethods.CallGetLaKeyReplacerKey(KeyReplacerMethodNames.GetTest004);
 
             var nCipher = IntPtr.Zero;
@@ -81,7 +81,7 @@ namespace ArchivExportAclNet
                 nCipher = ExternMethods.CallGetCipher(_keySet.Label, _keySet.Client);
             }
 
-            return RawExportUtils.GetZipFileContent(zipFilePath, specFileName, replacerKeyPacked, nCipher);
+            return RawExportUtils.GetZipFileContent(zipFilePath, specFileName, zipPwd, nCipher);
         }
     }
 }
