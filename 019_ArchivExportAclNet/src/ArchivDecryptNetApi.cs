@@ -3,7 +3,6 @@
  * library, or null when that library cannot load.
  */
 using ArchivExportAclNet.Enums;
-using ArchivExportAclNet.Wrapper;
 using ArchivInterface.Encryption;
 
 namespace ArchivExportAclNet

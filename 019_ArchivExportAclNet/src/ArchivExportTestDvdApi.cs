@@ -7,7 +7,6 @@
  */
 using System.IO;
 using ArchivExportAclNet.Enums;
-using ArchivExportAclNet.Wrapper;
 using ArchivInterface;
 using ArchivInterface.DataExport;
 using ArchivInterface.Enums;

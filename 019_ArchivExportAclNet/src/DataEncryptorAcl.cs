@@ -5,7 +5,6 @@
  * DataEncryptor, so chunks must be handled in order, starting from a null IV.
  */
 using ArchivExportAclNet.Enums;
-using ArchivExportAclNet.Wrapper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@
 using System;
 using System.IO;
 using ArchivExportAclNet.Enums;
-using ArchivExportAclNet.Wrapper;
 using ArchivInterface;
 using ArchivInterface.DataExport;
 
