@@ -31,8 +31,8 @@ namespace ArchivExportAclNet
         public DataEncryptor(IDataExportKeySet keySet)
         {
             KeySet = keySet;
-            _encryptorInstance ??= InstanceCreator.GetInstanceOf<IAesEncryption>();
-            _decryptorInstance ??= InstanceCreator.GetInstanceOf<IAesEncryption>();
+            _encryptorInstance = InstanceCreator.GetInstanceOf<IAesEncryption>();
+            _decryptorInstance = InstanceCreator.GetInstanceOf<IAesEncryption>();
         }
 
         public string Encrypt(string data)

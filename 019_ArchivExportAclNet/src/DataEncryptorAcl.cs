@@ -36,7 +36,7 @@ namespace ArchivExportAclNet
                 ? ExternMethods.CallGetLaKeyReplacerKey(KeyReplacerMethodNames.GetTest010)
                 : ExternMethods.CallGetLaKeyReplacerKey(KeyReplacerMethodNames.GetTest006);
 
-            _encryptorInstance ??= InstanceCreator.GetInstanceOf<IAesEncryptionCppLike>(providedKey);
+            _encryptorInstance = InstanceCreator.GetInstanceOf<IAesEncryptionCppLike>(providedKey);
 
 
             // The decryptor gets its own key entry, distinct from the encryptor's in the ACL case,
@@ -45,7 +45,7 @@ namespace ArchivExportAclNet
                 ? ExternMethods.CallGetLaKeyReplacerKey(KeyReplacerMethodNames.GetTest008)
                 : ExternMethods.CallGetLaKeyReplacerKey(KeyReplacerMethodNames.GetTest006);
 
-            _decryptorInstance ??= InstanceCreator.GetInstanceOf<IAesEncryptionCppLike>(providedKey);
+            _decryptorInstance = InstanceCreator.GetInstanceOf<IAesEncryptionCppLike>(providedKey);
         }
 
         public string Encrypt(string data)

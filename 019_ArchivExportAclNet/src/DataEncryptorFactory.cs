@@ -15,7 +15,7 @@ namespace ArchivExportAclNet
         {
             if (_encryptor == null || !ReferenceEquals(keySet, _encryptor.KeySet))
             {
-                _encryptor = keySet.IsAclExport ? (IDataEncryptor)new DataEncryptorAcl(keySet) : new DataEncryptor(keySet);
+                _encryptor = keySet.IsAclExport ? new DataEncryptorAcl(keySet) : new DataEncryptor(keySet);
             }
 
             return _encryptor;
