@@ -88,17 +88,17 @@ namespace ArchivInterface.ModulesQuery
                 // counted. Values other than true or false (in any case) throw a FormatException.
                 // For example, a field with id 1 that is a key field and has LODAS="true", plus a
                 // field with id 2 that has LODAS="false", gives a count of 0, so LODAS is "false".
-                int fieldCountNotKeys =
+                int lodasFieldCount =
                     rootModule.Elements("Field").Count(f =>
                         !keyFieldIds.Contains(f.Attribute("id")?.Value) &&
                         Convert.ToBoolean(f.Attribute("LODAS")?.Value));
-                int fieldCountAttributes =
+                int lugFieldCount =
                     rootModule.Elements("Field").Count(f =>
                         !keyFieldIds.Contains(f.Attribute("id")?.Value) &&
                         Convert.ToBoolean(f.Attribute("LuG")?.Value));
                 // Boolean attributes are written as "true" or "false".
-                resultModule.Add(new XAttribute("LODAS", fieldCountNotKeys > 0));
-                resultModule.Add(new XAttribute("LuG", fieldCountAttributes > 0));
+                resultModule.Add(new XAttribute("LODAS", lodasFieldCount > 0));
+                resultModule.Add(new XAttribute("LuG", lugFieldCount > 0));
                 root.Add(resultModule);
             }
             _allModulesXmlStructure = root;
