@@ -142,11 +142,9 @@ namespace ArchivInterface.ModulesQuery
                     throw new InvalidOperationException();
                 }
 
-                var moduleNameString = moduleName;
-
                 var moduleElement = new XElement(module.Name);
 
-                moduleElement.Add(new XAttribute("name", moduleNameString));
+                moduleElement.Add(new XAttribute("name", moduleName));
 
                 //Search for submodules
                 var submodules = module.Elements("SubModule");
@@ -160,14 +158,12 @@ namespace ArchivInterface.ModulesQuery
                         throw new InvalidOperationException();
                     }
 
-                    var subModuleNameString = subModuleName;
-
                     var submoduleElement = new XElement(submodule.Name);
                     // The key "Module.SubModule" (for example "A.B") is looked up under the first
                     // Gdpdu element of KeyFields.xml, and the fieldIds of its KeyField children
                     // are collected. A missing module gives an empty list, and a file without any
                     // Gdpdu element makes First throw.
-                    var completeModuleName = $"{moduleNameString}.{subModuleNameString}";
+                    var completeModuleName = $"{moduleName}.{subModuleName}";
 
                     //Get key field ids
                     var keyFieldIds = keyFieldsXml.Descendants("Gdpdu").First().Elements("Module")
@@ -175,7 +171,7 @@ namespace ArchivInterface.ModulesQuery
                         .Select(kf => kf.Attribute("fieldId")?.Value).ToList() ?? new List<string>();
 
                     //Add attributes
-                    submoduleElement.Add(new XAttribute("name", subModuleNameString));
+                    submoduleElement.Add(new XAttribute("name", subModuleName));
                     // Convert.ToBoolean reads a missing attribute as false and throws
                     // FormatException on text that is not a boolean.
                     var lodasFieldCount = submodule.Elements("Field").Count(f =>
