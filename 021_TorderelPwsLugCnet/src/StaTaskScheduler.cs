@@ -43,15 +43,15 @@ namespace Torderel.Pws.Lug.Cnet
             var taskFound = false;
             var remainingTasks = new ConcurrentQueue<Task>();
 
-            for (Task task1 = null; _tasks.TryDequeue(out task1); task1 = null)
+            for (Task queuedTask = null; _tasks.TryDequeue(out queuedTask); queuedTask = null)
             {
-                if (task1 == task)
+                if (queuedTask == task)
                 {
                     taskFound = true;
                 }
                 else
                 {
-                    remainingTasks.Enqueue(task1);
+                    remainingTasks.Enqueue(queuedTask);
                 }
             }
 

@@ -67,7 +67,7 @@ namespace Torderel.Pws.Lug.Cnet
                 return document.InnerXml;
             }
 
-            var subRootsToRemove = new HashSet<XmlNode>();
+            var emptiedParents = new HashSet<XmlNode>();
             // Example: a sub-root with children A Id=1, B Id=2 and C Id=2, selected with "*[@Id =
             // '2']", ends with only B and C, in document order.
             foreach (XmlNode r in roots)
@@ -112,13 +112,13 @@ namespace Torderel.Pws.Lug.Cnet
                         parent.RemoveChild(r);
                         if (parent.HasChildNodes == false)
                         {
-                            subRootsToRemove.Add(parent);
+                            emptiedParents.Add(parent);
                         }
                     }
                 }
             }
 
-            foreach (var node in subRootsToRemove)
+            foreach (var node in emptiedParents)
             {
                 // A removed element that was the document element has the document as parent,
                 // which has no parent of its own; the null-conditional skips that case.
