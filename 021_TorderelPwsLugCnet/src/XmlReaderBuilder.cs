@@ -54,11 +54,9 @@ namespace Torderel.Pws.Lug.Cnet
         /// </summary>
         public static XmlReader CreateXmlReader(Stream input)
         {
-            var settings = CreateXmlReaderSettings();
-
             // CloseInput keeps its default of false, so the caller still owns the stream and must
             // dispose it after the reader.
-            return XmlReader.Create(input, settings);
+            return XmlReader.Create(input, CreateXmlReaderSettings());
         }
 
         /// <summary>
@@ -66,11 +64,9 @@ namespace Torderel.Pws.Lug.Cnet
         /// </summary>
         public static XmlReader CreateXmlReader(Stream input, XmlParserContext context)
         {
-            var settings = CreateXmlReaderSettings();
-
             // The context supplies namespace and encoding details for a fragment; the reader
-            // settings stay as prepared above.
-            return XmlReader.Create(input, settings, context);
+            // settings stay as CreateXmlReaderSettings makes them.
+            return XmlReader.Create(input, CreateXmlReaderSettings(), context);
         }
 
         /// <summary>
@@ -78,9 +74,7 @@ namespace Torderel.Pws.Lug.Cnet
         /// </summary>
         public static XmlReader CreateXmlReader(TextReader input)
         {
-            var settings = CreateXmlReaderSettings();
-
-            return XmlReader.Create(input, settings);
+            return XmlReader.Create(input, CreateXmlReaderSettings());
         }
 
         /// <summary>
@@ -88,9 +82,7 @@ namespace Torderel.Pws.Lug.Cnet
         /// </summary>
         public static XmlReader CreateXmlReader(TextReader input, XmlParserContext context)
         {
-            var settings = CreateXmlReaderSettings();
-
-            return XmlReader.Create(input, settings, context);
+            return XmlReader.Create(input, CreateXmlReaderSettings(), context);
         }
 
         /// <summary>
@@ -98,11 +90,9 @@ namespace Torderel.Pws.Lug.Cnet
         /// </summary>
         public static XmlReader CreateXmlReader(string input)
         {
-            var settings = CreateXmlReaderSettings();
-
             // The string is a URI or file path to read from, not XML text; to parse text, use the
             // TextReader overload with a StringReader.
-            return XmlReader.Create(input, settings);
+            return XmlReader.Create(input, CreateXmlReaderSettings());
         }
 
         /// <summary>
@@ -110,9 +100,7 @@ namespace Torderel.Pws.Lug.Cnet
         /// </summary>
         public static XmlReader CreateXmlReader(string input, XmlParserContext context)
         {
-            var settings = CreateXmlReaderSettings();
-
-            return XmlReader.Create(input, settings, context);
+            return XmlReader.Create(input, CreateXmlReaderSettings(), context);
         }
 
         /// <summary>
