@@ -122,7 +122,7 @@ namespace Torderel.Pws.Lug.LugManagedExtension
             var component = configDbManager.ConfigDB.GetComponent(componentId);
             if (component == null)
             {
-                throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, "KOMPONENTE NICHT INSTALLIERT"));
+                throw new InvalidOperationException("KOMPONENTE NICHT INSTALLIERT");
             }
             // ProgPath is preferred, then ConfigPath, then InstallLocation, whichever is first
             // non-null.
