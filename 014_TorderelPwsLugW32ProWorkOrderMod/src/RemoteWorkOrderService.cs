@@ -222,8 +222,7 @@ namespace Torderel.Pws.LugW32Pro.WorkOrderModel.Remote
                 // server is deinitialized, or its lock disabled, before the process exits with
                 // code 0.
                 Trace.WriteLine("Client wurde unkontrolliert beendet.");
-                string errorText = "";
-                this.Close(out errorText);
+                this.Close(out _);
 
                 System.Environment.Exit(0);
             }
