@@ -1,7 +1,7 @@
 /*
- * The base classes and member types that the parameter contracts of this folder name and that were
- * missing. The contracts use them only as base or property types, so each is an empty data
- * contract (or, for the En/E prefixed names, an enum) until a caller needs members.
+ * The base classes and member types that the parameter contracts of this folder name. The
+ * contracts use them only as base or property types, so each is an empty data contract (or, for
+ * the En/E prefixed names, an empty enum).
  */
 namespace Torderel.Pws.LugPro.Vorgangsparameter
 {
