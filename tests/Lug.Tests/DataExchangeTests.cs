@@ -166,6 +166,11 @@ namespace Lug.Tests
             Assert.Equal("Muster", this.Employee("1").Values["MA_Allgemeine_Daten.Name.Familienname"]);
             Assert.Equal(RequestResultCode.Failed, this.Write(e => { }, "employee").StatusCode);
             Assert.Equal(before, File.ReadAllText(this.dataFile));
+
+            // A cost centre number longer than the engine's 13 characters is refused, not dropped.
+            var costCentre = Content(this.Write(e => e["activity"] = new JObject { ["individual_cost_center_id"] = "12345678901234" }), RequestResultCode.Failed);
+            Assert.Equal("LN23217", (string)costCentre["additional_messages"][0]["id"]);
+            Assert.Equal(before, File.ReadAllText(this.dataFile));
         }
 
         [Fact]

@@ -80,9 +80,9 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 		/// <summary>
 		/// Writes in a fixed order: working hours, activity features, occupational title, person
 		/// group, cost center, cost distribution. An invalid code returns early, so entries added
-		/// before the failure stay on the employee. Code failures add an invalid-value message
-		/// naming the Activity property; failed cost center or distribution saves return false
-		/// without one.
+		/// before the failure stay on the employee. Code failures, and a cost center id that the
+		/// number field rejects, add an invalid-value message naming the Activity property; failed
+		/// cost center or distribution saves return false without one.
 		/// </summary>
 		public static bool MapFromActivity(this PS.Mitarbeiter mitarbeiter, Activity activity, PS.Mandant mandant, DT.Abrechnungsdatum referenceDate, ref ICollection<AdditionalMessage> messages)
 		{
@@ -178,6 +178,12 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 			PS.Kostenstelle kostenstelle = PS.Kostenstelle.CreateInstance();
 			kostenstelle.Attach(mandant.MDT_KOST.Kostenstellen);
 			
+			if (activity.IndividualCostCenterId != null && !kostenstelle.Kostenstellennummer.Base.IsCorrect(activity.IndividualCostCenterId))
+			{
+				messages.Add(ErrorMessageCollection.InvalidValueForField("IndividualCostCenterId"));
+				return false;
+			}
+
 			// A cost center is created only when an id is given, the number field accepts its
 			// format, and the filter lookup does not return 0, the result the select calls below
 			// treat as a found record. The new center gets that number and a fixed name.
