@@ -4,8 +4,8 @@
  * permission for the consultant and client. It then validates the fields that the chosen request
  * type needs and calls the matching service method. Any exception stops the chain and is logged,
  * and the _returnCode the steps set along the way is returned, ProcessFailed where that was still
- * Success. The fields belong to the instance and are never reset, so a value parsed for one request
- * stays set for later requests on the same facade unless overwritten.
+ * Success. The fields belong to the instance and are reset at the start of each request, so a value
+ * parsed for one request does not carry over to a later request on the same facade.
  */
 using System;
 using System.Collections.Generic;
@@ -120,6 +120,10 @@ namespace Torderel.Pws.Lug.DalvaTor
                 // Set up front because the parser delegates throw without setting a code, so any
                 // parsing failure is reported as a parameter error.
                 _returnCode = ReturnCode.WrongParameter;
+                _consultantNumber = _clientNumber = _fileId = 0;
+                _jobId = _path = null;
+                _requestType = RequestType.None;
+                _stateType = StateType.none;
                 foreach (var arg in args)
                 {
                     // Splitting at the first colon keeps later colons in the value, e.g.

@@ -113,6 +113,12 @@ namespace Lug.Tests
         {
             using (var service = StartService())
             {
+                // A later request on the same pipe names its own file: the id of an earlier one doesn't carry over.
+                var facade = NewFacade();
+                Assert.Equal(ReturnCode.Success, facade.ExecuteRequest(("-request:DownloadFile -consultant:4711 -client:12 -fileId:3 -path:" + Path.Combine(service.Folder, "3.xml")).Split(' ')));
+                Assert.Equal(ReturnCode.MissingParameter, facade.ExecuteRequest("-request:DeleteFile -consultant:4711 -client:12".Split(' ')));
+                Assert.True(File.Exists(Path.Combine(service.Folder, "0004711-00012", "files", "3_lohn.xml")));
+
                 Assert.Equal(ReturnCode.Success, Execute("-request:DeleteFile -consultant:4711 -client:12 -fileId:3"));
                 Assert.False(File.Exists(Path.Combine(service.Folder, "0004711-00012", "files", "3_lohn.xml")));
             }
