@@ -40,9 +40,9 @@ namespace ArchivExportAclNet
             var encData = _encryptorInstance
                 .EncryptText(data, KeySet.EncryptionPassword);
 
-            // Ciphertext bytes are turned into a string with the system ANSI code page, so the
-            // caller gets text rather than raw bytes.
-            return Encoding.Default
+            // Ciphertext bytes are turned into a string with the ANSI code page of German Windows
+            // (1252), so the caller gets text rather than raw bytes, and every byte turns back.
+            return Encoding.GetEncoding(1252)
                 .GetString(encData);
         }
 

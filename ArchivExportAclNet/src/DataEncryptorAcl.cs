@@ -53,8 +53,9 @@ namespace ArchivExportAclNet
             var encData = _encryptorInstance
                 .Encrypt(data, KeySet.EncryptionPassword);
 
-            // Ciphertext is returned as text decoded with the system ANSI code page.
-            return Encoding.Default
+            // Ciphertext is returned as text decoded with the ANSI code page of German Windows
+            // (1252), in which every byte turns back.
+            return Encoding.GetEncoding(1252)
                 .GetString(encData);
         }
 

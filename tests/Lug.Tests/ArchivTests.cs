@@ -162,6 +162,12 @@ namespace Lug.Tests
             Assert.Equal(text.Substring(128, 128), aes.DecryptText(cipher.Skip(144).Take(144).ToArray(), ExportPassword, cipher.Skip(128).Take(16).ToArray()));
             Assert.NotEqual(text.Substring(128, 128), aes.DecryptText(cipher.Skip(144).Take(144).ToArray(), ExportPassword));
             Assert.Throws<CryptographicException>(() => aes.DecryptText(cipher, "Falsches-Passwort"));
+
+            // Encrypt gives the cipher as ANSI text, which turns back into the same bytes.
+            foreach (var exportCommunicator in new[] { communicator, InstanceCreator.GetInstanceOf<ICommunicator>(new KeySet { EncryptionPassword = ExportPassword }) })
+            {
+                Assert.Equal(text, exportCommunicator.Decrypt(System.Text.Encoding.GetEncoding(1252).GetBytes(exportCommunicator.Encrypt(text))));
+            }
         }
 
         private static string Export(bool dls)
