@@ -184,11 +184,10 @@ namespace Torderel.Pws.Lug.DataExchange.Extensions
 				return false;
 			}
 
-			// A cost center is created only when an id is given, the number field accepts its
-			// format, and the filter lookup does not return 0, the result the select calls below
-			// treat as a found record. The new center gets that number and a fixed name.
+			// A cost center is created only when an id is given, its format having passed the
+			// check above, and the filter lookup does not return 0, the result the select calls
+			// below treat as a found record. The new center gets that number and a fixed name.
 			if(activity.IndividualCostCenterId != null
-				&& kostenstelle.Kostenstellennummer.Base.IsCorrect(activity.IndividualCostCenterId)
 				&& kostenstelle.SelectFilter(DT.DTDefines.WRAP_Kostenstelle_Kostenstellennummer_KEY_ID, String.Format(CultureInfo.InvariantCulture, "Kostenstellennummer = \"{0}\"", activity.IndividualCostCenterId), TL.EPosition.KEEP, false) != 0)
 			{
 				kostenstelle.Kostenstellennummer.Assign(activity.IndividualCostCenterId);
